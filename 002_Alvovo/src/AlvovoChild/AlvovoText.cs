@@ -1,0 +1,366 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO;
+using HIDClass;
+using System.Xml;
+using HIDClass.Entity;
+using Alvovo.Entity;
+using ControlExs;
+using GenericHid;
+
+namespace Alvovo.AlvovoChild
+{
+    public partial class AlvovoText : UserControl
+    {
+        public AlvovoText()
+        {
+            InitializeComponent();
+
+            this.SetStyle(ControlStyles.UserPaint, true);
+            this.SetStyle(ControlStyles.DoubleBuffer, true);
+            this.SetStyle(ControlStyles.ResizeRedraw, true);
+            this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+        }
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+
+                if (!base.DesignMode)
+                {
+                    // Turn on WS_EX_COMPOSITED (see MSDN documentation for
+                    // CreateParams::ExStyle for information on WS_EX_COMPOSITED)
+                    // --------------------------------
+                    cp.ExStyle |= 0x02000000;
+                }
+                return cp;
+            }
+        }
+
+        private AlvovoCommandEdit obj = null;
+        private LannerioStart tempSart = null;
+        private CommonClass commonClass = new CommonClass();
+        private XmlDocument xmldoc = new XmlDocument();
+        private CmdWholeEntity oldEntity = null;
+
+        private void AlvovoText_Load(object sender, System.EventArgs e)
+        {
+            // Reading Handle creates the text box window if needed, so the scroll helper has a
+            // window to drive together with the custom scroll bar.
+            commonClass.controlHandle = txtContent.Handle;
+            commonClass.tvscroll = vScrollBarEx;
+
+            txtCmdName.BackColor = Color.FromArgb(70,67,66);
+            txtCmdName.ForeColor = Color.FromArgb(118,120,123);
+
+            txtContent.BackColor = Color.FromArgb(70, 67, 66);
+            txtContent.ForeColor = Color.FromArgb(118, 120, 123);
+            this.ForeColor = Color.FromArgb(118, 120, 123);
+
+
+            // The owner chain depends on mode. In mode 0 the start form owns the editor directly;
+            // otherwise it sits three owners up.
+            obj = (AlvovoCommandEdit)this.ParentForm;
+            if (obj.opEntity.OperateMode == 0)
+                tempSart = (LannerioStart)obj.Owner;
+            else
+                tempSart = (LannerioStart)(obj.Owner.Owner.Owner);
+            LoadLanguage();
+            if (obj.opEntity.OperateType == 1)
+            {
+                if (obj.cmdEntity.cmdType == 2)
+                {
+                    LoadContent();
+                }
+            }
+        }
+
+        private void LoadLanguage()
+        {
+            if (tempSart.liLanArr == null) return;
+            List<string> liLabel = tempSart.liLanArr[7];
+            if (liLabel != null)
+            {
+                label1.Text = liLabel[8];
+                label2.Text = liLabel[6];
+                btnClear.Text = liLabel[4];
+                label3.Text = liLabel[9];
+                label5.Text = liLabel[10];
+                btnSure.Text = liLabel[11];
+                btnCancel.Text = liLabel[12];
+            }
+        }
+
+        private void LoadContent()
+        {
+            // A command is identified by name, mode, type and group number together.
+            oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode&& var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber));
+            foreach (CmdContentEntity entity in oldEntity.CmdContent)
+            {
+                this.txtCmdName.Text = oldEntity.cmdName;
+                this.txtContent.Text = oldEntity.CmdContent[0].Content;
+            }
+        }
+
+        private void btnSure_Click(object sender, EventArgs e)
+        {
+
+            // The length is checked before the click sound plays, so over-long text is rejected
+            // without a sound.
+            if (!AllowCount())
+            {
+                if (tempSart.liLanArr != null)
+                    QQMessageBox.Show(obj, tempSart.liLanArr[5][21], tempSart.liLanArr[5][1], QQMessageBoxIcon.Hand,
+                        QQMessageBoxButtons.OK);
+                else
+                    QQMessageBox.Show(obj, "最多输入500个字符！", "提示", QQMessageBoxIcon.Hand, QQMessageBoxButtons.OK);
+                return;
+            }
+
+            if (CommonClass.IsVoiceOpen)
+                commonClass.PlaySound(1);
+            if (txtCmdName.Text.Trim() == "")
+            {
+                if (tempSart.liLanArr != null)
+                    QQMessageBox.Show(obj, tempSart.liLanArr[5][11], tempSart.liLanArr[5][1], QQMessageBoxIcon.Hand,
+                        QQMessageBoxButtons.OK);
+                else
+                    QQMessageBox.Show(obj, "请输入命令名称！", "提示", QQMessageBoxIcon.Hand, QQMessageBoxButtons.OK);
+                return;
+            }
+            else if (string.IsNullOrEmpty(txtContent.Text))
+            {
+                if (tempSart.liLanArr != null)
+                    QQMessageBox.Show(obj, tempSart.liLanArr[5][22], tempSart.liLanArr[5][1], QQMessageBoxIcon.Hand,
+                        QQMessageBoxButtons.OK);
+                else
+                    QQMessageBox.Show(obj, "请输入要复制的内容！", "提示", QQMessageBoxIcon.Hand, QQMessageBoxButtons.OK);
+                return;
+            }
+            // Duplicate names are refused only in mode 0 and only when adding. Names are compared
+            // after trimming.
+            if (obj.opEntity.OperateMode == 0)
+            {
+                CmdWholeEntity tempEntity = tempSart.liCmdWholeEntity.Find(var =>
+                    (var.cmdName == txtCmdName.Text.Trim() && var.mode == 0 && var.cmdType == 2));
+                if (tempEntity != null && obj.opEntity.OperateType == 0)
+                {
+                    QQMessageBox.Show(obj, "该命令名称在命令库已存在！", "提示", QQMessageBoxIcon.Hand,
+                        QQMessageBoxButtons.OK);
+                    return;
+                }
+            }
+            if (obj.opEntity.OperateMode == 0)
+            {
+                tempSart.cmdType.cmdType = 2;
+                tempSart.cmdType.cmdName = txtCmdName.Text.Trim();
+            }
+            else
+            {
+                // Group numbers up to 6 belong to the left panel, higher ones to the right panel,
+                // and the owner is cast to match.
+                if (obj.opEntity.OperateGNumber <= 6)
+                {
+                    AlvovoLeftChild leftChild = (AlvovoLeftChild)obj.Owner;
+                    leftChild.cmdType.cmdType = 2;
+                    leftChild.cmdType.cmdName = txtCmdName.Text.Trim();
+                }
+                else
+                {
+                    AlvovoRightChild rightChild = (AlvovoRightChild)obj.Owner;
+                    rightChild.cmdType.cmdType = 2;
+                    rightChild.cmdType.cmdName = txtCmdName.Text.Trim();
+                }
+            }
+            SaveData();
+            // DialogResult is set before Close so the calling form sees OK.
+            obj.DialogResult = DialogResult.OK;
+            obj.Close();
+        }
+
+        private bool AllowCount()
+        {
+            // Exactly 500 characters is accepted; only 501 or more fails.
+            int iLen = this.txtContent.TextLength;
+            if (iLen > 500)
+                return false;
+
+            return true;
+        }
+
+        private void SaveData()
+        {
+            string configPath = string.Empty;
+            // The profile file is named after picEx.Tag plus ".xml". On newer systems it lives
+            // under the user's roaming application data folder.
+            if (!CommonClass.IsHighSystemVersion())
+            {
+                configPath = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
+            }
+            else
+            {
+                string systemPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                string configPathParent = systemPath + @"\PX3200Driver\DataBase";
+                configPath = configPathParent + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+            }
+            CmdWholeEntity entity = new CmdWholeEntity();
+            List<CmdContentEntity> cmdContent = new List<CmdContentEntity>();
+            entity.mode = obj.opEntity.OperateMode;
+            entity.cmdType = 2;
+            entity.cmdName = txtCmdName.Text.Trim();
+            entity.gNumber = obj.opEntity.OperateGNumber;
+            cmdContent.Add(GetCmdEntity());
+            entity.CmdContent = cmdContent;
+
+            // The device is told about the assignment only when a group number is set. Group 0
+            // changes only the stored profile.
+            if (entity.gNumber != 0)
+            {
+                HIDCommonClass hidClass = tempSart.hid;
+                byte[] pOutData = new byte[8];
+                pOutData[0x00] = 0x06;
+                pOutData[0x01] = 0x0D;
+                pOutData[0x02] = 0x02;
+                // The mode is shifted into the upper two bits of byte 3 and the group number fills
+                // the lower six. For example, mode 1 and group 7 give 64 + 7 = 71. The result fits
+                // one byte only while mode is at most 3 and the group number is below 64.
+                Int32 tempMode = (Int32)entity.mode << 6;
+                Int32 gValue = entity.gNumber;
+                pOutData[0x03] = (byte)(tempMode + gValue);
+                hidClass.SetDataOut(pOutData);
+            }
+            // With an existing file, an add inserts and an edit updates. Without a file, only an
+            // add creates a new document from this one entity, and an edit writes nothing.
+            if (File.Exists(configPath))
+            {
+                if (obj.opEntity.OperateType == 0)
+                {
+                    commonClass.InsertCmdData(entity, tempSart.picEx.Tag.ToString() + ".xml");
+                    tempSart.liCmdWholeEntity.Add(entity);
+                    if (obj.opEntity.OperateMode != 0)
+                        tempSart.hid.liGCmdWholeEntity.Add(entity);
+                }
+                else
+                {
+                    // LoadContent fills oldEntity only for text commands (type 2). When an edit
+                    // turns another command type into text, the old entity is looked up here
+                    // instead.
+                    if (oldEntity == null && obj.cmdEntity.cmdType != 2)
+                    {
+                        oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber));
+                    }
+                    commonClass.UpdateCmdData(oldEntity, entity, tempSart.picEx.Tag.ToString());
+                    // The new entity is inserted at the old entity's position before the old one
+                    // is removed, so the command keeps its place in the list.
+                    int index = tempSart.liCmdWholeEntity.FindIndex(var => (var == oldEntity));
+                    tempSart.liCmdWholeEntity.Insert(index, entity);
+                    tempSart.liCmdWholeEntity.Remove(oldEntity);
+                    if (obj.opEntity.OperateMode != 0)
+                    {
+                        // Device entries are matched by mode and group number rather than by name.
+                        // Inserting at the found index pushes the old entry to index + 1, which
+                        // RemoveAt then drops, so the list keeps its order.
+                        index = tempSart.hid.liGCmdWholeEntity.FindIndex(var => (var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber));
+                        tempSart.hid.liGCmdWholeEntity.Insert(index, entity);
+                        tempSart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
+                    }
+                }
+            }
+            else
+            {
+                if (obj.opEntity.OperateType == 0)
+                {
+                    string strXml = commonClass.GetXmlString(entity);
+                    xmldoc.LoadXml(strXml);
+                    xmldoc.Save(configPath);
+                    tempSart.liCmdWholeEntity.Add(entity);
+                    if (obj.opEntity.OperateMode != 0)
+                        tempSart.hid.liGCmdWholeEntity.Add(entity);
+                }
+            }
+
+        }
+
+        private CmdContentEntity GetCmdEntity()
+        {
+            // Content is stored trimmed, while the 500-character limit was checked on the
+            // untrimmed text.
+            CmdContentEntity entity = new CmdContentEntity()
+            {
+                ID = 6,
+                CmdID = 4,
+                CmdDetail = 2,
+                Mode = obj.opEntity.OperateMode,
+                CmdName = txtCmdName.Text.Trim(),
+                OperteType = obj.opEntity.OperateType,
+                StatusFlag = 2,
+                Gnumber = obj.opEntity.OperateGNumber,
+                KeyValue = 0,
+                Content = txtContent.Text.Trim(),
+                EventStatus = 0,
+                EventNumber = 0,
+                EventTime = 0,
+            };
+            return entity;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            if (CommonClass.IsVoiceOpen)
+                commonClass.PlaySound(0);
+            AlvovoCommandEdit obj = (AlvovoCommandEdit)base.TopLevelControl;
+            obj.Close();
+        }
+
+        private void btnClear_Click(object sender, EventArgs e)
+        {
+            this.txtContent.Clear();
+        }
+
+        private void vScrollBarEx_Scroll(object sender, ScrollEventArgs e)
+        {
+            CommonClass.SCROLLINFO tvScroll = commonClass.tvImageListScrollInfo;
+            tvScroll.nPos = e.NewValue;
+            // SetScrollInfo only moves the scroll bar. The posted scroll message makes the text
+            // box itself scroll to the new position.
+            CommonClass.SetScrollInfo((IntPtr)txtContent.Handle, (int)1, ref tvScroll, true);
+            CommonClass.PostMessage(txtContent.Handle, 0x115, CommonClass.MakeLong(5, (short)tvScroll.nPos), 0);
+        }
+
+        private void txtContent_TextChanged(object sender, EventArgs e)
+        {
+            this.commonClass.SetImageListScrollVisible();
+            this.commonClass.SetImageListScroll();
+            if (txtContent.Text.Length > 0)
+            {
+                lbLast.Visible = true;
+                // At exactly 500 characters, last is 0 and the limit message shows. Above 500,
+                // last turns negative and shows the same message.
+                int last = 500 - txtContent.Text.Length;
+                if (tempSart.liLanArr == null)
+                {
+                    if (last > 0)
+                        lbLast.Text = "(还可输入" + last.ToString() + "个字符)";
+                    else
+                    {
+                        lbLast.Text = "(输入的字符数已达到上限)";
+                    }
+                }
+                else
+                {
+                    if (last > 0)
+                        lbLast.Text = "(" + tempSart.liLanArr[7][14] + " " + last.ToString() + " " + tempSart.liLanArr[7][15] + ")";
+                    else
+                    {
+                        lbLast.Text = "(" + tempSart.liLanArr[7][13] + ")";// 已达输入字数上限
+                    }
+                }
+            }
+            else
+                lbLast.Visible = false;
+        } 
+    }
+}

@@ -1,0 +1,484 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using CRD.WinUI.Misc;
+using ControlExs;
+
+namespace Alvovo
+{
+    public partial class AlvovoConfig : Form
+    {
+        private LannerioStart dh;
+
+        public LannerioStart lannerioStart
+        {
+            get { return dh; }
+            set { dh = value; }
+        }
+
+        private bool di;
+
+        public bool addConfig
+        {
+            get { return di; }
+            set { di = value; }
+        }
+
+        public AlvovoConfig()
+        {
+            InitializeComponent();
+            SetStyle(ControlStyles.UserPaint, true);
+            SetStyle(ControlStyles.DoubleBuffer, true);
+            SetStyle(ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cParms = base.CreateParams;
+                if (!this.DesignMode)
+                {
+                    cParms.ExStyle |= 0x02000000;
+                }
+                return cParms;
+            }
+        }
+
+        /// <summary>
+        /// Runs in edit mode only when a profile is selected and addConfig is false. The profile
+        /// name comes from temp.Tag, and the file's RelatedAppPath and IsLockApp attributes fill
+        /// the fields. If either attribute is missing, reading its Value throws.
+        /// </summary>
+        private void AlvovoConfig_Load(object sender, EventArgs e)
+        {
+            //设置窗体为圆角无边框窗体
+            this.Region = new Region(CommonClass.RegionPath(this.Width, this.Height, 15));
+            plContain.Region = new Region(CommonClass.RegionPath(plContain.Width, plContain.Height, 8));
+            this.ForeColor = Color.FromArgb(118, 120, 123);
+            txtCmdName.BackColor = Color.FromArgb(75, 73, 72);
+            txtCmdName.ForeColor= Color.FromArgb(118, 120, 123);
+            txtPath.BackColor = Color.FromArgb(75, 73, 72);
+            txtPath.ForeColor = Color.FromArgb(118, 120, 123);
+            if (lannerioStart.temp != null&&!addConfig)
+            {
+                //在修改时，赋值
+                txtCmdName.Text = lannerioStart.temp.Tag.ToString();
+                string configFilePath;
+                if (!lannerioStart.IsHighSystemVersion)
+                {
+                    configFilePath = lannerioStart.commonClass.GetConfFileName(txtCmdName.Text + ".xml");
+                }
+                else
+                {
+                    // On newer systems, profiles live under the roaming AppData folder. For
+                    // example, the name "Game1" resolves to
+                    // %AppData%\PX3200Driver\DataBase\Game1.xml. LoadAllConfigName, btnSure_Click
+                    // and CopyFileToNew build the same path and must stay in step with this one.
+                    string loadPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
+                    configFilePath = loadPath + "\\" + txtCmdName.Text + ".xml";
+                }
+                XmlDocument doc1 = new XmlDocument();
+                doc1.Load(configFilePath);
+                XmlNode an = doc1.SelectSingleNode("//Root");
+                string relateAppPath = an.Attributes["RelatedAppPath"].Value.ToString();
+                txtPath.Text = relateAppPath;
+                // Copying is not offered when editing, so the save handler's edit branch only ever
+                // runs with chkCopy unchecked.
+                chkCopy.Visible = false;
+                // Moves the lock checkbox down 30 px, into the row left empty by the hidden copy
+                // checkbox.
+                chkLockConfig.Location = new Point(chkLockConfig.Location.X, chkLockConfig.Location.Y + 30);
+                plContain.Visible = false;
+                string isLockState = an.Attributes["IsLockApp"].Value.ToString();
+                // Any stored value other than "1" counts as unlocked.
+                if(isLockState=="1")chkLockConfig.Checked = true;
+                else chkLockConfig.Checked = false;
+            }
+            // LoadLanguage runs after this, so defaultName is filled in before CopyFileToNew
+            // compares against it.
+            LoadAllConfigName();
+            LoadLanguage();
+        }
+
+        /// <summary>
+        /// 加载语言
+        /// </summary>
+        private void LoadLanguage()
+        {
+            // Without a language table, the designer's Chinese texts stay, and defaultName stays
+            // empty.
+            if (lannerioStart.liLanArr == null) return;
+            // Table 4 must hold at least 16 entries, because indexes up to 15 are read.
+            List<string> configStrs = lannerioStart.liLanArr[4];
+            if (configStrs!=null)
+            {
+                this.label1.Text = configStrs[5];
+                this.lbName.Text = configStrs[6];
+                this.label2.Text = configStrs[7];
+                this.btnOpen.ToolTipText = configStrs[8];
+                this.chkLockConfig.Text = configStrs[11];
+                this.chkCopy.Text = configStrs[12];
+                this.lbtext.Text = configStrs[13];
+                // The default menu item and the label share one text. That shared text is how
+                // CopyFileToNew recognises the default template.
+                this.toolDefaultItem.Text = configStrs[13];
+                defaultName = configStrs[13];
+                this.btnSure.Text = configStrs[14];
+                this.btnCancel.Text = configStrs[15];
+            }
+        }
+
+        string processStr = string.Empty;
+        CommonClass commonClass = new CommonClass();
+        string appPath = string.Empty;
+        ToolStripMenuItem item = null;
+        FileSystemInfo[] fileList = null;
+
+        /// <summary>
+        /// Adds one menu item per profile file after the built-in default item. It is called once
+        /// per Load, so the list does not repeat.
+        /// </summary>
+        private void LoadAllConfigName()
+        {
+            //配置文件目录
+            string configPath;
+            if (!lannerioStart.IsHighSystemVersion)
+            {
+                fileList = lannerioStart.commonClass.GetConfigFile(commonClass.GetConfFileName("").Trim());
+            }
+            else
+            {
+                configPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
+                fileList = lannerioStart.commonClass.GetConfigFile(configPath);
+            }
+            foreach (FileSystemInfo i in fileList)
+            {
+                string configFileName = Path.GetFileNameWithoutExtension(i.Name);
+                // Reserved files and entries for which IsDri is true are not offered as copy
+                // sources.
+                if (configFileName == "dataBase") continue;
+                if (configFileName == "DefaultConfig") continue;
+                if (configFileName == "globalConfig") continue;
+                if (CommonClass.IsDri(i))
+                    continue;
+                item = new ToolStripMenuItem();
+                item.ForeColor = Color.White;
+                item.Size = new Size(117, 22);
+                item.Text = configFileName;
+                item.TextAlign = ContentAlignment.MiddleLeft;
+                contextMenu.Items.Add(item);
+            }
+        }
+        /// <summary>
+        /// Checks run in order: name, path, file existence, then a duplicate name (add mode only).
+        /// The first failure shows a message and keeps the dialog open.
+        /// </summary>
+        private void btnSure_Click(object sender, EventArgs e)
+        {
+            if (CommonClass.IsVoiceOpen) commonClass.PlaySound(1);
+            if (string.IsNullOrEmpty(txtCmdName.Text.Trim()))
+            {
+                if (lannerioStart.liLanArr != null)
+                    QQMessageBox.Show(this, lannerioStart.liLanArr[5][23], lannerioStart.liLanArr[5][1], QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
+                else
+                    QQMessageBox.Show(this, "请输入配置文件名称！", "提示", QQMessageBoxIcon.Information,QQMessageBoxButtons.OK);
+                return;
+            }
+            if (string.IsNullOrEmpty(txtPath.Text.Trim()))
+            {
+                if (lannerioStart.liLanArr != null)
+                    QQMessageBox.Show(this, lannerioStart.liLanArr[5][24], lannerioStart.liLanArr[5][1], QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
+                else
+                    QQMessageBox.Show(this, "请选择关联的应用程序！", "提示", QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
+                return;
+            }
+            if (!File.Exists(txtPath.Text.Trim()))
+            {
+                if (lannerioStart.liLanArr != null)
+                    QQMessageBox.Show(this, lannerioStart.liLanArr[5][25], lannerioStart.liLanArr[5][1], QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
+                else
+                    QQMessageBox.Show(this, "关联的应用程序不存在！", "提示",QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
+                return;
+            }
+            //处理应用程序图标
+            Icon icon = CommonClass.GetFileIcon(txtPath.Text.Trim());
+            // The executable's icon is saved as PNG, Base64-encoded into RelatedPic, and handed to
+            // lannerioStart as nowImage.
+            Image ig = icon.ToBitmap();
+            MemoryStream ms = new MemoryStream();
+            byte[] buf = null;
+            ig.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            buf = ms.GetBuffer();
+            string processPic = Convert.ToBase64String(buf);
+            string configFileName = txtCmdName.Text.Trim() + ".xml";
+            string filepaths;
+            if (!lannerioStart.IsHighSystemVersion)
+            {
+                filepaths = commonClass.GetConfFileName(configFileName);
+            }
+            else
+            {
+                string configPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
+                filepaths = configPath + "\\" + configFileName;
+            }
+            if (addConfig)
+            {
+                if (File.Exists(filepaths))
+                {
+                    if (lannerioStart.liLanArr != null)
+                        QQMessageBox.Show(this, lannerioStart.liLanArr[5][26], lannerioStart.liLanArr[5][1], QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
+                    else
+                        QQMessageBox.Show(this, "已存在相同名称的文件，请重新命名！", "提示",QQMessageBoxIcon.Information,QQMessageBoxButtons.OK);
+                    return;
+                }
+                //添加配置文件
+                if (!chkCopy.Checked)
+                {
+                    //新建一个配置文件
+                    //表示锁定状态
+                    string commandLock = chkLockConfig.Checked?"1":"0";
+                    XmlDocument docs = new XmlDocument();
+                    StringBuilder sl = new StringBuilder();
+                    sl.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
+                    // This XML is built as raw text, so the path and name are escaped here.
+                    // Otherwise a quote or '&' in the path would make LoadXml fail. Setting
+                    // attribute values through the DOM, as the edit branch does, needs no
+                    // escaping.
+                    sl.Append("<Root IsLockApp=\"" + commandLock + "\" RelatedAppPath=\"" + SecurityElement.Escape(txtPath.Text.Trim()) + "\" RelatedApp=\"" + SecurityElement.Escape(Path.GetFileNameWithoutExtension(txtPath.Text.Trim())) + "\" RelatedPic=\"" + processPic + "\">");
+                    sl.Append("<CmdDatabase>");
+                    sl.Append("</CmdDatabase>");
+                    // A new profile starts with empty command and mode sections.
+                    sl.Append("<MOneMode>");
+                    sl.Append("</MOneMode>");
+                    sl.Append("<MTwoMode>");
+                    sl.Append("</MTwoMode>");
+                    sl.Append("<MThreeMode>");
+                    sl.Append("</MThreeMode>");
+                    sl.Append("</Root>");
+                    docs.LoadXml(sl.ToString());
+                    docs.Save(filepaths);
+                }
+                else
+                {
+                    //复制现有的配置文件
+                    CopyFileToNew(processPic);
+                }
+            }
+            else
+            {
+                //修改配置文件
+                if (chkCopy.Checked == false)
+                {
+                    //直接修改配置文件信息
+                    //表示锁定状态
+                    string commandLock = chkLockConfig.Checked?"1":"0";
+                    string loadPath= string.Empty;
+                    if(!lannerioStart.IsHighSystemVersion)
+                    {
+                        // The old file is found by the original name in temp.Tag, not the edited
+                        // text. That lets the profile be renamed.
+                        loadPath = lannerioStart.commonClass.GetConfFileName(lannerioStart.temp.Tag.ToString() + ".xml");
+                    }
+                    else
+                    {
+                        string configPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
+                        loadPath = configPath + "\\" + lannerioStart.temp.Tag.ToString() + ".xml";
+                    }
+                    XmlDocument doc = new XmlDocument();
+                    doc.Load(loadPath);
+                    XmlNode xn = doc.SelectSingleNode("//Root");
+                    xn.Attributes["RelatedAppPath"].Value = txtPath.Text.Trim();
+                    xn.Attributes["RelatedApp"].Value = Path.GetFileNameWithoutExtension(txtPath.Text.Trim());
+                    xn.Attributes["RelatedPic"].Value = processPic;
+                    xn.Attributes["IsLockApp"].Value = commandLock;
+                    doc.Save(loadPath);
+                    // Saving under the old name first, then moving, renames the profile to the new
+                    // name. If the name is unchanged, source and target are the same path.
+                    File.Move(loadPath, filepaths);
+                }
+            }
+            // These are set on every successful path before the dialog closes with OK. This
+            // includes a copy whose source file was not found.
+            lannerioStart.nowImage = ig;
+            lannerioStart.nowConfigName = txtCmdName.Text.Trim();
+            lannerioStart.relateApp = Path.GetFileNameWithoutExtension(txtPath.Text.Trim());
+            lannerioStart.isLock = chkLockConfig.Checked;
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        /// <summary>
+        /// 复制文件到新的文件
+        /// </summary>
+        /// <param name="processPic">生成的进程图片流</param>
+        private void CopyFileToNew(string processPic)
+        {
+            string oldPath = string.Empty;//原有文件的路径
+            string newFilePath = string.Empty;//新创建的文件路径
+            if(!lannerioStart.IsHighSystemVersion)
+            {
+                newFilePath = commonClass.GetConfFileName(txtCmdName.Text.Trim() + ".xml");//新创建的文件路径
+            }
+            else
+            {
+                string configPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
+                newFilePath = configPath + "\\" + txtCmdName.Text.Trim() + ".xml";//新创建的文件路径
+            }
+            // The default entry is matched by either the built-in Chinese text or the translated
+            // defaultName. It maps to the dataBase.xml template, not to a file with that name.
+            if (lbtext.Text == "默认配置文件" || lbtext.Text == defaultName)
+            {
+                if (!lannerioStart.IsHighSystemVersion)
+                {
+                    oldPath = commonClass.GetConfFileName("dataBase.xml");//原有文件的路径
+                }
+                else
+                {
+                    string configPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
+                    oldPath = configPath + "\\dataBase.xml";//原有文件的路径
+                }
+            }
+            else
+            {
+                if (!lannerioStart.IsHighSystemVersion)
+                {
+                    oldPath = commonClass.GetConfFileName(lbtext.Text + ".xml");//原有文件的路径
+                }
+                else
+                {
+                    string configPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
+                    oldPath = configPath + "\\" + lbtext.Text.Trim() + ".xml";//原有文件的路径
+                }
+            }
+            // If the source is missing, no new file is created.
+            if (!File.Exists(oldPath)) return;
+            File.Copy(oldPath, newFilePath);
+            //文件复制完成后修改信息
+            string commandLock = chkLockConfig.Checked?"1":"0";
+            XmlDocument doc = new XmlDocument();
+            doc.Load(newFilePath);
+            XmlNode xn = doc.SelectSingleNode("//Root");
+            // The default template may lack these attributes. SetAttribute creates them when
+            // absent.
+            if (lbtext.Text == "默认配置文件" || lbtext.Text == defaultName)
+            {
+                XmlElement xe1 = (XmlElement)xn;
+                xe1.SetAttribute("RelatedAppPath", txtPath.Text.Trim());
+                xe1.SetAttribute("RelatedApp" ,Path.GetFileNameWithoutExtension(txtPath.Text.Trim()));
+                xe1.SetAttribute("RelatedPic", processPic);
+                xe1.SetAttribute("IsLockApp", commandLock);
+            }
+            else
+            {
+                // A copied profile is expected to carry all four attributes. Indexing a missing
+                // one returns null and throws here.
+                xn.Attributes["RelatedAppPath"].Value = txtPath.Text.Trim();
+                xn.Attributes["RelatedApp"].Value = Path.GetFileNameWithoutExtension(txtPath.Text.Trim());
+                xn.Attributes["RelatedPic"].Value = processPic;
+                xn.Attributes["IsLockApp"].Value = commandLock;
+            }
+            doc.Save(newFilePath);
+        }
+
+        private string defaultName = string.Empty;
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            if (CommonClass.IsVoiceOpen) commonClass.PlaySound(0);
+            this.Close();
+        }
+
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnDrop_Click(object sender, EventArgs e)
+        {
+            // The offset places the menu's left edge at the panel's left edge. -181 cancels
+            // btnDrop's X position inside plContain.
+            this.contextMenu.Show(this.btnDrop, new Point(-181, 16));
+        }
+
+        private void btnOpen_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog theDialog = new OpenFileDialog();
+            if (lannerioStart.liLanArr == null)
+            {
+                theDialog.Filter = "可执行文件 (*.exe)|*.exe|所有文件|*.*";
+                theDialog.Title = "打开";
+            }
+            else
+            {
+                theDialog.Filter = lannerioStart.liLanArr[4][10] + " (*.exe)|*.exe|" + lannerioStart.liLanArr[4][3] + "|*.*";
+                theDialog.Title = lannerioStart.liLanArr[4][9];
+            }
+            theDialog.RestoreDirectory = true;
+            if (theDialog.ShowDialog() == DialogResult.OK)
+            {
+                appPath = theDialog.FileName;
+                string appExtensionName = Path.GetExtension(appPath);
+                string[] casArr = { ".exe" };//判断文件类型
+                processStr = Path.GetFileNameWithoutExtension(appPath);
+                // The dialog's "all files" filter allows other types, so the extension is checked
+                // again here. A rejected file leaves txtPath unchanged.
+                if (!casArr.Contains(appExtensionName))
+                {
+                    MessageBox.Show("仅能打开exe格式的文件！");
+                    return;
+                }
+                System.IO.FileInfo file = new System.IO.FileInfo(theDialog.FileName);
+                txtPath.Text = theDialog.FileName;
+            }
+        }
+
+        [DllImport("user32.dll")]
+        public static extern bool ReleaseCapture();
+
+        [DllImport("user32.dll")]
+        private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+
+        /// <summary>
+        /// The form has no border. Pressing anywhere on its background sends a WM_SYSCOMMAND move
+        /// request so the window can be dragged.
+        /// </summary>
+        private void AlvovoConfig_MouseDown(object sender, MouseEventArgs e)
+        {
+            ReleaseCapture();
+            SendMessage(this.Handle, 0x112, 0xF011, 0);
+        }
+
+        private void chkCopy_CheckedChanged(object sender, EventArgs e)
+        {
+            // The source picker is only usable while copying is selected. It starts disabled in
+            // the designer.
+            if (chkCopy.Checked) plContain.Enabled = true;
+            else plContain.Enabled = false;
+        }
+
+        private void chkLockConfig_CheckedChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void contextMenu_Click(object sender, EventArgs e)
+        {
+            // The last selected item wins. lbtext's text then selects the source in CopyFileToNew.
+            for (int i = 0; i < contextMenu.Items.Count; i++)
+            {
+                if (contextMenu.Items[i].Selected)
+                {
+                    lbtext.Text = contextMenu.Items[i].Text.Trim();
+                }
+            }
+        }
+    }
+}

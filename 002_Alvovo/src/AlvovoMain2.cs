@@ -1,0 +1,964 @@
+namespace Alvovo
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.Runtime.InteropServices;
+    using System.Threading;
+    using System.Windows.Forms;
+    using ControlExs;
+    using CRD.WinUI.Misc;
+    using Alvovo.Entity;
+    using GenericHid;
+    using HIDClass;
+    using HIDClass.Entity;
+    using Alvovo.Properties;
+
+    public class AlvovoMain2 : Form
+    {
+        private AlvovoLeft alvovoLeft = null;
+        private AlvovoRight alvovoRight = null;
+        private bool _openFlag            = false; 
+        private int index;
+        
+        private ImageButton imageButtonCommand = null;
+        /// <summary>
+        /// 1 is red, 2 is blue and 3 is green. This value picks the artwork and the report byte,
+        /// and it is re-applied after a replug.
+        /// </summary>
+        private int mode                  = 1;
+        private int mainMemu              = 0;
+
+        /// <summary>
+        /// This is the last device state acted on in WndProc, compared with hid.isDeviceDetected to
+        /// detect changes.
+        /// </summary>
+        private bool isHaveDevice;
+
+        private object lockTime      = new object();
+        private object lockOtherTime = new object();
+        private NotifyIcon notifyIcon;
+        private CRD.WinUI.Misc.ContextMenuStrip contextMenu;
+        private ToolStripMenuItem 简体中文ToolStripMenuItem;
+        private CRD.WinUI.Misc.ContextMenuStrip contextMenuMain;
+        private ToolStripMenuItem ToolStripMenuItemMax;
+        private ToolStripMenuItem ToolStripMenuItemMin;
+        private ToolStripMenuItem ToolStripMenuItemClose;
+        private CRD.WinUI.Misc.ContextMenuStrip MenuOperate;
+        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem toolStripEdit;
+        private PictureBoxEx btn_close;
+        private CRD.WinUI.Misc.ContextMenuStrip ConfigMeun;
+        private ToolStripMenuItem toolEdit;
+        private ToolStripMenuItem toolDefualt;
+        private ToolStripMenuItem toolDelete;
+        private System.Windows.Forms.Timer timerClear;
+        private const int WS_CLIPCHILDREN = 0x2000000;
+        private const int WS_MINIMIZEBOX = 0x20000;
+        private const int WS_MAXIMIZEBOX = 0x10000;
+        private const int WS_SYSMENU = 0x80000;
+        private const int CS_DBLCLKS = 8;
+        public bool IsHighSystemVersion;
+        private List<Bitmap> greenListImage = new List<Bitmap>();
+        private List<Bitmap> redListImage = new List<Bitmap>();
+        private List<Bitmap> blueListImage = new List<Bitmap>();
+        private List<Bitmap> cmdGreenListImage = new List<Bitmap>();
+        private List<Bitmap> cmdRedListImage = new List<Bitmap>();
+        private List<Bitmap> cmdBlueListImage = new List<Bitmap>();
+        private ToolStripMenuItem toolStripMenuItem2;
+        private Label label4;
+        private List<Bitmap> cmdOtherGreenListImage = new List<Bitmap>();
+        private List<Bitmap> cmdOtherRedListImage = new List<Bitmap>();
+        private List<Bitmap> cmdOtherBlueListImage = new List<Bitmap>();
+        private AnimatePicture animatePicture;
+        private AnimatePicture btnSetCommand;
+        private AnimatePicture btnOne;
+        private AnimatePicture btnTwo;
+        private AnimatePicture btnThree;
+        private AnimatePicture btnSetCommandOther;
+        private bool cmdMove              = false;
+        public CommonClass commonClass   = new CommonClass();
+        public HIDCommonClass hid        = new HIDCommonClass();
+        public List<CmdWholeEntity> liCmdWholeEntity = new List<CmdWholeEntity>();
+        public PictureBoxEx picEx        = null;
+        private PictureBox picBackImage;
+        public string defaultConfig      = string.Empty;
+        public string sendConfig         = string.Empty;
+        public List<ConfigAppEntity> liCongfigApp = new List<ConfigAppEntity>();
+        private Thread t = null;
+        private bool endThread    = false;
+        private bool haveReceive  = true;
+        public bool CanSendData = true;
+
+        private IContainer components = null;
+        private List<Image> liImg     = new List<Image>();
+        private List<Image> liImg1    = new List<Image>();
+        private List<Image> liImg2    = new List<Image>();
+        public List<List<string>> liLanArr = null;
+
+        [DllImport("gdi32.dll")]
+        public static extern int CreateRoundRectRgn(int x1, int y1, int x2, int y2, int x3, int y3);
+
+        [DllImport("user32.dll")]
+        public static extern int SetWindowRgn(IntPtr hwnd, int hRgn, bool bRedraw);
+
+        [DllImport("user32.dll")]
+        public static extern bool ReleaseCapture();
+        
+        [DllImport("user32.dll")]
+        private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+        public CmdEntity cmdType { get; set; }
+        public Image nowImage { get; set; }
+        public string nowConfigName { get; set; }
+        public string relateApp { get; set; }
+        public bool isLock { get; set; }
+        /// <summary>
+        /// These paint styles double-buffer the form to reduce flicker from the animated controls
+        /// drawn over the background image.
+        /// </summary>
+        public AlvovoMain2()
+        {
+            this.InitializeComponent();
+            base.SetStyle(ControlStyles.UserPaint, true);
+            base.SetStyle(ControlStyles.DoubleBuffer, true);
+            base.SetStyle(ControlStyles.ResizeRedraw, true);
+            base.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+        }
+
+        /// <summary>
+        /// LoadLauguage must run first because the background choice below reads liLanArr.
+        /// </summary>
+        private void LannerioStart_Load(object sender, EventArgs e)
+        {
+            LoadLauguage();
+            if (null != this.liLanArr && this.liLanArr.Count != 0)
+            {
+                this.BackgroundImage  = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][4], Properties.Resources.Culture);
+                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][4], Properties.Resources.Culture);
+            }
+
+            // The frame lists are still empty at this point. The btnOne_Click call at the end
+            // fills them and also sends the red-mode report to the device.
+            this.animatePicture.animateImage = new AnimateImage(Properties.Resources.RedGif);
+            this.animatePicture.liImg        = this.liImg;
+            this.animatePicture.setEventAndStart();
+
+            this.btnSetCommand.animateImage = new AnimateImage(Properties.Resources.G键闪烁); 
+            this.btnSetCommand.liImg        = this.liImg1;
+            this.btnSetCommand.setEventAndStart();
+
+            this.btnSetCommandOther.animateImage = new AnimateImage(Properties.Resources.G键闪烁);
+            this.btnSetCommandOther.liImg        = this.liImg2;
+            this.btnSetCommandOther.setEventAndStart();
+
+            this.btnOne_Click(null, null);
+        }
+
+        /// <summary>
+        /// The current mode's button handler is replayed first, so the device receives the mode
+        /// report again before polling starts.
+        /// </summary>
+        private void FindStartAppAfter()
+        {
+            this.endThread = false;
+            if (this.mode == 3)
+                btnThree_Click(null, null);
+            if (this.mode == 2)
+                btnTwo_Click(null, null);
+            if (this.mode == 1)
+                btnOne_Click(null, null);
+
+            try
+            {
+                // Polls the process list once per second until endThread is set. A config is only
+                // ever switched to started here, never back to not started. Any exception ends the
+                // loop without a report.
+                while (!this.endThread)
+                {
+                    Process[] processes = Process.GetProcesses();
+                    foreach (Process process in processes)
+                    {
+                        foreach (ConfigAppEntity config in this.liCongfigApp)
+                        {
+                            if ((process.ProcessName == config.AppName) && (!config.IsStart))
+                            {
+                                config.IsStart = true;
+                            }
+                        }
+                    }
+                    Thread.Sleep(1000);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams createParams = base.CreateParams;
+                // Extra style bits apply only at run time; the designer receives the base
+                // parameters unchanged.
+                if (!base.DesignMode)
+                {
+                    if (base.MinimizeBox)
+                    {
+                        if (null != this.alvovoLeft && null != this.alvovoRight)
+                        {
+                        } 
+                    }
+                    createParams.ExStyle |= WS_CLIPCHILDREN;
+                }
+                return createParams;
+            }
+        }
+
+        /// <summary>
+        /// The form has no border, so dragging is done by releasing mouse capture and sending
+        /// WM_SYSCOMMAND (0x112) with a move command, which starts the system move loop. The
+        /// button-up message (0x202) is sent after that loop returns.
+        /// </summary>
+        private void LannerioStart_MouseDown(object sender, MouseEventArgs e)
+        {
+            ReleaseCapture();
+            SendMessage(base.Handle, 0x112, 0xf011, 0);
+            SendMessage(base.Handle, 0x202, 0, 0);
+        }
+
+        private void LannerioStart_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The tray icon is hidden before Kill because Kill ends the process immediately, with no
+        /// closing events or disposal.
+        /// </summary>
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            this.notifyIcon.Visible = false;
+            Process.GetCurrentProcess().Kill();
+        }
+        
+        /// <summary>
+        /// Only alvovoLeft is null-checked here, because the two side forms are created and
+        /// cleared together.
+        /// </summary>
+        private void btn_mini_Click(object sender, EventArgs e)
+        {
+            if (null != this.alvovoLeft)
+            {
+                this.alvovoLeft.Hide();
+                this.alvovoRight.Hide();
+            }
+            this.WindowState = FormWindowState.Minimized;
+        }
+
+        /// <summary>
+        /// Hides the window but keeps the process and tray icon alive. The tray menu and the 0x465
+        /// message can bring it back.
+        /// </summary>
+        private void btn_Minclose_Click(object sender, EventArgs e)
+        {
+            if (null != this.alvovoLeft && null != this.alvovoRight)
+            {
+                this.alvovoLeft.Hide();
+                this.alvovoRight.Hide();
+            }
+            this.Hide();
+        }
+
+        /// <summary>
+        /// Kill ends the process at once, so any polling thread and the side forms stop with it,
+        /// with no cleanup.
+        /// </summary>
+        private void LannerioStart_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Process.GetCurrentProcess().Kill();
+        }
+        
+        /// <summary>
+        /// flag 1 is red, 2 is blue and 3 is green. Any other value leaves liImg and liImg1 empty
+        /// after the clears. The same list objects were handed to the animated controls in Load,
+        /// and this method refills them in place rather than replacing them.
+        /// </summary>
+        private void GetGif(int flag)
+        {
+            this.liImg.Clear();
+            this.liImg1.Clear();
+            if (flag == 1)
+            {
+                this.liImg.Add(Properties.Resources.Red帧1);
+                this.liImg.Add(Properties.Resources.Red帧2);
+                this.liImg.Add(Properties.Resources.Red帧3);
+                this.liImg.Add(Properties.Resources.Red帧4);
+                this.liImg.Add(Properties.Resources.Red帧5);
+                this.liImg.Add(Properties.Resources.Red帧6);
+
+                this.liImg1.Add(Properties.Resources.G发光红帧1); 
+                this.liImg1.Add(Properties.Resources.G发光红帧2);
+                this.liImg1.Add(Properties.Resources.G发光红帧3);
+                this.liImg1.Add(Properties.Resources.G发光红帧4);
+                this.liImg1.Add(Properties.Resources.G发光红帧5);
+                this.liImg1.Add(Properties.Resources.G发光红帧6);
+                this.liImg1.Add(Properties.Resources.G发光红帧7);
+                this.liImg1.Add(Properties.Resources.G发光红帧8);
+                this.liImg1.Add(Properties.Resources.G发光红帧9);
+                this.liImg1.Add(Properties.Resources.G发光红帧10);
+
+                // liImg2 is filled only for flag 1 and is never cleared in this method.
+                this.liImg2.Add(Properties.Resources.G发光蓝帧1);
+                this.liImg2.Add(Properties.Resources.G发光蓝帧2);
+                this.liImg2.Add(Properties.Resources.G发光蓝帧3);
+                this.liImg2.Add(Properties.Resources.G发光蓝帧4);
+                this.liImg2.Add(Properties.Resources.G发光蓝帧5);
+                this.liImg2.Add(Properties.Resources.G发光蓝帧6);
+                this.liImg2.Add(Properties.Resources.G发光蓝帧7);
+                this.liImg2.Add(Properties.Resources.G发光蓝帧8);
+                this.liImg2.Add(Properties.Resources.G发光蓝帧9);
+                this.liImg2.Add(Properties.Resources.G发光蓝帧10);
+            }
+            if (flag == 2)
+            {
+                this.liImg.Add(Properties.Resources.Blue帧1);
+                this.liImg.Add(Properties.Resources.Blue帧2);
+                this.liImg.Add(Properties.Resources.Blue帧3);
+                this.liImg.Add(Properties.Resources.Blue帧4);
+                this.liImg.Add(Properties.Resources.Blue帧5);
+                this.liImg.Add(Properties.Resources.Blue帧6);
+
+                this.liImg1.Add(Properties.Resources.G发光蓝帧1);
+                this.liImg1.Add(Properties.Resources.G发光蓝帧2);
+                this.liImg1.Add(Properties.Resources.G发光蓝帧3);
+                this.liImg1.Add(Properties.Resources.G发光蓝帧4);
+                this.liImg1.Add(Properties.Resources.G发光蓝帧5);
+                this.liImg1.Add(Properties.Resources.G发光蓝帧6);
+                this.liImg1.Add(Properties.Resources.G发光蓝帧7);
+                this.liImg1.Add(Properties.Resources.G发光蓝帧8);
+                this.liImg1.Add(Properties.Resources.G发光蓝帧9);
+                this.liImg1.Add(Properties.Resources.G发光蓝帧10);
+            }
+
+            if (flag == 3)
+            {
+                this.liImg.Add(Properties.Resources.Green帧1);
+                this.liImg.Add(Properties.Resources.Green帧2);
+                this.liImg.Add(Properties.Resources.Green帧3);
+                this.liImg.Add(Properties.Resources.Green帧4);
+                this.liImg.Add(Properties.Resources.Green帧5);
+                this.liImg.Add(Properties.Resources.Green帧6);
+
+                this.liImg1.Add(Properties.Resources.G发光绿帧1);
+                this.liImg1.Add(Properties.Resources.G发光绿帧2);
+                this.liImg1.Add(Properties.Resources.G发光绿帧3);
+                this.liImg1.Add(Properties.Resources.G发光绿帧4);
+                this.liImg1.Add(Properties.Resources.G发光绿帧5);
+                this.liImg1.Add(Properties.Resources.G发光绿帧6);
+                this.liImg1.Add(Properties.Resources.G发光绿帧7);
+                this.liImg1.Add(Properties.Resources.G发光绿帧8);
+                this.liImg1.Add(Properties.Resources.G发光绿帧9);
+                this.liImg1.Add(Properties.Resources.G发光绿帧10);
+            }
+        }
+
+        private void btnOne_Click(object sender, EventArgs e)
+        {
+            this.GetGif(1);
+            if (null == this.liLanArr || this.liLanArr.Count == 0)
+            {
+                this.BackgroundImage  = (Image)Properties.Resources.ResourceManager.GetObject("redMain", Properties.Resources.Culture);
+                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("redMain", Properties.Resources.Culture);  
+            }
+            else
+            {
+                this.BackgroundImage = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][4], Properties.Resources.Culture);
+                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][4], Properties.Resources.Culture);  
+            }
+            // mode has to be set before the check below because WndProc reads it to choose the
+            // artwork after a replug.
+            this.mode                    = 1;
+            if (null != this.alvovoLeft && null != this.alvovoRight )
+            {
+                // Side forms get the new mode only when both exist and are visible. Hidden ones
+                // keep their previous mode.
+                if (alvovoLeft.Visible && alvovoRight.Visible)
+                {
+                    this.alvovoLeft.mode          = 1;
+                    this.alvovoRight.mode         = 1;
+                    this.alvovoLeft.ChangeBack();
+                    this.alvovoRight.ChangeBack();
+                }
+            }
+
+            // This is an 8-byte output report. Only the fourth byte differs between the three
+            // modes, and it equals the new mode value (1, 2 or 3).
+            byte[] sendData = new byte[] { 0X06, 0X0D, 0X07, 0X01, 0X00, 0X00, 0X00, 0X00};
+            this.hid.SetDataOut(sendData);
+        }
+
+        private void btnTwo_Click(object sender, EventArgs e)
+        {
+            this.GetGif(2);
+            if (null == this.liLanArr || this.liLanArr.Count == 0)
+            {
+                this.BackgroundImage = (Image)Properties.Resources.ResourceManager.GetObject("blueMain", Properties.Resources.Culture);
+                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("blueMain", Properties.Resources.Culture);  
+            }
+            else
+            {
+                this.BackgroundImage  = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][5], Properties.Resources.Culture);
+                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][5], Properties.Resources.Culture);  
+            }
+            this.mode                    = 2;
+            if (null != this.alvovoLeft && null != this.alvovoRight)
+            {
+                if (alvovoLeft.Visible && alvovoRight.Visible)
+                {
+                    this.alvovoLeft.mode          = 2;
+                    this.alvovoRight.mode         = 2;
+                    this.alvovoLeft.ChangeBack();
+                    this.alvovoRight.ChangeBack();
+                }
+            }
+
+            byte[] sendData = new byte[] { 0X06, 0X0D, 0X07, 0X02, 0X00, 0X00, 0X00, 0X00 };
+            this.hid.SetDataOut(sendData);
+        }
+
+        private void btnThree_Click(object sender, EventArgs e)
+        {
+            this.GetGif(3);
+            if (null == this.liLanArr  || this.liLanArr.Count == 0)
+            {
+                this.BackgroundImage = (Image)Properties.Resources.ResourceManager.GetObject("greenMain", Properties.Resources.Culture);
+                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("greenMain", Properties.Resources.Culture);  
+            }
+            else
+            {
+                this.BackgroundImage  = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][6], Properties.Resources.Culture);
+                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][6], Properties.Resources.Culture);  
+            }
+            this.mode                    = 3;
+            if (null != this.alvovoLeft && null != this.alvovoRight)
+            {
+                if (alvovoLeft.Visible && alvovoRight.Visible)
+                {
+                    this.alvovoLeft.mode          = 3;
+                    this.alvovoRight.mode         = 3;
+                    this.alvovoLeft.ChangeBack();
+                    this.alvovoRight.ChangeBack();
+                }
+            }
+
+            byte[] sendData = new byte[] { 0X06, 0X0D, 0X07, 0X03, 0X00, 0X00, 0X00, 0X00 };
+            this.hid.SetDataOut(sendData);
+        }
+
+        private void btnOne_MouseEnter(object sender, EventArgs e)
+        {
+            this.Cursor = System.Windows.Forms.Cursors.Hand;
+        }
+
+        private void btnOne_MouseLeave(object sender, EventArgs e)
+        {
+            this.Cursor = System.Windows.Forms.Cursors.Default;
+        }
+
+        /// <summary>
+        /// Handles device plug and unplug and a private 0x465 message. All exceptions, including
+        /// any from base.WndProc, are dropped here so the message loop keeps running.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            try
+            {
+
+                // 0x219 is WM_DEVICECHANGE and 536 (0x218) is WM_POWERBROADCAST, so power events
+                // also re-check for the device.
+                if ((m.Msg == 0x219) || (m.Msg == 536))
+                {
+                    
+                    this.hid.OnDeviceChange(m);
+                    
+                    // Acts only when the detected state differs from the cached isHaveDevice, so
+                    // repeated notifications for the same state do nothing.
+                    if (this.hid.isDeviceDetected != this.isHaveDevice)
+                    {
+                        // Set to true for any state change; the removal branch below sets it back
+                        // to false.
+                        this.haveReceive = true;
+                        if (this.hid.isDeviceDetected)
+                        {
+                            this.isHaveDevice = this.hid.isDeviceDetected;
+                            
+                            if (this.mode == 3)
+                            {
+                                if (null == this.liLanArr || this.liLanArr.Count == 0)
+                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("greenMain", Properties.Resources.Culture);
+                                else
+                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][6], Properties.Resources.Culture);
+                            }
+                            if (mode == 2)
+                            {
+                                if (null == this.liLanArr || this.liLanArr.Count == 0)
+                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("blueMain", Properties.Resources.Culture);
+                                else
+                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][5], Properties.Resources.Culture);
+                            }
+                            if (mode == 1)
+                            {
+                                if (null == this.liLanArr || this.liLanArr.Count == 0)
+                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("redMain", Properties.Resources.Culture);
+                                else
+                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][4], Properties.Resources.Culture);
+                            }
+                            // With the device present, the docked fill picture goes behind the
+                            // buttons so they are clickable again.
+                            this.picBackImage.SendToBack();
+                        }
+                        else
+                        {
+                            this.haveReceive         = false;
+                            this.isHaveDevice        = this.hid.isDeviceDetected;
+                            if (null == this.liLanArr || this.liLanArr.Count == 0)
+                                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("notFind", Properties.Resources.Culture);
+                            else
+                                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][0], Properties.Resources.Culture);
+                            // The docked fill "not found" picture is brought in front of every
+                            // other control, covering the buttons while the device is absent.
+                            this.picBackImage.BringToFront();
+
+                            // The side forms are closed and recreated rather than hidden, so none
+                            // keep state from before the unplug. The new instances are regioned
+                            // but not shown, and _openFlag is reset to match.
+                            if (null != this.alvovoLeft)
+                            {
+                                this.alvovoLeft.Close();
+                                this.alvovoRight.Close();
+
+                                this.alvovoLeft  = null;
+                                this.alvovoRight = null;
+                                this._openFlag   = false;
+
+                                this.alvovoRight   = new AlvovoRight();
+                                this.alvovoLeft    = new AlvovoLeft();
+                                CommonClass.CreateControlRegion(this.alvovoLeft, Properties.Resources.left, true);
+                                CommonClass.CreateControlRegion(this.alvovoRight, Properties.Resources.right, true);
+                            }
+                        }
+                    }
+                }
+                // lParam 101 restores and focuses this window, and lParam 100 ends the process.
+                // Other lParam values are passed on to base.WndProc.
+                if (m.Msg == 0x465)
+                {
+                    IntPtr hWndFore;
+                    int idFore;
+                    int idApp;
+                    if (m.LParam.ToInt32() == 101)
+                    {
+                        this.ShowInTaskbar = true;
+                        this.WindowState = FormWindowState.Normal;
+                        this.BringToFront();
+                        this.Activate();
+
+                        // Windows restricts foreground changes from threads that do not own the
+                        // foreground window. Attaching this thread's input to that window's thread
+                        // lets BringWindowToTop take effect. The input is detached straight
+                        // afterwards.
+                        hWndFore = FileIO.GetForegroundWindow();
+                        idFore = FileIO.GetCurrentThreadId();
+                        idApp = FileIO.GetWindowThreadProcessId(hWndFore, System.IntPtr.Zero);
+                        FileIO.AttachThreadInput(idFore, idApp, true);
+                        FileIO.BringWindowToTop(this.Handle);
+                        FileIO.AttachThreadInput(idFore, idApp, false);
+                    }
+                    if (m.LParam.ToInt32() == 100)
+                    {
+                        // The tray icon is hidden first because Kill skips disposal, which would
+                        // otherwise leave a stale icon in the notification area.
+                        this.notifyIcon.Visible = false;
+                        Process.GetCurrentProcess().Kill();
+                    }
+                }
+                base.WndProc(ref m);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Runs CommonClass.ClearMemory on each tick of timerClear (interval 5000 ms).
+        /// </summary>
+        private void timerClear_Tick(object sender, EventArgs e)
+        {
+            CommonClass.ClearMemory();
+        }
+
+        /// <summary>
+        /// The Chinese defaults are set first, so they remain whenever the first language row is
+        /// null or empty.
+        /// </summary>
+        private void LoadLauguage()
+        {
+            QQMessageBox.SureName = "确定";
+            QQMessageBox.CanelName = "取消";
+            FormEx.closeName = "关闭";
+           
+            // Row 0 is indexed directly. In this class, indices 4, 5 and 6 name the red, blue and
+            // green backgrounds and index 0 names the "not found" image. The highest index used is
+            // 0x1F = 31, so the row needs at least 32 strings.
+            this.liLanArr = this.commonClass.GetLanguageList();
+            List<string> li = this.liLanArr[0];
+            if ((null != li) && (li.Count != 0))
+            {
+                // 0x13 (19) supplies the text for both toolStripEdit and toolEdit.
+                this.toolStripEdit.Text = li[0x13];
+                QQMessageBox.SureName = li[0x1A];
+                QQMessageBox.CanelName = li[0x1B];
+                FormEx.closeName = li[0x1C];
+                this.toolDelete.Text = li[0x11];
+                this.toolEdit.Text = li[0x13];
+                this.ToolStripMenuItemMax.Text = li[0x1D];
+                this.ToolStripMenuItemMin.Text = li[0x1E];
+                this.ToolStripMenuItemClose.Text = li[0x1F];
+
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.timerClear = new System.Windows.Forms.Timer(this.components);
+            this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.contextMenuMain = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
+            this.ToolStripMenuItemMax = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItemMin = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItemClose = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenu = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
+            this.简体中文ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuOperate = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.ConfigMeun = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
+            this.toolEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolDefualt = new System.Windows.Forms.ToolStripMenuItem();
+            this.label4 = new System.Windows.Forms.Label();
+            this.btnSetCommand = new ControlExs.AnimatePicture();
+            this.animatePicture = new ControlExs.AnimatePicture();
+            this.btnTwo = new ControlExs.AnimatePicture();
+            this.btnSetCommandOther = new ControlExs.AnimatePicture();
+            this.btnOne = new ControlExs.AnimatePicture();
+            this.btn_close = new ControlExs.PictureBoxEx();
+            this.btnThree = new ControlExs.AnimatePicture();
+            this.picBackImage = new System.Windows.Forms.PictureBox();
+            this.contextMenuMain.SuspendLayout();
+            this.contextMenu.SuspendLayout();
+            this.MenuOperate.SuspendLayout();
+            this.ConfigMeun.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSetCommand)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.animatePicture)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnTwo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSetCommandOther)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnOne)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_close)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnThree)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picBackImage)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // timerClear
+            // 
+            this.timerClear.Interval = 5000;
+            this.timerClear.Tick += new System.EventHandler(this.timerClear_Tick);
+            // 
+            // notifyIcon
+            // 
+            this.notifyIcon.ContextMenuStrip = this.contextMenuMain;
+            this.notifyIcon.Text = "G10";
+            this.notifyIcon.Visible = true;
+            // 
+            // contextMenuMain
+            // 
+            this.contextMenuMain.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.contextMenuMain.IsMarginColor = false;
+            this.contextMenuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ToolStripMenuItemMax,
+            this.ToolStripMenuItemMin,
+            this.ToolStripMenuItemClose});
+            this.contextMenuMain.Name = "contextMenuMain";
+            this.contextMenuMain.Size = new System.Drawing.Size(107, 70);
+            // 
+            // ToolStripMenuItemMax
+            // 
+            this.ToolStripMenuItemMax.ForeColor = System.Drawing.Color.White;
+            this.ToolStripMenuItemMax.Name = "ToolStripMenuItemMax";
+            this.ToolStripMenuItemMax.Size = new System.Drawing.Size(106, 22);
+            this.ToolStripMenuItemMax.Text = "最大化";
+            // 
+            // ToolStripMenuItemMin
+            // 
+            this.ToolStripMenuItemMin.ForeColor = System.Drawing.Color.White;
+            this.ToolStripMenuItemMin.Name = "ToolStripMenuItemMin";
+            this.ToolStripMenuItemMin.Size = new System.Drawing.Size(106, 22);
+            this.ToolStripMenuItemMin.Text = "最小化";
+            this.ToolStripMenuItemMin.Click += new System.EventHandler(this.btn_mini_Click);
+            // 
+            // ToolStripMenuItemClose
+            // 
+            this.ToolStripMenuItemClose.ForeColor = System.Drawing.Color.White;
+            this.ToolStripMenuItemClose.Name = "ToolStripMenuItemClose";
+            this.ToolStripMenuItemClose.Size = new System.Drawing.Size(106, 22);
+            this.ToolStripMenuItemClose.Text = "退出";
+            this.ToolStripMenuItemClose.Click += new System.EventHandler(this.btn_close_Click);
+            // 
+            // contextMenu
+            // 
+            this.contextMenu.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.contextMenu.IsMarginColor = false;
+            this.contextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.简体中文ToolStripMenuItem,
+            this.toolStripMenuItem2});
+            this.contextMenu.Name = "contextMenu";
+            this.contextMenu.ShowImageMargin = false;
+            this.contextMenu.Size = new System.Drawing.Size(112, 48);
+            // 
+            // 简体中文ToolStripMenuItem
+            // 
+            this.简体中文ToolStripMenuItem.ForeColor = System.Drawing.Color.White;
+            this.简体中文ToolStripMenuItem.Name = "简体中文ToolStripMenuItem";
+            this.简体中文ToolStripMenuItem.Size = new System.Drawing.Size(111, 22);
+            this.简体中文ToolStripMenuItem.Text = "简体中文   ";
+            // 
+            // toolStripMenuItem2
+            // 
+            this.toolStripMenuItem2.ForeColor = System.Drawing.Color.White;
+            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
+            this.toolStripMenuItem2.Size = new System.Drawing.Size(111, 22);
+            this.toolStripMenuItem2.Text = "English";
+            // 
+            // MenuOperate
+            // 
+            this.MenuOperate.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.MenuOperate.IsMarginColor = false;
+            this.MenuOperate.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem1,
+            this.toolStripEdit});
+            this.MenuOperate.Name = "contextMenu";
+            this.MenuOperate.Size = new System.Drawing.Size(66, 48);
+            // 
+            // toolStripMenuItem1
+            // 
+            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
+            this.toolStripMenuItem1.Size = new System.Drawing.Size(65, 22);
+            // 
+            // toolStripEdit
+            // 
+            this.toolStripEdit.Name = "toolStripEdit";
+            this.toolStripEdit.Size = new System.Drawing.Size(65, 22);
+            // 
+            // ConfigMeun
+            // 
+            this.ConfigMeun.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.ConfigMeun.IsMarginColor = true;
+            this.ConfigMeun.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolEdit,
+            this.toolDelete,
+            this.toolDefualt});
+            this.ConfigMeun.Name = "contextMenu";
+            this.ConfigMeun.ShowCheckMargin = true;
+            this.ConfigMeun.ShowImageMargin = false;
+            this.ConfigMeun.Size = new System.Drawing.Size(66, 70);
+            // 
+            // toolEdit
+            // 
+            this.toolEdit.Name = "toolEdit";
+            this.toolEdit.Size = new System.Drawing.Size(65, 22);
+            // 
+            // toolDelete
+            // 
+            this.toolDelete.Name = "toolDelete";
+            this.toolDelete.Size = new System.Drawing.Size(65, 22);
+            // 
+            // toolDefualt
+            // 
+            this.toolDefualt.Name = "toolDefualt";
+            this.toolDefualt.Size = new System.Drawing.Size(65, 22);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.BackColor = System.Drawing.Color.Transparent;
+            this.label4.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(139)))), ((int)(((byte)(198)))), ((int)(((byte)(63)))));
+            this.label4.Location = new System.Drawing.Point(167, 29);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(33, 12);
+            this.label4.TabIndex = 95;
+            this.label4.Text = "V1.0";
+            // 
+            // btnSetCommand
+            // 
+            this.btnSetCommand.animateImage = null;
+            this.btnSetCommand.BackColor = System.Drawing.Color.Transparent;
+            this.btnSetCommand.liImg = null;
+            this.btnSetCommand.Location = new System.Drawing.Point(86, 195);
+            this.btnSetCommand.Name = "btnSetCommand";
+            this.btnSetCommand.Size = new System.Drawing.Size(40, 142);
+            this.btnSetCommand.TabIndex = 100;
+            this.btnSetCommand.TabStop = false;
+            this.btnSetCommand.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
+            this.btnSetCommand.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            // 
+            // animatePicture
+            // 
+            this.animatePicture.animateImage = null;
+            this.animatePicture.BackColor = System.Drawing.Color.Transparent;
+            this.animatePicture.liImg = null;
+            this.animatePicture.Location = new System.Drawing.Point(247, 458);
+            this.animatePicture.Name = "animatePicture";
+            this.animatePicture.Size = new System.Drawing.Size(65, 61);
+            this.animatePicture.TabIndex = 99;
+            this.animatePicture.TabStop = false;
+            // 
+            // btnTwo
+            // 
+            this.btnTwo.animateImage = null;
+            this.btnTwo.BackColor = System.Drawing.Color.Transparent;
+            this.btnTwo.liImg = null;
+            this.btnTwo.Location = new System.Drawing.Point(72, 458);
+            this.btnTwo.Name = "btnTwo";
+            this.btnTwo.Size = new System.Drawing.Size(65, 61);
+            this.btnTwo.TabIndex = 97;
+            this.btnTwo.TabStop = false;
+            this.btnTwo.Visible = false;
+            this.btnTwo.Click += new System.EventHandler(this.btnTwo_Click);
+            this.btnTwo.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
+            this.btnTwo.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            // 
+            // btnSetCommandOther
+            // 
+            this.btnSetCommandOther.animateImage = null;
+            this.btnSetCommandOther.BackColor = System.Drawing.Color.Transparent;
+            this.btnSetCommandOther.liImg = null;
+            this.btnSetCommandOther.Location = new System.Drawing.Point(712, 195);
+            this.btnSetCommandOther.Name = "btnSetCommandOther";
+            this.btnSetCommandOther.Size = new System.Drawing.Size(40, 142);
+            this.btnSetCommandOther.TabIndex = 101;
+            this.btnSetCommandOther.TabStop = false;
+            this.btnSetCommandOther.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
+            this.btnSetCommandOther.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            // 
+            // btnOne
+            // 
+            this.btnOne.animateImage = null;
+            this.btnOne.BackColor = System.Drawing.Color.Transparent;
+            this.btnOne.liImg = null;
+            this.btnOne.Location = new System.Drawing.Point(9, 458);
+            this.btnOne.Name = "btnOne";
+            this.btnOne.Size = new System.Drawing.Size(65, 61);
+            this.btnOne.TabIndex = 96;
+            this.btnOne.TabStop = false;
+            this.btnOne.Visible = false;
+            this.btnOne.Click += new System.EventHandler(this.btnOne_Click);
+            this.btnOne.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
+            this.btnOne.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            // 
+            // btn_close
+            // 
+            this.btn_close.DownImage = null;
+            this.btn_close.HoverBackColor = System.Drawing.Color.Empty;
+            this.btn_close.HoverImage = global::Alvovo.Properties.Resources.maxBack;
+            this.btn_close.Image = global::Alvovo.Properties.Resources.maxHead;
+            this.btn_close.IsSmall = false;
+            this.btn_close.LeaveBackColor = System.Drawing.Color.Empty;
+            this.btn_close.Location = new System.Drawing.Point(803, 10);
+            this.btn_close.Name = "btn_close";
+            this.btn_close.NormalImage = global::Alvovo.Properties.Resources.maxHead;
+            this.btn_close.Size = new System.Drawing.Size(30, 30);
+            this.btn_close.TabIndex = 85;
+            this.btn_close.TabStop = false;
+            this.btn_close.ToolTipText = "关闭";
+            this.btn_close.Click += new System.EventHandler(this.btn_Minclose_Click);
+            // 
+            // btnThree
+            // 
+            this.btnThree.animateImage = null;
+            this.btnThree.BackColor = System.Drawing.Color.Transparent;
+            this.btnThree.liImg = null;
+            this.btnThree.Location = new System.Drawing.Point(143, 448);
+            this.btnThree.Name = "btnThree";
+            this.btnThree.Size = new System.Drawing.Size(65, 61);
+            this.btnThree.TabIndex = 98;
+            this.btnThree.TabStop = false;
+            this.btnThree.Visible = false;
+            this.btnThree.Click += new System.EventHandler(this.btnThree_Click);
+            this.btnThree.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
+            this.btnThree.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            // 
+            // picBackImage
+            // 
+            this.picBackImage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.picBackImage.Image = global::Alvovo.Properties.Resources.redMain;
+            this.picBackImage.Location = new System.Drawing.Point(0, 0);
+            this.picBackImage.Name = "picBackImage";
+            this.picBackImage.Size = new System.Drawing.Size(838, 710);
+            this.picBackImage.TabIndex = 102;
+            this.picBackImage.TabStop = false;
+            this.picBackImage.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LannerioStart_MouseDown);
+            // 
+            // AlvovoMain2
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.BackgroundImage = global::Alvovo.Properties.Resources.redMainEn;
+            this.ClientSize = new System.Drawing.Size(838, 710);
+            this.Controls.Add(this.btnSetCommand);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.btnTwo);
+            this.Controls.Add(this.btnSetCommandOther);
+            this.Controls.Add(this.btnOne);
+            this.Controls.Add(this.btn_close);
+            this.Controls.Add(this.animatePicture);
+            this.Controls.Add(this.btnThree);
+            this.Controls.Add(this.picBackImage);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "AlvovoMain2";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "G10驱动设置";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LannerioStart_FormClosed);
+            this.Load += new System.EventHandler(this.LannerioStart_Load);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LannerioStart_MouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.LannerioStart_MouseUp);
+            this.contextMenuMain.ResumeLayout(false);
+            this.contextMenu.ResumeLayout(false);
+            this.MenuOperate.ResumeLayout(false);
+            this.ConfigMeun.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.btnSetCommand)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.animatePicture)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnTwo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSetCommandOther)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnOne)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_close)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnThree)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picBackImage)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+    }
+}

@@ -1,0 +1,651 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ControlExs;
+using GenericHid;
+using System.IO;
+using System.Xml;
+using HIDClass;
+using HIDClass.Entity;
+using CRD.WinUI.Misc;
+using System.Diagnostics;
+using Alvovo.Entity;
+
+namespace Alvovo
+{
+    public partial class AlvovoRightChild : Form
+    {
+        public AlvovoRightChild()
+        {
+            InitializeComponent();
+            // Pixels in the back colour become see-through, so only the six slot panels show over
+            // the owner window.
+            TransparencyKey = this.BackColor;
+        }
+
+        #region 字段属性
+
+        /// <summary>
+        /// 当前模式
+        /// </summary>
+        public Int32 mode { get; set; }
+        /// <summary>
+        /// 系统配置的集合
+        /// </summary>
+        public List<CmdWholeEntity> liCmdWholeEntity { get; set; }
+        /// <summary>
+        /// 需要返回的命令类型
+        /// </summary>
+        public CmdEntity cmdType { get; set; }
+
+        #endregion
+
+        #region 窗体加载事件
+
+        /// <summary>
+        /// 窗体加载事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void AlvovoRight_Load(object sender, EventArgs e)
+        {
+            cmdType = new CmdEntity();
+            this.Location = this.Owner.Location;
+
+            // Precondition: this form's owner must itself be owned by an LannerioStart. Otherwise
+            // the cast or the Owner access throws.
+            tempSart = (LannerioStart)Owner.Owner;
+            // Shares the list with the hid object, so adds and removes here change the device-side
+            // list too.
+            _liGCmdWholeEntity = tempSart.hid.liGCmdWholeEntity;
+            LoadLauguage();
+        }
+
+        private void LoadLauguage()
+        {
+            // Language table 1 supplies the slot tooltip at index 1, the menu texts at indexes 2–3
+            // and the default name suffix at index 4.
+            var list = (tempSart.liLanArr != null && tempSart.liLanArr.Count > 1) ? tempSart.liLanArr[1] : null;
+            if (list != null && list.Count > 0)
+            {
+                this.btnGseven.ToolTipText = list[1];
+                this.btnGeight.ToolTipText = list[1];
+                this.btnGnine.ToolTipText = list[1];
+                this.btnGten.ToolTipText = list[1];
+                this.btnGeleven.ToolTipText = list[1];
+                this.btnGtwelven.ToolTipText = list[1];
+
+                this.toolStripDelete.Text = list[2];
+                this.toolStripEdit.Text = list[3];
+            }
+        }
+        #endregion
+
+        #region 页面自定义事件
+
+        private void LoadCmd()
+        {
+            this.ClearBtnData();
+            // Only G7 and higher belong to this panel.
+            var gEntiy = _liGCmdWholeEntity.Where(var => var.gNumber >= 7).ToList();
+            foreach (var item in gEntiy)
+            {
+                CmdWholeEntity entiy = liCmdWholeEntity.Find(var => var.mode == item.mode && var.cmdType == item.cmdType
+                    && var.gNumber == item.gNumber);
+                CmdContentEntity cmdEntiy = null;
+                if (null != entiy)
+                {
+                    if (item.cmdType == 1)
+                    {
+                        cmdEntiy = entiy.CmdContent.Find(var => var.KeyValue == item.CmdContent[0].KeyValue
+                            && (var.Content ?? "") == (item.CmdContent[0].Content ?? "")
+                            && var.EventStatus == item.CmdContent[0].EventStatus
+                            && var.EventNumber == item.CmdContent[0].EventNumber
+                            && var.EventTime == item.CmdContent[0].EventTime);
+                    }
+                    else if (item.cmdType == 5)
+                    {
+                        cmdEntiy = entiy.CmdContent.Find(var => var.EventStatus == item.CmdContent[0].EventStatus
+                            && var.EventTime == item.CmdContent[0].EventTime);
+                    }
+                    else
+                        cmdEntiy = entiy.CmdContent.Find(var => var.KeyValue == item.CmdContent[0].KeyValue
+                            && var.EventTime == item.CmdContent[0].EventTime);
+                }
+                if (null != entiy)
+                {
+                    // A profile entry is shown only when it belongs to the mode currently
+                    // displayed.
+                    if (entiy.mode == mode)
+                    {
+                        SetCmdValue(entiy);
+                    }
+                }
+                else
+                {
+                    // A device entry with no profile counterpart gets a generic name, for example
+                    // "G9" plus the suffix from language table 1, and is then written to the
+                    // profile.
+                    if (item.mode == mode)
+                    {
+                        if (tempSart.liLanArr == null || tempSart.liLanArr.Count == 0)
+                        {
+                            item.cmdName = "G" + item.gNumber + "命令";
+                            foreach (var entity in item.CmdContent)
+                            {
+                                entity.CmdName = "G" + item.gNumber + "命令";
+                            }
+                        }
+                        else
+                        {
+                            item.cmdName = "G" + item.gNumber + tempSart.liLanArr[1][4];
+                            foreach (var entity in item.CmdContent)
+                            {
+                                entity.CmdName = "G" + item.gNumber + tempSart.liLanArr[1][4];
+                            }
+                        }
+                        SetCmdValue(item);
+                        if (null != entiy)
+                        {
+                            commonClass.UpdateCmdData(entiy, item, tempSart.picEx.Tag.ToString());
+                            int index = liCmdWholeEntity.FindIndex(var => (object)var == entiy);
+                            liCmdWholeEntity.Insert(index, item);
+                            liCmdWholeEntity.Remove(entiy);
+                        }
+                        else
+                        {
+                            string path = String.Empty;
+                            // The profile path depends on the system version. Newer systems keep
+                            // profiles under the user's application data folder.
+                            if (!CommonClass.IsHighSystemVersion())
+                            {
+                                path = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
+                            }
+                            else
+                            {
+                                string foldPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
+                                path = foldPath + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+                            }
+
+                            // An existing profile gets the entry appended. Otherwise a new file is
+                            // created holding only this entry's XML.
+                            if (File.Exists(path))
+                            {
+                                commonClass.InsertCmdData(item, tempSart.picEx.Tag.ToString() + ".xml");
+                                tempSart.liCmdWholeEntity.Add(item);
+                            }
+                            else
+                            {
+                                string strXml = commonClass.GetXmlString(item);
+                                XmlDocument document = new XmlDocument();
+                                document.LoadXml(strXml);
+                                document.Save(path);
+                                tempSart.liCmdWholeEntity.Add(item);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows one entry on its slot. Tag holds cmdType as an int, which the click handlers
+        /// unbox. gNumber values outside 7–12 are ignored.
+        /// </summary>
+        private void SetCmdValue(CmdWholeEntity entiy)
+        {
+            switch (entiy.gNumber)
+            {
+                case 7:
+                    this.btnGseven.Text = entiy.cmdName;
+                    this.btnGseven.Tag = entiy.cmdType;
+                    this.btnGseven.ToolTipText = this.btnGseven.Text;
+                    break;
+                case 8:
+                    this.btnGeight.Text = entiy.cmdName;
+                    this.btnGeight.Tag = entiy.cmdType;
+                    this.btnGeight.ToolTipText = this.btnGeight.Text;
+                    break;
+                case 9:
+                    this.btnGnine.Text = entiy.cmdName;
+                    this.btnGnine.Tag = entiy.cmdType;
+                    this.btnGnine.ToolTipText = this.btnGnine.Text;
+                    break;
+                case 10:
+                    this.btnGten.Text = entiy.cmdName;
+                    this.btnGten.Tag = entiy.cmdType;
+                    this.btnGten.ToolTipText = this.btnGten.Text;
+                    break;
+                case 11:
+                    this.btnGeleven.Text = entiy.cmdName;
+                    this.btnGeleven.Tag = entiy.cmdType;
+                    this.btnGeleven.ToolTipText = this.btnGeleven.Text;
+                    break;
+                case 12:
+                    this.btnGtwelven.Text = entiy.cmdName;
+                    this.btnGtwelven.Tag = entiy.cmdType;
+                    this.btnGtwelven.ToolTipText = this.btnGtwelven.Text;
+                    break;
+                default: break;
+            }
+        }
+
+        /// <summary>
+        /// Resets every control in every panel, including the G-label buttons as well as the
+        /// command slots.
+        /// </summary>
+        private void ClearBtnData()
+        {
+            foreach (Control item in this.Controls)
+            {
+                if ((item as Panel) != null)
+                {
+                    foreach (Control control in (item as Panel).Controls)
+                    {
+                        control.Text = "";
+                        control.Tag = null;
+                        if ((control as ImageButton) != null)
+                        {
+                            if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                            {
+                                (control as ImageButton).ToolTipText = tempSart.liLanArr[1][1];
+                            }
+                            else
+                            {
+                                (control as ImageButton).ToolTipText = "拖动命令至此";
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        #endregion
+
+        #region 页面按钮事件
+
+        /// <summary>
+        /// Errors are logged and swallowed so a failed reload does not break showing or hiding the
+        /// form.
+        /// </summary>
+        private void AlvovoRightChild_VisibleChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                ChangeBackImage();
+            }
+            catch (Exception ex)
+            {
+                HIDCommonClass.WriteInLog("加载G7-G12异常：" + ex.ToString(), 0);
+            }
+        }
+
+        /// <summary>
+        /// 自定义加载彩色边框
+        /// </summary>
+        public void ChangeBackImage()
+        {
+            // Modes 1, 2 and 3 select red, blue and green frames. Any other mode keeps the current
+            // images but still reloads the commands.
+            if (mode == 3)
+            {
+                this.plGOne.BackgroundImage = Properties.Resources.G7_Green;
+                this.plGTwo.BackgroundImage = Properties.Resources.G8_Green;
+                this.plGThree.BackgroundImage = Properties.Resources.G9_Green;
+                this.plGFour.BackgroundImage = Properties.Resources.G10_Green;
+                this.plGFive.BackgroundImage = Properties.Resources.G11_Green;
+                this.plGSix.BackgroundImage = Properties.Resources.G12_Green;
+            }
+            if (mode == 2)
+            {
+                this.plGOne.BackgroundImage = Properties.Resources.G7_Blue;
+                this.plGTwo.BackgroundImage = Properties.Resources.G8_Blue;
+                this.plGThree.BackgroundImage = Properties.Resources.G9_Blue;
+                this.plGFour.BackgroundImage = Properties.Resources.G10_Blue;
+                this.plGFive.BackgroundImage = Properties.Resources.G11_Blue;
+                this.plGSix.BackgroundImage = Properties.Resources.G12_Blue;
+            }
+            if (mode == 1)
+            {
+                this.plGOne.BackgroundImage = Properties.Resources.G7_Red;
+                this.plGTwo.BackgroundImage = Properties.Resources.G8_Red;
+                this.plGThree.BackgroundImage = Properties.Resources.G9_Red;
+                this.plGFour.BackgroundImage = Properties.Resources.G10_Red;
+                this.plGFive.BackgroundImage = Properties.Resources.G11_Red;
+                this.plGSix.BackgroundImage = Properties.Resources.G12_Red;
+            }
+            this.LoadCmd();
+        }
+
+        /// <summary>
+        /// 检查配置文件是否被占用
+        /// </summary>
+        /// <returns></returns>
+        private bool IsAppLock()
+        {
+            //配置文件名
+            string fileName = tempSart.picEx.Tag.ToString();
+            // The "dataBase" profile is never treated as locked.
+            if (fileName != "dataBase")
+            {
+                ConfigAppEntity entity = tempSart.liCongfigApp.Find(var => var.ConfigFileName == fileName);
+                if (null != entity)
+                {
+                    if (entity.IsLock)
+                    {
+                        // A locked profile blocks editing only while a process whose name equals
+                        // the configured AppName is running.
+                        Process[] arrayProcess = Process.GetProcesses();
+                        foreach (Process item in arrayProcess)
+                        {
+                            if (item.ProcessName == entity.AppName)
+                            {
+                                if (tempSart.liLanArr != null)
+                                    QQMessageBox.Show(this, tempSart.liLanArr[5][27], tempSart.liLanArr[5][1], QQMessageBoxIcon.Hand, QQMessageBoxButtons.OK);
+                                else
+                                    QQMessageBox.Show(this, "该配置文件相应的应用程序正在运行，配置文件已被锁定！", "提示", QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
+                                return true;
+                            }
+                        }
+                    }
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 命令修饰按钮的自定义事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtnCommon_MouseEnter(object sender, EventArgs e)
+        {
+            // Hovering acts as the drop. When the main window reports a selected command button,
+            // entering a slot assigns that command to it.
+            ImageButton btnGCommon = (ImageButton)sender;
+            this.Cursor = Cursors.Default;
+            var btnCmd = ((LannerioStart)this.Owner.Owner).GetSelectBtn();
+            if (null != btnCmd)
+            {
+                if (IsAppLock()) return;
+                // The source command is looked up among mode 0 entries by trimmed text and by the
+                // type stored in the dragged button's Tag.
+                var entity = liCmdWholeEntity.Find(var => var.cmdName == btnCmd.Text.Trim()
+                    && var.mode == 0 && var.cmdType == int.Parse(btnCmd.Tag.ToString()));
+                int gNumber = GetGnumber(btnGCommon);
+                CmdWholeEntity newEntity = new CmdWholeEntity
+                {
+                    gNumber = gNumber,
+                    mode = this.mode,
+                    cmdName = entity.cmdName,
+                    cmdType = entity.cmdType
+                };
+                List<CmdContentEntity> cmdEntiy = new List<CmdContentEntity>();
+                foreach (var item in entity.CmdContent)
+                {
+                    // Content items are copied rather than shared, so the slot's copy carries its
+                    // own Gnumber and Mode and the mode 0 source keeps its values.
+                    CmdContentEntity tempEntity = new CmdContentEntity
+                    {
+                        ID = item.ID,
+                        CmdID = item.CmdID,
+                        CmdName = item.CmdName,
+                        CmdDetail = item.CmdDetail,
+                        OperteType = item.OperteType,
+                        StatusFlag = item.StatusFlag,
+                        KeyValue = item.KeyValue,
+                        Content = item.Content,
+                        EventStatus = item.EventStatus,
+                        EventNumber = item.EventNumber,
+                        EventTime = item.EventTime,
+                        Gnumber = gNumber,
+                        Mode =mode
+                    };
+                    cmdEntiy.Add(tempEntity);
+
+                }
+                newEntity.CmdContent = cmdEntiy;
+                // An empty slot gets a new entry. A filled slot has its old entry replaced in the
+                // profile and in both lists.
+                if (String.IsNullOrEmpty(btnGCommon.Text.Trim()))
+                {
+                    commonClass.InsertCmdData(newEntity, tempSart.picEx.Tag.ToString() + ".xml");
+                    liCmdWholeEntity.Add(newEntity);
+                    _liGCmdWholeEntity.Add(newEntity);
+                }
+                else
+                {
+                    //找到原来的集合对象
+                    CmdWholeEntity oldEntity = liCmdWholeEntity.Find(var => var.cmdName == btnGCommon.Text.Trim()
+                        && var.mode == this.mode && var.gNumber == gNumber && var.cmdType == int.Parse(btnGCommon.Tag.ToString()));
+
+                    commonClass.UpdateCmdData(oldEntity, newEntity, tempSart.picEx.Tag.ToString());
+                    //修改集合中数据
+                    int index = liCmdWholeEntity.FindIndex(var => (object)var == oldEntity);
+                    // Inserting before the old entry and then removing it keeps the replaced
+                    // command in the same list position.
+                    liCmdWholeEntity.Insert(index, newEntity);
+                    liCmdWholeEntity.Remove(oldEntity);
+
+                    index = _liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode
+                        && var.gNumber == oldEntity.gNumber);
+                    _liGCmdWholeEntity.Insert(index, newEntity);
+                    // Insert pushed the old entry to index + 1, so removing that index swaps it
+                    // for the new one in place.
+                    _liGCmdWholeEntity.RemoveAt(index + 1);
+                }
+                btnGCommon.Text = btnCmd.Text;
+                btnGCommon.ToolTipText = btnGCommon.Text;
+                btnGCommon.Tag = btnCmd.Tag;
+
+                // The device is updated only after the profile and both lists hold the new entry.
+                tempSart.hid.SendDataToDevice(newEntity);
+            }
+            else
+                return;
+        }
+
+        /// <summary>
+        /// Slots are identified by control Name. A renamed slot maps to 0.
+        /// </summary>
+        private int GetGnumber(ImageButton btnGCommon)
+        {
+            if (btnGCommon.Name == "btnGseven") return 7;
+            else if (btnGCommon.Name == "btnGeight") return 8;
+            else if (btnGCommon.Name == "btnGnine") return 9;
+            else if (btnGCommon.Name == "btnGten") return 10;
+            else if (btnGCommon.Name == "btnGeleven") return 11;
+            else if (btnGCommon.Name == "btnGtwelven") return 12;
+            else return 0;
+        }
+
+        /// <summary>
+        /// 点击鼠标左右键事件
+        /// </summary>
+        /// <param name="sender"></param>
+        private void btnGCommon_Click(object sender, MouseEventArgs e)
+        {
+            // The lock check runs before both left and right clicks.
+            if (IsAppLock()) return;
+            // Remembers the clicked slot so the menu handlers act on it.
+            this.btnGCommon = (ImageButton)sender;
+            if (e.Button == System.Windows.Forms.MouseButtons.Left)
+            {
+                int gNumber = GetGnumber(btnGCommon);
+
+                AlvovoCommandEdit dialog = new AlvovoCommandEdit();
+                dialog.Owner = this;
+                OperateTypeEntity opEntity = new OperateTypeEntity();
+                CmdEntity cmdEntity = new CmdEntity();
+                opEntity.OperateMode = mode;
+                opEntity.OperateGNumber = gNumber;
+                if (string.IsNullOrEmpty(btnGCommon.Text.Trim()))
+                {
+                    opEntity.OperateType = 0;
+                }
+                else
+                {
+                    opEntity.OperateType = 1;
+                    opEntity.OperateContent = btnGCommon.Text;
+                    // Tag is unboxed as int, the form in which SetCmdValue and the dialog result
+                    // store it.
+                    cmdEntity.cmdType = (int)btnGCommon.Tag;
+                    cmdEntity.cmdName = btnGCommon.Text.Trim();
+                }
+
+                dialog.opEntity = opEntity;
+                dialog.cmdEntity = cmdEntity;
+                // On OK the result is read from this form's cmdType, not from the dialog.
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    btnGCommon.Text = cmdType.cmdName;
+                    if (!string.IsNullOrEmpty(btnGCommon.Text))
+                        btnGCommon.ToolTipText = btnGCommon.Text;
+                    else
+                    {
+                        if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                        {
+                            btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
+                        }
+                        else
+                        {
+                            btnGCommon.ToolTipText = "拖动命令至此";
+                        }
+                    }
+                    // A command type of 0 means the slot holds nothing, so Tag is cleared.
+                    if (cmdType.cmdType != 0)
+                        btnGCommon.Tag = cmdType.cmdType;
+                    else
+                        btnGCommon.Tag = null;
+                }
+            }
+            else
+            {
+                // The context menu opens only on occupied slots.
+                if (String.IsNullOrEmpty(btnGCommon.Text.Trim())) {
+                    return; 
+                }
+                this.MenuOperate.Show(this.btnGCommon, e.Location);
+            }
+        }
+
+        /// <summary>
+        /// 菜单-删除
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void toolStripDelete_Click(object sender, EventArgs e)
+        {
+            int gNumber = GetGnumber(btnGCommon);
+            if (null != btnGCommon)
+            {
+                string title = "", content = "";
+
+                if (tempSart.liLanArr != null)
+                {
+                    title = tempSart.liLanArr[5][1];
+                    content = tempSart.liLanArr[5][2];
+                }
+                else
+                {
+                    title = "提示";
+                    content = "是否删除该命令?";
+                }
+                if (QQMessageBox.Show(this, content, title,
+                    QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
+                {
+                    var entity = liCmdWholeEntity.Find(var => var.cmdName == btnGCommon.Text.Trim()
+                        && var.mode == mode && var.cmdType == int.Parse(btnGCommon.Tag.ToString())
+                        && var.gNumber == gNumber);
+
+                    commonClass.DeleteCmdData(entity, tempSart.sendConfig);
+                    liCmdWholeEntity.Remove(entity);
+                    // Removes every device-side entry for this mode, slot and type, not just the
+                    // first.
+                    _liGCmdWholeEntity.RemoveAll(var => var.mode == this.mode
+                        && var.cmdType == int.Parse(this.btnGCommon.Tag.ToString()) && var.gNumber == gNumber);
+
+                    // The slot type must parse as a byte (0–255) to fit the report.
+                    Byte bType = Byte.Parse(btnGCommon.Tag.ToString());
+                    // Packs mode, a fixed 0x30 and the slot number into one byte: mode sits in
+                    // bits 6–7, 0x30 sets bits 4–5, and gNumber (7–12) fits the low nibble. For
+                    // example, mode 2 and G9 give 128 + 48 + 9 = 185 (0xB9). A mode above 3
+                    // overflows the byte and is cut off by the cast.
+                    int m = mode << 6;
+                    int n = 0x30;
+                    byte bState = (byte)(m + n + gNumber);
+                    // Eight-byte report. The fourth byte is the packed slot state and the third
+                    // byte is the command type taken from the slot's Tag.
+                    byte[] OutBuffer = new byte[8] { 6, 13, bType, bState, 0, 0, 0, 0 };
+                    tempSart.hid.SetDataOut(OutBuffer);
+
+                    // The slot is cleared on screen only after the device has been told.
+                    btnGCommon.Text = "";
+                    btnGCommon.Tag = null;
+                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                    {
+                        btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
+                    }
+                    else
+                    {
+                        btnGCommon.ToolTipText = "拖动命令至此";
+                    }
+
+                }
+            }
+        }
+
+        private void toolStripEdit_Click(object sender, EventArgs e)
+        {
+            int gNumber = GetGnumber(btnGCommon);
+
+            AlvovoCommandEdit dialog = new AlvovoCommandEdit();
+            dialog.Owner = this;
+            OperateTypeEntity opEntity = new OperateTypeEntity();
+            CmdEntity cmdEntity = new CmdEntity();
+            opEntity.OperateMode = mode;
+            opEntity.OperateGNumber = gNumber;
+            // Edit always opens the dialog in edit mode, since the menu appears only for occupied
+            // slots.
+            opEntity.OperateType = 1;
+            opEntity.OperateContent = btnGCommon.Text;
+            cmdEntity.cmdType = (int)btnGCommon.Tag;
+            cmdEntity.cmdName = btnGCommon.Text.Trim();
+
+            dialog.opEntity = opEntity;
+            dialog.cmdEntity = cmdEntity;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                btnGCommon.Text = cmdType.cmdName;
+                if (!string.IsNullOrEmpty(btnGCommon.Text))
+                    btnGCommon.ToolTipText = btnGCommon.Text;
+                else
+                {
+                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                    {
+                        btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
+                    }
+                    else
+                    {
+                        btnGCommon.ToolTipText = "拖动命令至此";
+                    }
+                }
+                if (cmdType.cmdType != 0)
+                    btnGCommon.Tag = cmdType.cmdType;
+                else
+                    btnGCommon.Tag = null;
+            }
+        }
+
+        #endregion
+
+        //抛弃操作
+        private void AlvovoRightChild_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Every close request is cancelled, so this instance and its handlers stay alive.
+            // VisibleChanged reloads the slots each time the visibility changes.
+            e.Cancel = true;
+        }
+    }
+}

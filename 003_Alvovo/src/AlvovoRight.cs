@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using HIDClass.Entity;
+
+namespace Alvovo
+{
+    public partial class AlvovoRight : Form
+    {
+        private AlvovoRightChild childRightForm;
+        private int _mode;
+        private List<CmdWholeEntity> _liCmdWholeEntity;
+
+        public AlvovoRight()
+        {
+            InitializeComponent();
+        }
+
+        public int mode
+        {
+            get { return _mode; }
+            set { _mode = value; }
+        }
+
+        public List<CmdWholeEntity> liCmdWholeEntity
+        {
+            get { return _liCmdWholeEntity; }
+            set { _liCmdWholeEntity = value; }
+        }
+
+        private void AlvovoRight_Load(object sender, EventArgs e)
+        {
+            // Owner must be set before the form is shown, or this throws. Position is a fixed
+            // offset from the owner, e.g. owner at (100, 50) puts the panel at (840, 193).
+            this.Location = new System.Drawing.Point(this.Owner.Location.X + 740, this.Owner.Location.Y + 143);
+            this.Opacity = 0.9;
+            childRightForm = new AlvovoRightChild();
+            childRightForm.mode = mode;
+            childRightForm.liCmdWholeEntity = liCmdWholeEntity;
+            childRightForm.Owner = this;
+            childRightForm.Dock = System.Windows.Forms.DockStyle.Fill;
+            childRightForm.Show();
+            childRightForm.BringToFront();
+        }
+
+        private void AlvovoRight_LocationChanged(object sender, EventArgs e)
+        {
+            // Load sets Location before the child exists, so this handler runs once with a null
+            // child.
+            if (childRightForm != null)
+            {
+                childRightForm.Location = this.Location;
+            }
+        }
+
+        private void AlvovoRight_VisibleChanged(object sender, EventArgs e)
+        {
+            if (this.Visible == false)
+                childRightForm.Hide();
+            else
+            {
+                // Mode and list are passed again so changes made while hidden reach the child.
+                childRightForm.mode = mode;
+                childRightForm.liCmdWholeEntity = liCmdWholeEntity;
+                childRightForm.Show();
+            }
+        }
+        public void ChangeBack()
+        {
+            if (childRightForm != null)
+            {
+                childRightForm.mode = mode;
+                childRightForm.liCmdWholeEntity = liCmdWholeEntity;
+                childRightForm.ChangeBackImage();
+            }
+        }
+        private void AlvovoRight_MouseEnter(object sender, EventArgs e)
+        {
+            ((LannerioStart)this.Owner).SetStatus();
+        }
+
+        /// <summary>
+        /// A flag of 1 disables and 2 enables; any other value changes nothing. Only the child's
+        /// direct controls are touched.
+        /// </summary>
+        public void SetEnable(int flag)
+        {
+            if (childRightForm != null)
+            {
+                foreach (Control c in childRightForm.Controls)
+                {
+                    if (flag == 1)
+                    {
+                        c.Enabled = false;
+                    }
+                    if (flag == 2)
+                    {
+                        c.Enabled = true;
+                    }
+                }
+            }
+        }
+    }
+}
