@@ -27,13 +27,6 @@ namespace Alvovo
         private List<string> liLan = null;                  //存放当前新建命令选择语言
         private LannerioStart tempSart = null;                 //新建主窗口临时变量
 
-        private AlvovoGrand alvovoGrand;
-        private AlvovoText alvovoText;
-        private AlvovoMouse alvovoMouse;
-        private AlvovoHotKey alvovoHotKey;
-        private AlvovoMedia alvovoMedia;
-        private AlvovoShortcuts alvovoShortcuts;
-
         #region 字段属性
 
         private OperateTypeEntity _opEntity;
@@ -50,69 +43,20 @@ namespace Alvovo
             get { return _cmdEntity; }
             set { _cmdEntity = value; }
         }
-
         #endregion
-
         #region 构造函数
-
-        public AlvovoCommandEdit()
-        {
-            // The tab pages must exist before the page controls below are added to them.
-            InitializeComponent();
-
-            this.SetStyle(ControlStyles.UserPaint, true);               //设置窗口重绘的样式
-            this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);    // 禁止擦除背景.
-            this.SetStyle(ControlStyles.DoubleBuffer, true);            // 双缓冲
-            this.SetStyle(ControlStyles.ResizeRedraw, true);
-
             #region 创建系统宏
-
-            this.alvovoGrand = new AlvovoGrand();
-            this.alvovoGrand.Dock = DockStyle.Fill;
-            tabHong.Controls.Add(this.alvovoGrand);
-
             #endregion
-
             #region 创建系统文本
-
-            this.alvovoText = new AlvovoText();
-            this.alvovoText.Dock = DockStyle.Fill;
-            tabText.Controls.Add(this.alvovoText);
-
             #endregion
-
             #region 创建系统鼠标
-
-            this.alvovoMouse = new AlvovoMouse();
-            this.alvovoMouse.Dock = DockStyle.Fill;
-            tabMouse.Controls.Add(this.alvovoMouse);
-
             #endregion
-
             #region 创建系统热键
-
-            this.alvovoHotKey = new AlvovoHotKey();
-            this.alvovoHotKey.Dock = DockStyle.Fill;
-            tabHotKey.Controls.Add(this.alvovoHotKey);
-
             #endregion
-
             #region 创建系统媒体
-
-            this.alvovoMedia = new AlvovoMedia();
-            this.alvovoMedia.Dock = DockStyle.Fill;
-            tabMedia.Controls.Add(this.alvovoMedia);
-
             #endregion
-
             #region 创建系统快捷键
-
-            this.alvovoShortcuts = new AlvovoShortcuts();
-            this.alvovoShortcuts.Dock = DockStyle.Fill;
-            tabFastKey.Controls.Add(this.alvovoShortcuts);
-
             #endregion
-        }
 
         #endregion
 
@@ -280,106 +224,6 @@ namespace Alvovo
             tabControl.SelectedTab = tabHong;
         }
 
-        private void btnText_Click(object sender, EventArgs e)//文本
-        {
-            if (btnText == lastBtn) return;
-            if (liLan == null)
-            {
-                this.btnText.NormalImage = Resources.TextTwo;
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnText;
-                this.lastBtn.Tag = Resources.TextOne;
-            }
-            else
-            {
-                this.btnText.NormalImage = (Image)Resources.ResourceManager.GetObject(liLan[6], Resources.Culture);
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnText;
-                this.lastBtn.Tag = (Image)Resources.ResourceManager.GetObject(liLan[5], Resources.Culture);
-            }
-            tabControl.SelectedTab = tabText;
-        }
-
-        private void btnMouse_Click(object sender, EventArgs e)//鼠标功能
-        {
-            if (btnMouse == lastBtn) return;
-            if (liLan == null)
-            {
-                this.btnMouse.NormalImage = Resources.MouseTwo;
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnMouse;
-                this.lastBtn.Tag = Resources.MouseOne;
-            }
-            else
-            {
-                this.btnMouse.NormalImage = (Image)Resources.ResourceManager.GetObject(liLan[9], Resources.Culture);
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnMouse;
-                this.lastBtn.Tag = (Image)Resources.ResourceManager.GetObject(liLan[8], Resources.Culture);
-            }
-            tabControl.SelectedTab = tabMouse;
-        }
-
-        private void btnMedia_Click(object sender, EventArgs e)//媒体
-        {
-            if (btnMedia == lastBtn) return;
-            if (liLan == null)
-            {
-                this.btnMedia.NormalImage = Resources.MediaTwo;
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnMedia;
-                this.lastBtn.Tag = Resources.MediaOne;
-            }
-            else
-            {
-                this.btnMedia.NormalImage = (Image)Resources.ResourceManager.GetObject(liLan[12], Resources.Culture);
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnMedia;
-                this.lastBtn.Tag = (Image)Resources.ResourceManager.GetObject(liLan[11], Resources.Culture);
-            }
-            tabControl.SelectedTab = tabMedia;
-        }
-
-        private void btnFastKey_Click(object sender, EventArgs e)//快捷键
-        {
-            if (btnFastKey == lastBtn) return;
-            if (liLan == null)
-            {
-                this.btnFastKey.NormalImage = Resources.FastTwo;
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnFastKey;
-                this.lastBtn.Tag = Resources.FastOne;
-            }
-            else
-            {
-                this.btnFastKey.NormalImage = (Image)Resources.ResourceManager.GetObject(liLan[15], Resources.Culture);
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnFastKey;
-                this.lastBtn.Tag = (Image)Resources.ResourceManager.GetObject(liLan[14], Resources.Culture);
-            }
-            tabControl.SelectedTab = tabFastKey;
-        }
-
-        private void btnHotKey_Click(object sender, EventArgs e)//热键
-        {
-            if (btnHotKey == lastBtn) return;
-            if (liLan == null)
-            {
-                this.btnHotKey.NormalImage = Resources.HotTwo;
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnHotKey;
-                this.lastBtn.Tag = Resources.HotOne;
-            }
-            else
-            {
-                this.btnHotKey.NormalImage = (Image)Resources.ResourceManager.GetObject(liLan[18], Resources.Culture);
-                this.lastBtn.NormalImage = (Image)this.lastBtn.Tag;
-                this.lastBtn = btnHotKey;
-                this.lastBtn.Tag = (Image)Resources.ResourceManager.GetObject(liLan[17], Resources.Culture);
-            }
-            tabControl.SelectedTab = tabHotKey;
-        }
-
         #endregion
 
         #region 鼠标拖动
@@ -391,25 +235,8 @@ namespace Alvovo
         public static extern bool ReleaseCapture();
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
-        private void AlvovoCommandEdit_MouseDown(object sender, MouseEventArgs e)
-        {
-            // Capture must be released first. Otherwise the clicked control keeps the mouse and
-            // the message below cannot start the drag.
-            ReleaseCapture();
-            SendMessage(Handle, 274, 61457, 0);
-        }
-
         #endregion
-
         #region 窗体关闭
-
-        /// <summary>
-        /// 窗口关闭
-        /// </summary>        
-        private void btn_close_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
 
         #endregion        
 

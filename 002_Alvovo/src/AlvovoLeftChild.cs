@@ -1,7 +1,5 @@
 using ControlExs;
-using Alvovo.Config;
 using Alvovo.Entity;
-using Alvovo.LanauageMgr;
 using GenericHid;
 using HIDClass.Entity;
 using System;
@@ -19,7 +17,7 @@ namespace Alvovo
     /// Side panel for the six G slots. It shows the commands for the current mode, keeps the
     /// settings file and the device in step, and handles drop, edit and delete.
     /// </summary>
-    public class AlvovoLeftChild : Form
+    public partial class AlvovoLeftChild : Form
     {
         private Panel plGOne;
         private ImageButton btnG1;
@@ -42,19 +40,6 @@ namespace Alvovo
         private CRD.WinUI.Misc.ContextMenuStrip MenuOperate;
         private ToolStripMenuItem toolStripDelete;
         private ToolStripMenuItem toolStripEdit;
-        private CommonClass commonClass = new CommonClass();
-        private ImageButton btnGCommon = null;
-        private List<CmdWholeEntity> _liGCmdWholeEntity = null;
-        /// <summary>
-        /// The current mode, 1 to 3. Templates use 0.
-        /// </summary>
-        private int _mode;
-        /// <summary>
-        /// The command entries loaded from the settings, set by the owner before showing.
-        /// </summary>
-        private List<CmdWholeEntity> _liCmdWholeEntity;
-        private CmdEntity _cmdType;
-        LannerioStart tempSart = null;
         private System.ComponentModel.IContainer components = null;
 
         public AlvovoLeftChild()
@@ -62,21 +47,6 @@ namespace Alvovo
             // InitializeComponent sets the key to Color.Transparent. Resetting it to the back
             // colour makes the form's own background see-through, so only the panels show.
             this.InitializeComponent(); TransparencyKey = BackColor;
-        }
-        public int mode
-        {
-            get { return _mode; }
-            set { _mode = value; }
-        }
-        public List<CmdWholeEntity> liCmdWholeEntity
-        {
-            get { return _liCmdWholeEntity; }
-            set { _liCmdWholeEntity = value; }
-        }
-        public CmdEntity cmdType
-        {
-            get { return _cmdType; }
-            set { _cmdType = value; }
         }
         /// <summary>
         /// 加载事件
@@ -97,187 +67,6 @@ namespace Alvovo
             _liGCmdWholeEntity = tempSart.hid.liGCmdWholeEntity;
             //加载语言设置
             LoadLauguage();
-        }
-        /// <summary>
-        /// 加载语言设置
-        /// </summary>
-        private void LoadLauguage()
-        {
-            // Row 1 of the language table belongs to this panel: item 1 is the empty-slot tooltip,
-            // 2 the delete label, 3 the edit label and 4 the default name suffix.
-            List<string> lanData = tempSart.liLanArr[1];
-            if (lanData != null && lanData.Count != 0)
-            {
-                btnGOne.ToolTipText = lanData[1];
-                btnGTwo.ToolTipText = lanData[1];
-                btnGThree.ToolTipText = lanData[1];
-                btnGFour.ToolTipText = lanData[1];
-                btnGFive.ToolTipText = lanData[1];
-                btnGSix.ToolTipText = lanData[1];
-                toolStripDelete.Text = lanData[2];
-                toolStripEdit.Text = lanData[3];
-            }
-        }
-        /// <summary>
-        /// 加载宏命令
-        /// </summary>
-        private void LoadCmd()
-        {
-            // Every slot is cleared first, so a slot with no entry for the current mode ends up
-            // empty.
-            ClearBtnData();
-            CmdContentEntity temp;
-            foreach (CmdWholeEntity gEntiy in _liGCmdWholeEntity)
-            {
-                // Entries numbered above 7 are skipped. Among the rest, only slots 1 to 6 have a
-                // button in SetCmdValue.
-                if (gEntiy.gNumber > 7) continue;
-                var entiy = liCmdWholeEntity.Find(var => var.mode == gEntiy.mode && var.cmdType == gEntiy.cmdType && var.gNumber == gEntiy.gNumber);
-                CmdContentEntity cmdEntiy = null;
-                if (entiy != null)
-                {
-                    // The device entry counts as already stored only if its first content item
-                    // matches. Type 1 compares every field, with a null Content treated as empty.
-                    // Type 5 compares only EventTime, and other types compare KeyValue and
-                    // EventTime.
-                    if (gEntiy.cmdType == 1)
-                    {
-                        cmdEntiy = entiy.CmdContent.Find(var => var.KeyValue == gEntiy.CmdContent[0].KeyValue && (var.Content ?? "") == (gEntiy.CmdContent[0].Content ?? "") && var.EventStatus == gEntiy.CmdContent[0].EventStatus && var.EventNumber == gEntiy.CmdContent[0].EventNumber && var.EventTime == gEntiy.CmdContent[0].EventTime);
-                    }
-                    else if (gEntiy.cmdType == 5)
-                    {
-                        cmdEntiy = entiy.CmdContent.Find(var => var.EventTime == gEntiy.CmdContent[0].EventTime);
-                    }
-                    else
-                    {
-                        cmdEntiy = entiy.CmdContent.Find(var => var.KeyValue == gEntiy.CmdContent[0].KeyValue && var.EventTime == gEntiy.CmdContent[0].EventTime);
-                    }
-                }
-                // On a match the stored entry is shown. Otherwise the device entry wins: it is
-                // renamed, shown, and written into the settings in place of the stored entry or as
-                // a new one.
-                if (cmdEntiy != null)
-                {
-                    if (entiy.mode == mode)
-                    {
-                        SetCmdValue(entiy);
-                    }
-                }
-                else
-                {
-                    if (gEntiy.mode == mode)
-                    {
-                        // Without a language table the name falls back to the built-in suffix, and
-                        // every content item gets the same name.
-                        if (tempSart.liLanArr == null || tempSart.liLanArr.Count == 0)
-                        {
-                            gEntiy.cmdName = "G" + gEntiy.gNumber + "命令";
-                            foreach (CmdContentEntity cmd in gEntiy.CmdContent)
-                            {
-                                temp = cmd;
-                                temp.CmdName = "G" + gEntiy.gNumber + "命令";
-                            }
-                        }
-                        else
-                        {
-                            gEntiy.cmdName = "G" + gEntiy.gNumber + tempSart.liLanArr[1][4];
-                            foreach (CmdContentEntity cmd in gEntiy.CmdContent)
-                            {
-                                temp = cmd;
-                                temp.CmdName = "G" + gEntiy.gNumber + tempSart.liLanArr[1][4];
-                            }
-                        }
-
-                        SetCmdValue(gEntiy);
-                        if (entiy != null)
-                        {
-                            // Inserting before removing keeps the replacement at the old entry's
-                            // position in the list.
-                            commonClass.UpdateCmdData(entiy, gEntiy, tempSart.picEx.Tag.ToString());
-                            int index = liCmdWholeEntity.FindIndex(var => var == entiy);
-                            liCmdWholeEntity.Insert(index, gEntiy);
-                            liCmdWholeEntity.Remove(entiy);
-                        }
-                        else
-                        {
-                            string configFileName = string.Empty;
-                            // On newer systems the settings file lives under the roaming
-                            // application data folder rather than the path CommonClass resolves.
-                            if (!CommonClass.IsHighSystemVersion())
-                            {
-                                configFileName = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
-                            }
-                            else
-                            {
-                                string physicalAppPathTemp = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                                configFileName = physicalAppPathTemp + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
-                            }
-                            // An existing file gets the entry appended. Otherwise a new file is
-                            // created holding only this entry's XML.
-                            if (File.Exists(configFileName))
-                            {
-                                commonClass.InsertCmdData(gEntiy, tempSart.picEx.Tag.ToString() + ".xml");
-                                tempSart.liCmdWholeEntity.Add(gEntiy);
-                            }
-                            else
-                            {
-                                string strCmd = commonClass.GetXmlString(gEntiy);
-                                //创建XML文件
-                                XmlDocument cmdXml = new XmlDocument();
-                                cmdXml.LoadXml(strCmd);
-                                cmdXml.Save(configFileName);
-                                tempSart.liCmdWholeEntity.Add(gEntiy);
-                            }
-                        }
-                    }
-                }
-            }
-        }
-        /// <summary>
-        /// 设置命令内容
-        /// </summary>
-        /// <param name="entiy"></param>
-        private void SetCmdValue(CmdWholeEntity entiy)
-        {
-            switch (entiy.gNumber)
-            {
-                case 1: btnGOne.Text = entiy.cmdName; btnGOne.Tag = entiy.cmdType; btnGOne.ToolTipText = btnGOne.Text; break;
-                case 2: btnGTwo.Text = entiy.cmdName; btnGTwo.Tag = entiy.cmdType; btnGTwo.ToolTipText = btnGTwo.Text; break;
-                case 3: btnGThree.Text = entiy.cmdName; btnGThree.Tag = entiy.cmdType; btnGThree.ToolTipText = btnGThree.Text; break;
-                case 4: btnGFour.Text = entiy.cmdName; btnGFour.Tag = entiy.cmdType; btnGFour.ToolTipText = btnGFour.Text; break;
-                case 5: btnGFive.Text = entiy.cmdName; btnGFive.Tag = entiy.cmdType; btnGFive.ToolTipText = btnGFive.Text; break;
-                case 6: btnGSix.Text = entiy.cmdName; btnGSix.Tag = entiy.cmdType; btnGSix.ToolTipText = btnGSix.Text; break;
-            }
-        }
-
-        /// <summary>
-        /// 清空G区显示
-        /// </summary>
-        private void ClearBtnData()
-        {
-            foreach (Control ctlPl in this.Controls)
-            {
-                if (ctlPl as Panel != null)
-                {
-                    foreach (Control ctl in (ctlPl as Panel).Controls)
-                    {
-                        ctl.Text = "";
-                        ctl.Tag = null;
-                        if (ctl as ImageButton != null)
-                        {
-                            if (tempSart.liLanArr != null && tempSart.liLanArr.Count != 0)
-                            {
-                                (ctl as ImageButton).ToolTipText = tempSart.liLanArr[1][1];
-                            }
-                            else
-                            {
-                                (ctl as ImageButton).ToolTipText = "拖动命令至此";
-                            }
-
-                        }
-                    }
-                }
-            }
         }
         /// <summary>
         /// Runs on both show and hide. Any failure while drawing or loading the slots is logged
@@ -539,115 +328,6 @@ namespace Alvovo
 
                 MenuOperate.Show(btnGCommon, e.Location);
             }
-        }
-        /// <summary>
-        /// 鼠标右键删除命令
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void toolStripDelete_Click(object sender, EventArgs e)
-        {
-            int gNumber = GetGnumber(btnGCommon);
-
-            if (btnGCommon != null)
-            {
-                string titleTemp;
-                string msg;
-                if (tempSart.liLanArr != null)
-                {
-                    titleTemp = tempSart.liLanArr[5][1];
-                    msg = tempSart.liLanArr[5][2];
-                }
-                else
-                {
-                    titleTemp = "提示";
-                    msg = "是否删除该命令?";
-                }
-                if (QQMessageBox.Show(this, msg, titleTemp, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
-                {
-                    // The entry is removed from the settings file, this list and the device list.
-                    // RemoveAll also drops duplicates for the same mode, type and slot.
-                    var entity = liCmdWholeEntity.Find(var => var.cmdName == btnGCommon.Text.Trim() && var.mode == mode && var.cmdType == int.Parse(btnGCommon.Tag.ToString()) && var.gNumber == gNumber);
-                    commonClass.DeleteCmdData(entity, tempSart.sendConfig);
-                    liCmdWholeEntity.Remove(entity);
-                    _liGCmdWholeEntity.RemoveAll(var => var.mode == mode && var.cmdType == int.Parse(btnGCommon.Tag.ToString()) && var.gNumber == gNumber);
-                    //发送数据
-                    byte cmd = byte.Parse(btnGCommon.Tag.ToString());
-                    // The control byte packs the mode into the top two bits, a fixed 3 into bits
-                    // 4–5 and the slot number into the low bits. For example, mode 2 and slot 3
-                    // give 128 + 48 + 3 = 179 (0xB3). A mode above 3 would be cut off by the byte
-                    // cast.
-                    int index = mode << 6;
-                    int index2 = 3 << 4;
-                    byte ctrlVal = (byte)(index + index2 + gNumber);
-                    // The command type and control byte go in the third and fourth bytes of the
-                    // eight-byte report. The rest stays zero.
-                    byte[] cmdFeekBack = { 0x06, 0x0D, cmd, ctrlVal, 0x00, 0x00, 0x00, 0x00 };
-                    tempSart.hid.SetDataOut(cmdFeekBack);
-
-                    btnGCommon.Text = "";
-                    btnGCommon.Tag = null;
-                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count != 0)
-                    {
-                        btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
-                    }
-                    else
-                    {
-                        btnGCommon.ToolTipText = "拖动命令至此";
-                    }
-                }
-            }
-        }
-        /// <summary>
-        /// 鼠标右键修改命令
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void toolStripEdit_Click(object sender, EventArgs e)
-        {
-            int gNumber = GetGnumber(btnGCommon);
-            //修改
-            AlvovoCommandEdit frm = new AlvovoCommandEdit();
-            frm.Owner = this;
-            OperateTypeEntity opEntity = new OperateTypeEntity();
-            CmdEntity cmdEntity = new CmdEntity();
-            opEntity.OperateMode = mode;
-            opEntity.OperateGNumber = gNumber;
-
-            opEntity.OperateType = 1;
-            opEntity.OperateContent = btnGCommon.Text;
-            cmdEntity.cmdType = (int)btnGCommon.Tag;
-            cmdEntity.cmdName = btnGCommon.Text.Trim();
-            frm.opEntity = opEntity;
-            frm.cmdEntity = cmdEntity;
-            if (frm.ShowDialog() == DialogResult.OK)
-            {
-                btnGCommon.Text = cmdType.cmdName;
-                if (!string.IsNullOrEmpty(btnGCommon.Text))
-                    btnGCommon.ToolTipText = btnGCommon.Text;
-                else
-                {
-                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count != 0)
-                    {
-                        btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
-                    }
-                    else
-                    {
-                        btnGCommon.ToolTipText = "拖动命令至此";
-                    }
-                }
-                if (cmdType.cmdType != 0)
-                    btnGCommon.Tag = cmdType.cmdType;
-                else
-                    btnGCommon.Tag = null;
-
-            }
-
-        }
-        private void AlvovoLeftChild_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // Closing is always cancelled, so the same instance and its state are kept for reuse.
-            e.Cancel = true;
         }
         /// <summary> 
         /// 清理所有正在使用的资源。

@@ -12,33 +12,19 @@ namespace Alvovo
     using CRD.WinUI.Misc;
     using Alvovo.Entity;
     using GenericHid;
-    using HIDClass;
     using HIDClass.Entity;
     using Alvovo.Properties;
 
-    public class AlvovoMain2 : Form
+    public partial class AlvovoMain2 : Form
     {
-        private AlvovoLeft alvovoLeft = null;
-        private AlvovoRight alvovoRight = null;
         private bool _openFlag            = false; 
-        private int index;
-        
-        private ImageButton imageButtonCommand = null;
         /// <summary>
         /// 1 is red, 2 is blue and 3 is green. This value picks the artwork and the report byte,
         /// and it is re-applied after a replug.
         /// </summary>
         private int mode                  = 1;
-        private int mainMemu              = 0;
-
-        /// <summary>
-        /// This is the last device state acted on in WndProc, compared with hid.isDeviceDetected to
-        /// detect changes.
-        /// </summary>
-        private bool isHaveDevice;
 
         private object lockTime      = new object();
-        private object lockOtherTime = new object();
         private NotifyIcon notifyIcon;
         private CRD.WinUI.Misc.ContextMenuStrip contextMenu;
         private ToolStripMenuItem 简体中文ToolStripMenuItem;
@@ -59,19 +45,8 @@ namespace Alvovo
         private const int WS_MINIMIZEBOX = 0x20000;
         private const int WS_MAXIMIZEBOX = 0x10000;
         private const int WS_SYSMENU = 0x80000;
-        private const int CS_DBLCLKS = 8;
-        public bool IsHighSystemVersion;
-        private List<Bitmap> greenListImage = new List<Bitmap>();
-        private List<Bitmap> redListImage = new List<Bitmap>();
-        private List<Bitmap> blueListImage = new List<Bitmap>();
-        private List<Bitmap> cmdGreenListImage = new List<Bitmap>();
-        private List<Bitmap> cmdRedListImage = new List<Bitmap>();
-        private List<Bitmap> cmdBlueListImage = new List<Bitmap>();
         private ToolStripMenuItem toolStripMenuItem2;
-        private Label label4;
-        private List<Bitmap> cmdOtherGreenListImage = new List<Bitmap>();
-        private List<Bitmap> cmdOtherRedListImage = new List<Bitmap>();
-        private List<Bitmap> cmdOtherBlueListImage = new List<Bitmap>();
+        private System.Windows.Forms.Label label4;
         private AnimatePicture animatePicture;
         private AnimatePicture btnSetCommand;
         private AnimatePicture btnOne;
@@ -80,40 +55,13 @@ namespace Alvovo
         private AnimatePicture btnSetCommandOther;
         private bool cmdMove              = false;
         public CommonClass commonClass   = new CommonClass();
-        public HIDCommonClass hid        = new HIDCommonClass();
-        public List<CmdWholeEntity> liCmdWholeEntity = new List<CmdWholeEntity>();
         public PictureBoxEx picEx        = null;
         private PictureBox picBackImage;
         public string defaultConfig      = string.Empty;
         public string sendConfig         = string.Empty;
-        public List<ConfigAppEntity> liCongfigApp = new List<ConfigAppEntity>();
-        private Thread t = null;
         private bool endThread    = false;
-        private bool haveReceive  = true;
-        public bool CanSendData = true;
 
         private IContainer components = null;
-        private List<Image> liImg     = new List<Image>();
-        private List<Image> liImg1    = new List<Image>();
-        private List<Image> liImg2    = new List<Image>();
-        public List<List<string>> liLanArr = null;
-
-        [DllImport("gdi32.dll")]
-        public static extern int CreateRoundRectRgn(int x1, int y1, int x2, int y2, int x3, int y3);
-
-        [DllImport("user32.dll")]
-        public static extern int SetWindowRgn(IntPtr hwnd, int hRgn, bool bRedraw);
-
-        [DllImport("user32.dll")]
-        public static extern bool ReleaseCapture();
-        
-        [DllImport("user32.dll")]
-        private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
-        public CmdEntity cmdType { get; set; }
-        public Image nowImage { get; set; }
-        public string nowConfigName { get; set; }
-        public string relateApp { get; set; }
-        public bool isLock { get; set; }
         /// <summary>
         /// These paint styles double-buffer the form to reduce flicker from the animated controls
         /// drawn over the background image.
@@ -125,35 +73,6 @@ namespace Alvovo
             base.SetStyle(ControlStyles.DoubleBuffer, true);
             base.SetStyle(ControlStyles.ResizeRedraw, true);
             base.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
-        }
-
-        /// <summary>
-        /// LoadLauguage must run first because the background choice below reads liLanArr.
-        /// </summary>
-        private void LannerioStart_Load(object sender, EventArgs e)
-        {
-            LoadLauguage();
-            if (null != this.liLanArr && this.liLanArr.Count != 0)
-            {
-                this.BackgroundImage  = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][4], Properties.Resources.Culture);
-                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][4], Properties.Resources.Culture);
-            }
-
-            // The frame lists are still empty at this point. The btnOne_Click call at the end
-            // fills them and also sends the red-mode report to the device.
-            this.animatePicture.animateImage = new AnimateImage(Properties.Resources.RedGif);
-            this.animatePicture.liImg        = this.liImg;
-            this.animatePicture.setEventAndStart();
-
-            this.btnSetCommand.animateImage = new AnimateImage(Properties.Resources.G键闪烁); 
-            this.btnSetCommand.liImg        = this.liImg1;
-            this.btnSetCommand.setEventAndStart();
-
-            this.btnSetCommandOther.animateImage = new AnimateImage(Properties.Resources.G键闪烁);
-            this.btnSetCommandOther.liImg        = this.liImg2;
-            this.btnSetCommandOther.setEventAndStart();
-
-            this.btnOne_Click(null, null);
         }
 
         /// <summary>
@@ -194,53 +113,6 @@ namespace Alvovo
             catch (Exception)
             {
             }
-        }
-
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                CreateParams createParams = base.CreateParams;
-                // Extra style bits apply only at run time; the designer receives the base
-                // parameters unchanged.
-                if (!base.DesignMode)
-                {
-                    if (base.MinimizeBox)
-                    {
-                        if (null != this.alvovoLeft && null != this.alvovoRight)
-                        {
-                        } 
-                    }
-                    createParams.ExStyle |= WS_CLIPCHILDREN;
-                }
-                return createParams;
-            }
-        }
-
-        /// <summary>
-        /// The form has no border, so dragging is done by releasing mouse capture and sending
-        /// WM_SYSCOMMAND (0x112) with a move command, which starts the system move loop. The
-        /// button-up message (0x202) is sent after that loop returns.
-        /// </summary>
-        private void LannerioStart_MouseDown(object sender, MouseEventArgs e)
-        {
-            ReleaseCapture();
-            SendMessage(base.Handle, 0x112, 0xf011, 0);
-            SendMessage(base.Handle, 0x202, 0, 0);
-        }
-
-        private void LannerioStart_MouseUp(object sender, MouseEventArgs e)
-        {
-        }
-
-        /// <summary>
-        /// The tray icon is hidden before Kill because Kill ends the process immediately, with no
-        /// closing events or disposal.
-        /// </summary>
-        private void btn_close_Click(object sender, EventArgs e)
-        {
-            this.notifyIcon.Visible = false;
-            Process.GetCurrentProcess().Kill();
         }
         
         /// <summary>
@@ -455,148 +327,6 @@ namespace Alvovo
 
             byte[] sendData = new byte[] { 0X06, 0X0D, 0X07, 0X03, 0X00, 0X00, 0X00, 0X00 };
             this.hid.SetDataOut(sendData);
-        }
-
-        private void btnOne_MouseEnter(object sender, EventArgs e)
-        {
-            this.Cursor = System.Windows.Forms.Cursors.Hand;
-        }
-
-        private void btnOne_MouseLeave(object sender, EventArgs e)
-        {
-            this.Cursor = System.Windows.Forms.Cursors.Default;
-        }
-
-        /// <summary>
-        /// Handles device plug and unplug and a private 0x465 message. All exceptions, including
-        /// any from base.WndProc, are dropped here so the message loop keeps running.
-        /// </summary>
-        protected override void WndProc(ref Message m)
-        {
-            try
-            {
-
-                // 0x219 is WM_DEVICECHANGE and 536 (0x218) is WM_POWERBROADCAST, so power events
-                // also re-check for the device.
-                if ((m.Msg == 0x219) || (m.Msg == 536))
-                {
-                    
-                    this.hid.OnDeviceChange(m);
-                    
-                    // Acts only when the detected state differs from the cached isHaveDevice, so
-                    // repeated notifications for the same state do nothing.
-                    if (this.hid.isDeviceDetected != this.isHaveDevice)
-                    {
-                        // Set to true for any state change; the removal branch below sets it back
-                        // to false.
-                        this.haveReceive = true;
-                        if (this.hid.isDeviceDetected)
-                        {
-                            this.isHaveDevice = this.hid.isDeviceDetected;
-                            
-                            if (this.mode == 3)
-                            {
-                                if (null == this.liLanArr || this.liLanArr.Count == 0)
-                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("greenMain", Properties.Resources.Culture);
-                                else
-                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][6], Properties.Resources.Culture);
-                            }
-                            if (mode == 2)
-                            {
-                                if (null == this.liLanArr || this.liLanArr.Count == 0)
-                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("blueMain", Properties.Resources.Culture);
-                                else
-                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][5], Properties.Resources.Culture);
-                            }
-                            if (mode == 1)
-                            {
-                                if (null == this.liLanArr || this.liLanArr.Count == 0)
-                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("redMain", Properties.Resources.Culture);
-                                else
-                                    this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][4], Properties.Resources.Culture);
-                            }
-                            // With the device present, the docked fill picture goes behind the
-                            // buttons so they are clickable again.
-                            this.picBackImage.SendToBack();
-                        }
-                        else
-                        {
-                            this.haveReceive         = false;
-                            this.isHaveDevice        = this.hid.isDeviceDetected;
-                            if (null == this.liLanArr || this.liLanArr.Count == 0)
-                                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject("notFind", Properties.Resources.Culture);
-                            else
-                                this.picBackImage.Image = (Image)Properties.Resources.ResourceManager.GetObject(this.liLanArr[0][0], Properties.Resources.Culture);
-                            // The docked fill "not found" picture is brought in front of every
-                            // other control, covering the buttons while the device is absent.
-                            this.picBackImage.BringToFront();
-
-                            // The side forms are closed and recreated rather than hidden, so none
-                            // keep state from before the unplug. The new instances are regioned
-                            // but not shown, and _openFlag is reset to match.
-                            if (null != this.alvovoLeft)
-                            {
-                                this.alvovoLeft.Close();
-                                this.alvovoRight.Close();
-
-                                this.alvovoLeft  = null;
-                                this.alvovoRight = null;
-                                this._openFlag   = false;
-
-                                this.alvovoRight   = new AlvovoRight();
-                                this.alvovoLeft    = new AlvovoLeft();
-                                CommonClass.CreateControlRegion(this.alvovoLeft, Properties.Resources.left, true);
-                                CommonClass.CreateControlRegion(this.alvovoRight, Properties.Resources.right, true);
-                            }
-                        }
-                    }
-                }
-                // lParam 101 restores and focuses this window, and lParam 100 ends the process.
-                // Other lParam values are passed on to base.WndProc.
-                if (m.Msg == 0x465)
-                {
-                    IntPtr hWndFore;
-                    int idFore;
-                    int idApp;
-                    if (m.LParam.ToInt32() == 101)
-                    {
-                        this.ShowInTaskbar = true;
-                        this.WindowState = FormWindowState.Normal;
-                        this.BringToFront();
-                        this.Activate();
-
-                        // Windows restricts foreground changes from threads that do not own the
-                        // foreground window. Attaching this thread's input to that window's thread
-                        // lets BringWindowToTop take effect. The input is detached straight
-                        // afterwards.
-                        hWndFore = FileIO.GetForegroundWindow();
-                        idFore = FileIO.GetCurrentThreadId();
-                        idApp = FileIO.GetWindowThreadProcessId(hWndFore, System.IntPtr.Zero);
-                        FileIO.AttachThreadInput(idFore, idApp, true);
-                        FileIO.BringWindowToTop(this.Handle);
-                        FileIO.AttachThreadInput(idFore, idApp, false);
-                    }
-                    if (m.LParam.ToInt32() == 100)
-                    {
-                        // The tray icon is hidden first because Kill skips disposal, which would
-                        // otherwise leave a stale icon in the notification area.
-                        this.notifyIcon.Visible = false;
-                        Process.GetCurrentProcess().Kill();
-                    }
-                }
-                base.WndProc(ref m);
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Runs CommonClass.ClearMemory on each tick of timerClear (interval 5000 ms).
-        /// </summary>
-        private void timerClear_Tick(object sender, EventArgs e)
-        {
-            CommonClass.ClearMemory();
         }
 
         /// <summary>

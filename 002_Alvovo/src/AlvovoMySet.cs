@@ -15,66 +15,14 @@ namespace Alvovo
     public partial class AlvovoMySet : Form
     {
         #region 枚举
-        /// <summary>
-        /// Every member name must equal the Color.Name that a panel colour reports. GetModeColor
-        /// parses that name back into this enum. Names starting with "ff" are ARGB hex strings, and
-        /// LoadConfig drops the first two characters to build an HTML colour. Values go into the
-        /// high nibble of a device byte, so they must stay below 16.
-        /// </summary>
-        private enum ModeColor
-        {
-            ffe71e2c = 1,
-            Yellow = 2,
-            ff009944 = 3,
-            Cyan = 4,
-            ff0075c1 = 5,
-            Purple = 6,
-            White = 7,
-            Any = 8
-        }
         #endregion 枚举
-        public LannerioStart lannerioStart
-        {
-            get;
-            set;
-        }
         #region 属性定义
-        ColorPicker colorPicker = new ColorPicker();
-        public bool openColor = false;
-        List<ModeSetEntity> liEntty = new List<ModeSetEntity>();
-        private Panel panelPress = null;
-        /// <summary>
-        /// 1 means sound prompts on and 0 means off, matching the VoiceStatus value in the settings
-        /// file.
-        /// </summary>
-        private int isOpenVoice = 1;
         #endregion 属性定义
-        private CommonClass commonClass = new CommonClass();
-        private ToolTip tp = new ToolTip();
         #region 成员变量
         #region 移动窗体的方法
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        public static extern bool ReleaseCapture();
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
         #endregion
         #endregion 成员变量
-
         #region 初始化
-        /// <summary>
-        /// 构造函数
-        /// </summary>
-        public AlvovoMySet()
-        {
-            InitializeComponent();
-
-            this.SetStyle(
-               ControlStyles.AllPaintingInWmPaint |
-               ControlStyles.DoubleBuffer |
-               ControlStyles.ResizeRedraw |
-               ControlStyles.UserPaint, true);
-
-        }
 
         protected override CreateParams CreateParams
         {
@@ -115,47 +63,6 @@ namespace Alvovo
             LoadConfig();
 
             LoadLanguage();
-        }
-
-        /// <summary>
-        /// 加载语言文件
-        /// </summary>
-        private void LoadLanguage()
-        {
-            // liLanArr[2] holds this dialog's strings, and indexes up to 14 are read, so the list
-            // needs at least 15 entries. It runs after LoadConfig and replaces the default
-            // tooltips.
-            if (lannerioStart.liLanArr == null)
-                return;
-            List<String> li = lannerioStart.liLanArr[2];
-            if (li != null)
-            {
-                label5.Text = li[1];//"背光设置"
-                label1.Text = li[2];// "声音选项："
-                rdOpen.Text = li[3];// "开启"
-                rbColse.Text = li[4];// "关闭"
-                label4.Text = li[5];// "背光常用颜色选择"
-
-                chkM1.Text = li[9];// "zidingyi"
-                chkM2.Text = li[9];// "zidingyi"
-                chkM3.Text = li[9];// "zidingyi"
-                label8.Text = li[11];// "亮"
-                label11.Text = li[11];// "亮"
-                label14.Text = li[11];// "亮"
-
-                label9.Text = li[12];// "暗"
-                label10.Text = li[12];// "暗"
-                label13.Text = li[12];// "暗"
-
-                btnSure.Text = li[13];// "确定"
-                btnCancel.Text = li[14];// "取消"
-
-                tp.ShowAlways = true;
-
-                tp.SetToolTip(this.plM1, li[6]);
-                tp.SetToolTip(this.plM2, li[7]);
-                tp.SetToolTip(this.plM3, li[8]);
-            }
         }
 
 
@@ -298,53 +205,6 @@ namespace Alvovo
         }
 
         /// <summary>
-        /// 鼠标离开时重绘区域，：恢复原来panel的大小
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void panel_MouseLeave(object sender, EventArgs e)
-        {
-            Panel panel = sender as Panel;
-            if (panel != null)
-            {
-                panel.Width = panel.Width - 2;
-                panel.Height = panel.Height - 2;
-                panel.Location = new Point(panel.Location.X + 1, panel.Location.Y + 1);
-                // Radius 8 matches the shape first set in the Load handler.
-                GraphicsPath gp = CommonClass.RegionPath(panel.Width, panel.Height, 8);
-                panel.Region = new Region(gp);
-                this.Cursor = Cursors.Default;
-            }
-        }
-
-        /// <summary>
-        /// 弹出颜色选择对话框
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void plM1_MouseDown(object sender, MouseEventArgs e)
-        {
-            // All three colour panels share this handler. panelPress records which one
-            // SetModeColor writes back to, and a second click hides the picker instead of opening
-            // it.
-            colorPicker.alvovoMySet = this;//设置对话框的
-            panelPress = (Panel)sender;
-            colorPicker.SelectColor = panelPress.BackColor;
-            Point point = this.PointToScreen(panelPress.Location);
-            colorPicker.Location = new Point(point.X, point.Y + panelPress.Height);
-            if (!openColor)
-            {
-                colorPicker.Show();
-                openColor = true;
-            }
-            else
-            {
-                colorPicker.Hide();
-                openColor = false;
-            }
-        }
-
-        /// <summary>
         /// The picker calls this; panelPress must already have been set by a panel click.
         /// </summary>
         public void SetModeColor()
@@ -423,68 +283,6 @@ namespace Alvovo
             buffer[5] = (byte)(temp + tempTwo);
 
             hid.SetDataOut(buffer);
-        }
-
-        /// <summary>
-        /// 保存配置文件
-        /// </summary>
-        private void SaveConfig()
-        {
-            // This path choice must match LoadConfig, or settings are saved to a file that is
-            // never read back.
-            String confFileName = string.Empty;
-            if (!lannerioStart.IsHighSystemVersion)
-            {
-                confFileName = commonClass.GetConfFileName("globalConfig") + ".xml";
-            }
-            else
-            {
-                String appDataPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-                String dataBasePath = appDataPath + "\\PX3200Driver\\DataBase";
-                confFileName = dataBasePath + "\\globalConfig.xml";
-            }
-            // An existing file keeps its other content; only the voice and mode values are
-            // overwritten.
-            if (System.IO.File.Exists(confFileName))
-            {
-                XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.Load(confFileName);
-
-                XmlNode xmlNode = xmlDoc.SelectSingleNode("//VoiceStatus");
-                xmlNode.InnerText = isOpenVoice.ToString();
-
-                xmlNode = xmlDoc.SelectSingleNode("//ModeOne");
-                xmlNode.Attributes["Color"].Value = GetModeColor(1).ToString();
-                xmlNode.Attributes["Light"].Value = (tbModeOne.Value + 1).ToString();
-
-                xmlNode = xmlDoc.SelectSingleNode("//ModeTwo");
-                xmlNode.Attributes["Color"].Value = GetModeColor(2).ToString();
-                xmlNode.Attributes["Light"].Value = (tbModeTwo.Value + 1).ToString();
-                xmlNode = xmlDoc.SelectSingleNode("//ModeThree");
-                xmlNode.Attributes["Color"].Value = GetModeColor(3).ToString();
-                xmlNode.Attributes["Light"].Value = (tbModeThree.Value + 1).ToString();
-
-                xmlDoc.Save(confFileName);
-            }
-            else
-            {
-                // With no file present, a fresh file is written holding just these four elements,
-                // in the layout LoadConfig expects.
-                XmlDocument xmlDoc = new XmlDocument();
-                StringBuilder sb = new StringBuilder();
-                sb.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
-                sb.Append("<Root>");
-
-
-                sb.Append("<VoiceStatus>" + isOpenVoice.ToString() + "</VoiceStatus>");
-                sb.Append("<ModeOne Color=\"" + GetModeColor(1).ToString() + "\" Light=\"" + (tbModeOne.Value + 1) + "\"></ModeOne>");
-                sb.Append("<ModeTwo Color=\"" + GetModeColor(2).ToString() + "\" Light=\"" + (tbModeTwo.Value + 1) + "\"></ModeTwo>");
-                sb.Append("<ModeThree Color=\"" + GetModeColor(3).ToString() + "\" Light=\"" + (tbModeThree.Value + 1) + "\"></ModeThree>");
-
-                sb.Append("</Root>");
-                xmlDoc.LoadXml(sb.ToString());
-                xmlDoc.Save(confFileName);
-            }
         }
 
         /// <summary>
@@ -661,17 +459,6 @@ namespace Alvovo
             {
                 isOpenVoice = 1;
             }
-        }
-
-        /// <summary>
-        /// picBack fills the whole form and receives clicks over the background, so it needs the
-        /// same drag handling as the form itself.
-        /// </summary>
-        private void picBack_MouseDown(object sender, MouseEventArgs e)
-        {
-            ReleaseCapture();
-            SendMessage(this.Handle, 0x112, 0xF011, 0);
-            SendMessage(this.Handle, 514, 0, 0);
         }
         #endregion 事件方法
 

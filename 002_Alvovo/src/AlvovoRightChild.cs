@@ -7,7 +7,6 @@ using ControlExs;
 using GenericHid;
 using System.IO;
 using System.Xml;
-using HIDClass;
 using HIDClass.Entity;
 using CRD.WinUI.Misc;
 using System.Diagnostics;
@@ -82,113 +81,7 @@ namespace Alvovo
             }
         }
         #endregion
-
         #region 页面自定义事件
-
-        private void LoadCmd()
-        {
-            this.ClearBtnData();
-            // Only G7 and higher belong to this panel.
-            var gEntiy = _liGCmdWholeEntity.Where(var => var.gNumber >= 7).ToList();
-            foreach (var item in gEntiy)
-            {
-                CmdWholeEntity entiy = liCmdWholeEntity.Find(var => var.mode == item.mode && var.cmdType == item.cmdType
-                    && var.gNumber == item.gNumber);
-                CmdContentEntity cmdEntiy = null;
-                if (null != entiy)
-                {
-                    if (item.cmdType == 1)
-                    {
-                        cmdEntiy = entiy.CmdContent.Find(var => var.KeyValue == item.CmdContent[0].KeyValue
-                            && (var.Content ?? "") == (item.CmdContent[0].Content ?? "")
-                            && var.EventStatus == item.CmdContent[0].EventStatus
-                            && var.EventNumber == item.CmdContent[0].EventNumber
-                            && var.EventTime == item.CmdContent[0].EventTime);
-                    }
-                    else if (item.cmdType == 5)
-                    {
-                        cmdEntiy = entiy.CmdContent.Find(var => var.EventStatus == item.CmdContent[0].EventStatus
-                            && var.EventTime == item.CmdContent[0].EventTime);
-                    }
-                    else
-                        cmdEntiy = entiy.CmdContent.Find(var => var.KeyValue == item.CmdContent[0].KeyValue
-                            && var.EventTime == item.CmdContent[0].EventTime);
-                }
-                if (null != entiy)
-                {
-                    // A profile entry is shown only when it belongs to the mode currently
-                    // displayed.
-                    if (entiy.mode == mode)
-                    {
-                        SetCmdValue(entiy);
-                    }
-                }
-                else
-                {
-                    // A device entry with no profile counterpart gets a generic name, for example
-                    // "G9" plus the suffix from language table 1, and is then written to the
-                    // profile.
-                    if (item.mode == mode)
-                    {
-                        if (tempSart.liLanArr == null || tempSart.liLanArr.Count == 0)
-                        {
-                            item.cmdName = "G" + item.gNumber + "命令";
-                            foreach (var entity in item.CmdContent)
-                            {
-                                entity.CmdName = "G" + item.gNumber + "命令";
-                            }
-                        }
-                        else
-                        {
-                            item.cmdName = "G" + item.gNumber + tempSart.liLanArr[1][4];
-                            foreach (var entity in item.CmdContent)
-                            {
-                                entity.CmdName = "G" + item.gNumber + tempSart.liLanArr[1][4];
-                            }
-                        }
-                        SetCmdValue(item);
-                        if (null != entiy)
-                        {
-                            commonClass.UpdateCmdData(entiy, item, tempSart.picEx.Tag.ToString());
-                            int index = liCmdWholeEntity.FindIndex(var => (object)var == entiy);
-                            liCmdWholeEntity.Insert(index, item);
-                            liCmdWholeEntity.Remove(entiy);
-                        }
-                        else
-                        {
-                            string path = String.Empty;
-                            // The profile path depends on the system version. Newer systems keep
-                            // profiles under the user's application data folder.
-                            if (!CommonClass.IsHighSystemVersion())
-                            {
-                                path = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
-                            }
-                            else
-                            {
-                                string foldPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                                path = foldPath + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
-                            }
-
-                            // An existing profile gets the entry appended. Otherwise a new file is
-                            // created holding only this entry's XML.
-                            if (File.Exists(path))
-                            {
-                                commonClass.InsertCmdData(item, tempSart.picEx.Tag.ToString() + ".xml");
-                                tempSart.liCmdWholeEntity.Add(item);
-                            }
-                            else
-                            {
-                                string strXml = commonClass.GetXmlString(item);
-                                XmlDocument document = new XmlDocument();
-                                document.LoadXml(strXml);
-                                document.Save(path);
-                                tempSart.liCmdWholeEntity.Add(item);
-                            }
-                        }
-                    }
-                }
-            }
-        }
 
         /// <summary>
         /// Shows one entry on its slot. Tag holds cmdType as an int, which the click handlers
@@ -262,61 +155,7 @@ namespace Alvovo
             }
         }
         #endregion
-
         #region 页面按钮事件
-
-        /// <summary>
-        /// Errors are logged and swallowed so a failed reload does not break showing or hiding the
-        /// form.
-        /// </summary>
-        private void AlvovoRightChild_VisibleChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                ChangeBackImage();
-            }
-            catch (Exception ex)
-            {
-                HIDCommonClass.WriteInLog("加载G7-G12异常：" + ex.ToString(), 0);
-            }
-        }
-
-        /// <summary>
-        /// 自定义加载彩色边框
-        /// </summary>
-        public void ChangeBackImage()
-        {
-            // Modes 1, 2 and 3 select red, blue and green frames. Any other mode keeps the current
-            // images but still reloads the commands.
-            if (mode == 3)
-            {
-                this.plGOne.BackgroundImage = Properties.Resources.G7_Green;
-                this.plGTwo.BackgroundImage = Properties.Resources.G8_Green;
-                this.plGThree.BackgroundImage = Properties.Resources.G9_Green;
-                this.plGFour.BackgroundImage = Properties.Resources.G10_Green;
-                this.plGFive.BackgroundImage = Properties.Resources.G11_Green;
-                this.plGSix.BackgroundImage = Properties.Resources.G12_Green;
-            }
-            if (mode == 2)
-            {
-                this.plGOne.BackgroundImage = Properties.Resources.G7_Blue;
-                this.plGTwo.BackgroundImage = Properties.Resources.G8_Blue;
-                this.plGThree.BackgroundImage = Properties.Resources.G9_Blue;
-                this.plGFour.BackgroundImage = Properties.Resources.G10_Blue;
-                this.plGFive.BackgroundImage = Properties.Resources.G11_Blue;
-                this.plGSix.BackgroundImage = Properties.Resources.G12_Blue;
-            }
-            if (mode == 1)
-            {
-                this.plGOne.BackgroundImage = Properties.Resources.G7_Red;
-                this.plGTwo.BackgroundImage = Properties.Resources.G8_Red;
-                this.plGThree.BackgroundImage = Properties.Resources.G9_Red;
-                this.plGFour.BackgroundImage = Properties.Resources.G10_Red;
-                this.plGFive.BackgroundImage = Properties.Resources.G11_Red;
-                this.plGSix.BackgroundImage = Properties.Resources.G12_Red;
-            }
-            this.LoadCmd();
-        }
 
         /// <summary>
         /// 检查配置文件是否被占用
@@ -352,112 +191,6 @@ namespace Alvovo
                 }
             }
             return false;
-        }
-
-        /// <summary>
-        /// 命令修饰按钮的自定义事件
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void BtnCommon_MouseEnter(object sender, EventArgs e)
-        {
-            // Hovering acts as the drop. When the main window reports a selected command button,
-            // entering a slot assigns that command to it.
-            ImageButton btnGCommon = (ImageButton)sender;
-            this.Cursor = Cursors.Default;
-            var btnCmd = ((LannerioStart)this.Owner.Owner).GetSelectBtn();
-            if (null != btnCmd)
-            {
-                if (IsAppLock()) return;
-                // The source command is looked up among mode 0 entries by trimmed text and by the
-                // type stored in the dragged button's Tag.
-                var entity = liCmdWholeEntity.Find(var => var.cmdName == btnCmd.Text.Trim()
-                    && var.mode == 0 && var.cmdType == int.Parse(btnCmd.Tag.ToString()));
-                int gNumber = GetGnumber(btnGCommon);
-                CmdWholeEntity newEntity = new CmdWholeEntity
-                {
-                    gNumber = gNumber,
-                    mode = this.mode,
-                    cmdName = entity.cmdName,
-                    cmdType = entity.cmdType
-                };
-                List<CmdContentEntity> cmdEntiy = new List<CmdContentEntity>();
-                foreach (var item in entity.CmdContent)
-                {
-                    // Content items are copied rather than shared, so the slot's copy carries its
-                    // own Gnumber and Mode and the mode 0 source keeps its values.
-                    CmdContentEntity tempEntity = new CmdContentEntity
-                    {
-                        ID = item.ID,
-                        CmdID = item.CmdID,
-                        CmdName = item.CmdName,
-                        CmdDetail = item.CmdDetail,
-                        OperteType = item.OperteType,
-                        StatusFlag = item.StatusFlag,
-                        KeyValue = item.KeyValue,
-                        Content = item.Content,
-                        EventStatus = item.EventStatus,
-                        EventNumber = item.EventNumber,
-                        EventTime = item.EventTime,
-                        Gnumber = gNumber,
-                        Mode =mode
-                    };
-                    cmdEntiy.Add(tempEntity);
-
-                }
-                newEntity.CmdContent = cmdEntiy;
-                // An empty slot gets a new entry. A filled slot has its old entry replaced in the
-                // profile and in both lists.
-                if (String.IsNullOrEmpty(btnGCommon.Text.Trim()))
-                {
-                    commonClass.InsertCmdData(newEntity, tempSart.picEx.Tag.ToString() + ".xml");
-                    liCmdWholeEntity.Add(newEntity);
-                    _liGCmdWholeEntity.Add(newEntity);
-                }
-                else
-                {
-                    //找到原来的集合对象
-                    CmdWholeEntity oldEntity = liCmdWholeEntity.Find(var => var.cmdName == btnGCommon.Text.Trim()
-                        && var.mode == this.mode && var.gNumber == gNumber && var.cmdType == int.Parse(btnGCommon.Tag.ToString()));
-
-                    commonClass.UpdateCmdData(oldEntity, newEntity, tempSart.picEx.Tag.ToString());
-                    //修改集合中数据
-                    int index = liCmdWholeEntity.FindIndex(var => (object)var == oldEntity);
-                    // Inserting before the old entry and then removing it keeps the replaced
-                    // command in the same list position.
-                    liCmdWholeEntity.Insert(index, newEntity);
-                    liCmdWholeEntity.Remove(oldEntity);
-
-                    index = _liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode
-                        && var.gNumber == oldEntity.gNumber);
-                    _liGCmdWholeEntity.Insert(index, newEntity);
-                    // Insert pushed the old entry to index + 1, so removing that index swaps it
-                    // for the new one in place.
-                    _liGCmdWholeEntity.RemoveAt(index + 1);
-                }
-                btnGCommon.Text = btnCmd.Text;
-                btnGCommon.ToolTipText = btnGCommon.Text;
-                btnGCommon.Tag = btnCmd.Tag;
-
-                // The device is updated only after the profile and both lists hold the new entry.
-                tempSart.hid.SendDataToDevice(newEntity);
-            }
-            else
-                return;
-        }
-
-        /// <summary>
-        /// Slots are identified by control Name. A renamed slot maps to 0.
-        /// </summary>
-        private int GetGnumber(ImageButton btnGCommon)
-        {
-            if (btnGCommon.Name == "btnGseven") return 7;
-            else if (btnGCommon.Name == "btnGeight") return 8;
-            else if (btnGCommon.Name == "btnGnine") return 9;
-            else if (btnGCommon.Name == "btnGten") return 10;
-            else if (btnGCommon.Name == "btnGeleven") return 11;
-            else if (btnGCommon.Name == "btnGtwelven") return 12;
-            else return 0;
         }
 
         /// <summary>
@@ -593,48 +326,6 @@ namespace Alvovo
                     }
 
                 }
-            }
-        }
-
-        private void toolStripEdit_Click(object sender, EventArgs e)
-        {
-            int gNumber = GetGnumber(btnGCommon);
-
-            AlvovoCommandEdit dialog = new AlvovoCommandEdit();
-            dialog.Owner = this;
-            OperateTypeEntity opEntity = new OperateTypeEntity();
-            CmdEntity cmdEntity = new CmdEntity();
-            opEntity.OperateMode = mode;
-            opEntity.OperateGNumber = gNumber;
-            // Edit always opens the dialog in edit mode, since the menu appears only for occupied
-            // slots.
-            opEntity.OperateType = 1;
-            opEntity.OperateContent = btnGCommon.Text;
-            cmdEntity.cmdType = (int)btnGCommon.Tag;
-            cmdEntity.cmdName = btnGCommon.Text.Trim();
-
-            dialog.opEntity = opEntity;
-            dialog.cmdEntity = cmdEntity;
-            if (dialog.ShowDialog() == DialogResult.OK)
-            {
-                btnGCommon.Text = cmdType.cmdName;
-                if (!string.IsNullOrEmpty(btnGCommon.Text))
-                    btnGCommon.ToolTipText = btnGCommon.Text;
-                else
-                {
-                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
-                    {
-                        btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
-                    }
-                    else
-                    {
-                        btnGCommon.ToolTipText = "拖动命令至此";
-                    }
-                }
-                if (cmdType.cmdType != 0)
-                    btnGCommon.Tag = cmdType.cmdType;
-                else
-                    btnGCommon.Tag = null;
             }
         }
 

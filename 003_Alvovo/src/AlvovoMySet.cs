@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace Alvovo
 {
-    public class AlvovoMySet : Form
+    public partial class AlvovoMySet : Form
     {
         [DllImport("user32.dll")]
         public static extern bool ReleaseCapture();
@@ -42,20 +42,6 @@ namespace Alvovo
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);//禁止擦除背景.
             
         }
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                CreateParams parms = base.CreateParams;
-                if (!this.DesignMode)
-                {
-                    // 0x02000000 is WS_EX_COMPOSITED: Windows paints the form and all its children
-                    // together, double-buffered. It is left off in the designer.
-                    parms.ExStyle |= 0x02000000;
-                }
-                return parms;
-            }
-        }
         /// <summary>
         /// Each member name must equal a Color.Name so GetModeColor can parse a panel colour back
         /// to its number. Color.FromArgb(0, 153, 68) has the name "ff009944", so a panel with that
@@ -76,24 +62,6 @@ namespace Alvovo
             Purple=6,
             White=7,
             Any=8,
-        }
-        private void AlvovoSet_Load(object sender, EventArgs e)
-        {
-            // One rounded path is shared by all three colour panels, so they must keep the same
-            // size (40x15).
-            this.Region = new Region(CommonClass.RegionPath(this.Width, this.Height, 10));
-            this.ForeColor = Color.FromArgb(118, 120, 123);
-            System.Drawing.Drawing2D.GraphicsPath path = CommonClass.RegionPath(plM1.Width, plM1.Height, 8);
-            plM1.Region = new Region(path);
-            plM2.Region = new Region(path);
-            plM3.Region = new Region(path);
-            tp.ShowAlways = true;
-            tp.SetToolTip(plM1, "模式1");
-            tp.SetToolTip(plM2, "模式2");
-            tp.SetToolTip(plM3, "模式3");
-            // LoadLanguage runs after the defaults above so its texts and tooltips replace them.
-            LoadConfig();
-            LoadLanguage();
         }
         private void LoadLanguage()
         {
@@ -123,148 +91,6 @@ namespace Alvovo
                 tp.SetToolTip(plM1, li[6]);
                 tp.SetToolTip(plM2, li[7]);
                 tp.SetToolTip(plM3, li[8]);
-            }
-        }
-        private void LoadConfig()
-        {
-            XmlDocument doc = new XmlDocument();
-            string globalConfigPath = string.Empty;
-
-
-
-            // This path choice must match the one in SaveConfig, or settings are read from one
-            // file and written to another.
-            if (!lannerioStart.IsHighSystemVersion)
-            {
-                globalConfigPath = commonClass.GetConfFileName("globalConfig")+".xml";
-            }
-            else
-            {
-
-                string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                globalConfigPath = appDataPath + "\\globalConfig.xml";
-            }
-
-            if (File.Exists(globalConfigPath))
-            {
-                doc.Load(globalConfigPath);
-
-                
-                XmlNode node = doc.SelectSingleNode("//VoiceStatus");
-                if (int.Parse(node.InnerText)==1)
-                {
-                    rdOpen.Checked = true;
-                    rbColse.Checked = false;
-                }
-                else
-                {
-                    rdOpen.Checked = false;
-                    rbColse.Checked = true;
-                }
-                node = doc.SelectSingleNode("//ModeOne");
-                int r = int.Parse(node.Attributes["Color"].Value);
-                int r1 = int.Parse(node.Attributes["Light"].Value);
-                // Light is stored as 1 to 5 and the trackbar (Maximum = 4) holds 0 to 4, so a
-                // stored 5 shows as 4.
-                tbModeOne.Value =r1-1;
-
-                ModeColor mColor;
-                // 8 is the rainbow cycle. The panel is disabled and shows the NoColor image, and
-                // its BackColor is left as it was.
-                if (r != 8)
-                {
-                    mColor = (ModeColor)r;
-                    if (Color.FromName(mColor.ToString()).IsKnownColor)
-                    {
-                        plM1.BackColor = Color.FromName(mColor.ToString());
-                    }
-                    else 
-                        plM1.BackColor = ColorTranslator.FromHtml("#" + mColor.ToString().Substring(2));
-                }
-                else
-                {
-                    chkM1.Checked = true;
-                    plM1.Enabled = false;
-                    plM1.BackgroundImage = Resources.NoColor;
-                }
-
-                ModeSetEntity mEntiy = new ModeSetEntity();
-                mEntiy.mode = 1;
-                mEntiy.colorIndex = r;
-                mEntiy.lightIndex = r1;
-                // Entries are added only when the file exists. They go in in mode order, because
-                // IsSame reads index 0, 1 and 2 as modes 1, 2 and 3.
-                liEntty.Add(mEntiy);
-
-                node = doc.SelectSingleNode("//ModeTwo");
-                r = int.Parse(node.Attributes["Color"].Value);
-                r1 = int.Parse(node.Attributes["Light"].Value);
-                tbModeTwo.Value = r1-1;
-                if (r != 8)
-                {
-                    mColor = (ModeColor)r;
-                    if (Color.FromName(mColor.ToString()).IsKnownColor)
-                    {
-                        plM2.BackColor = Color.FromName(mColor.ToString());
-                    }
-                    else
-                        plM2.BackColor = ColorTranslator.FromHtml("#" + mColor.ToString().Substring(2));
-                }
-                else
-                {
-                    chkM2.Checked = true;
-                    plM2.Enabled = false;
-                    plM2.BackgroundImage = Resources.NoColor;
-                }
-
-                mEntiy = new ModeSetEntity();
-                mEntiy.mode = 2;
-                mEntiy.colorIndex = r;
-                mEntiy.lightIndex = r1;
-                liEntty.Add(mEntiy);
-
-                node = doc.SelectSingleNode("//ModeThree");
-                r = int.Parse(node.Attributes["Color"].Value);
-                r1 = int.Parse(node.Attributes["Light"].Value);
-                tbModeThree.Value =r1-1;
-                if (r != 8)
-                {
-                    mColor = (ModeColor)r;
-                    if (Color.FromName(mColor.ToString()).IsKnownColor)
-                    {
-                        plM3.BackColor = Color.FromName(mColor.ToString());
-                    }
-                    else
-                        plM3.BackColor = ColorTranslator.FromHtml("#" + mColor.ToString().Substring(2));
-                }
-                else
-                {
-                    chkM3.Checked = true;
-                    plM3.Enabled = false;
-                    plM3.BackgroundImage = Resources.NoColor;
-                }
-
-                mEntiy = new ModeSetEntity();
-                mEntiy.mode = 3;
-                mEntiy.colorIndex = r;
-                mEntiy.lightIndex = r1;
-                liEntty.Add(mEntiy);
-            }
-
-        }
-        private void panel_MouseEnter(object sender, EventArgs e)
-        {
-            Panel p = sender as Panel;
-            if (p != null)
-            {
-                // The panel grows by 2 and shifts by 1 so it stays centred. MouseLeave must undo
-                // exactly this, or the panel drifts with each hover.
-                p.Width += 2;
-                p.Height += 2;
-                p.Location = new Point(p.Location.X - 1, p.Location.Y - 1);
-                System.Drawing.Drawing2D.GraphicsPath path = CommonClass.RegionPath(p.Width, p.Height, 10);
-                p.Region = new Region(path);
-                this.Cursor = Cursors.Hand;
             }
         }
         private void panel_MouseLeave(object sender, EventArgs e)
@@ -305,62 +131,12 @@ namespace Alvovo
                 openColor = false;
             }
         }
-        public void SetModeColor()
-        {
-            panelPress.BackColor = colorPicker.SelectColor;
-        }
         /// <summary>
         /// Only the radio buttons' Click handlers change this. Setting Checked in code, as
         /// LoadConfig does, leaves it as it was.
         /// </summary>
         int isOpenVoice = 1;
         private CommonClass commonClass = new CommonClass();
-        private void btnSure_Click(object sender, EventArgs e)
-        {
-            if (rdOpen.Checked)
-                CommonClass.IsVoiceOpen = true;
-            else
-                CommonClass.IsVoiceOpen = false;
-
-            if (CommonClass.IsVoiceOpen)
-                commonClass.PlaySound(1);
-            this.Close();
-            // The device is written only when a colour or brightness differs from what was loaded.
-            // The file is saved either way.
-            if (!IsSame())
-                SendDataToDevice();
-            SaveConfig();
-        }
-
-        private bool IsSame() 
-        {
-            if (GetModeColor(1) == liEntty[0].colorIndex && tbModeOne.Value + 1 == liEntty[0].lightIndex && GetModeColor(2) == liEntty[1].colorIndex && tbModeTwo.Value + 1 == liEntty[1].lightIndex && GetModeColor(3) == liEntty[2].colorIndex && tbModeThree.Value + 1 == liEntty[2].lightIndex)
-                return true;
-            else
-                return false;
-        }
-
-        private void SendDataToDevice()
-        {
-            GenericHid.HIDCommonClass hid = lannerioStart.hid;
-            byte[] data = new byte[8];
-            data[0] = 6;
-            data[1] = 0x0D;
-            data[2] = 0x08;
-            // Each mode byte is colour << 4 plus brightness. Colour 3 with brightness 5 gives
-            // 0x35, and rainbow (8) with 5 gives 0x85. Both fit in one byte.
-            int c = GetModeColor(1) << 4;
-            int l = tbModeOne.Value + 1;
-            data[3] = (byte)(c + l);
-            c = GetModeColor(2) << 4;
-            l = tbModeTwo.Value + 1;
-            data[4] = (byte)(c + l);
-            c = GetModeColor(3) << 4;
-            l = tbModeThree.Value + 1;
-            data[5] = (byte)(c + l);
-            // The report is 8 bytes. Bytes 6 and 7 stay zero.
-            hid.SetDataOut(data);
-        }
         private void SaveConfig()
         {
 
@@ -412,141 +188,6 @@ namespace Alvovo
                 strXml.Append("</Root>");
                 xml.LoadXml(strXml.ToString());
                 xml.Save(path);
-            }
-        }
-
-        /// <summary>
-        /// Returns 8 for a rainbow mode whatever the panel colour is, and -1 for a mode outside 1
-        /// to 3. Enum.Parse throws ArgumentException if the panel colour's Name is not a ModeColor
-        /// member, so the picker must only produce those colours.
-        /// </summary>
-        private int GetModeColor(int mode)
-        {
-            if (mode == 1)
-            {
-                if (chkM1.Checked)
-                    return 8;
-                else
-                {
-                    string s = plM1.BackColor.Name.ToString();
-                    // Enum.Parse turns the name back into the member. "ff0075c1" gives 5.
-                    ModeColor m = (ModeColor)Enum.Parse(typeof(ModeColor), s);
-                    return (int)m;
-                }
-            }
-            else if (mode == 2)
-            {
-                if (chkM2.Checked)
-                    return 8;
-                else
-                {
-                    string s = plM2.BackColor.Name.ToString();
-                    ModeColor m = (ModeColor)Enum.Parse(typeof(ModeColor), s);
-                    return (int)m;
-                }
-            }
-            else if (mode == 3)
-            {
-                if (chkM3.Checked)
-                    return 8;
-                else
-                {
-                    string s = plM3.BackColor.Name.ToString();
-                    ModeColor m = (ModeColor)Enum.Parse(typeof(ModeColor), s);
-                    return (int)m;
-                }
-            }
-            else
-                return -1;
-        }
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            if (CommonClass.IsVoiceOpen)
-                commonClass.PlaySound(0);
-            this.Close();
-        }
-
-        private void btn_close_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void AlvovoMySet_MouseDown(object sender, MouseEventArgs e)
-        {
-            // The mouse capture is released, then WM_SYSCOMMAND (0x112) with a move command starts
-            // a window drag on this borderless form. The WM_LBUTTONUP (0x0202) that follows ends
-            // the pressed state once the drag is over.
-            ReleaseCapture();
-            SendMessage(this.Handle, 0x112, 0xF011, 0);
-            SendMessage(this.Handle, 0x0202, 0, 0);
-        }
-
-        private void chkCommon_Click(object sender, EventArgs e)
-        {
-            // A checked box marks a rainbow mode. Disabling the panel stops the colour picker from
-            // opening for it.
-            ControlExs.QQCheckBox chkBox = (ControlExs.QQCheckBox)sender;
-            if (chkBox == chkM1)
-            {
-                if (chkBox.Checked)
-                {
-                    plM1.Enabled = false;
-                    plM1.BackgroundImage = Resources.NoColor;
-                }
-                else
-                {
-                    plM1.Enabled = true;
-                    plM1.BackgroundImage = null;
-                }
-            }
-            if (chkBox == chkM2)
-            {
-                if (chkBox.Checked)
-                {
-                    plM2.BackgroundImage = Resources.NoColor;
-                    plM2.Enabled = false;
-                }
-                else
-                {
-                    plM2.BackgroundImage = null;
-                    plM2.Enabled = true;
-                }
-            }
-            if (chkBox == chkM3)
-            {
-                if (chkBox.Checked)
-                {
-                    plM3.Enabled = false;
-                    plM3.BackgroundImage = Resources.NoColor;
-                }
-                else
-                {
-                    plM3.Enabled = true;
-                    plM3.BackgroundImage = null;
-                }
-            }
-        }
-        private void rdOpen_Click(object sender, EventArgs e)
-        {
-            if (rdOpen.Checked)
-            {
-                isOpenVoice = 1;
-            }
-            else
-            {
-                isOpenVoice = 0;
-            }
-        }
-
-        private void rbColse_Click(object sender, EventArgs e)
-        {
-            if (rbColse.Checked)
-            {
-                isOpenVoice = 0;
-            }
-            else
-            {
-                isOpenVoice = 1;
             }
         }
 

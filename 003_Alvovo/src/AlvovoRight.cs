@@ -9,7 +9,6 @@ namespace Alvovo
     public partial class AlvovoRight : Form
     {
         private AlvovoRightChild childRightForm;
-        private int _mode;
         private List<CmdWholeEntity> _liCmdWholeEntity;
 
         public AlvovoRight()
@@ -64,41 +63,6 @@ namespace Alvovo
                 childRightForm.mode = mode;
                 childRightForm.liCmdWholeEntity = liCmdWholeEntity;
                 childRightForm.Show();
-            }
-        }
-        public void ChangeBack()
-        {
-            if (childRightForm != null)
-            {
-                childRightForm.mode = mode;
-                childRightForm.liCmdWholeEntity = liCmdWholeEntity;
-                childRightForm.ChangeBackImage();
-            }
-        }
-        private void AlvovoRight_MouseEnter(object sender, EventArgs e)
-        {
-            ((LannerioStart)this.Owner).SetStatus();
-        }
-
-        /// <summary>
-        /// A flag of 1 disables and 2 enables; any other value changes nothing. Only the child's
-        /// direct controls are touched.
-        /// </summary>
-        public void SetEnable(int flag)
-        {
-            if (childRightForm != null)
-            {
-                foreach (Control c in childRightForm.Controls)
-                {
-                    if (flag == 1)
-                    {
-                        c.Enabled = false;
-                    }
-                    if (flag == 2)
-                    {
-                        c.Enabled = true;
-                    }
-                }
             }
         }
     }

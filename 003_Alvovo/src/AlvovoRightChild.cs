@@ -18,72 +18,7 @@ namespace Alvovo
 {
     public partial class AlvovoRightChild : Form
     {
-        private IContainer components = null;
-        private CommonClass commonClass = new CommonClass();
-        private ImageButton btnGCommon = null;
-        private List<CmdWholeEntity> _liGCmdWholeEntity = null;
-        private LannerioStart tempSart = null;
-        public AlvovoRightChild()
-        {
-            InitializeComponent();
-            // Makes the form background see-through so only the six key panels are visible.
-            this.TransparencyKey = this.BackColor;
-            
-        }
-
-        private int _mode;
-        public int mode
-        {
-            get { return _mode; }
-            set { _mode = value; }
-        }
-
-        private List<CmdWholeEntity> _liCmdWholeEntity;
-        public List<CmdWholeEntity> liCmdWholeEntity
-        {
-            get { return _liCmdWholeEntity; }
-            set { _liCmdWholeEntity = value; }
-        }
-
-        private CmdEntity _cmdType;
-        public CmdEntity cmdType
-        {
-            get { return _cmdType; }
-            set { _cmdType = value; }
-        }
-
         #region 组件初始化
-
-        private void AlvovoRight_Load(object sender, EventArgs e)
-        {
-            // Resets the edit result on every load.
-            this.cmdType = new CmdEntity();
-            // Owner must be set before the form loads, and Owner.Owner must be an LannerioStart,
-            // otherwise the cast throws.
-            this.Location = this.Owner.Location;
-            tempSart = (LannerioStart)Owner.Owner;
-
-            _liGCmdWholeEntity = tempSart.hid.liGCmdWholeEntity;
-
-            LoadLauguage();
-        }
-        private void LoadLauguage()
-        {
-            // liLanArr must already hold at least two rows. Row 1 gives: item 1, placeholder
-            // tooltip; 2, delete label; 3, edit label; 4, default-name suffix.
-            List<string> liTemp = tempSart.liLanArr[1];
-            if (liTemp != null && liTemp.Count != 0)
-            {
-                this.btnGseven.ToolTipText = liTemp[1];
-                this.btnGeight.ToolTipText = liTemp[1];
-                this.btnGnine.ToolTipText = liTemp[1];
-                this.btnGten.ToolTipText = liTemp[1];
-                this.btnGeleven.ToolTipText = liTemp[1];
-                this.btnGtwelven.ToolTipText = liTemp[1];
-                this.toolStripDelete.Text = liTemp[2];
-                this.toolStripEdit.Text = liTemp[3];
-            }
-        }
 
         private void LoadCmd()
         {
@@ -199,72 +134,6 @@ namespace Alvovo
                 }
             }
         }
-
-        private void SetCmdValue(CmdWholeEntity entiy)
-        {
-            switch (entiy.gNumber)
-            {
-                case 7:
-                    this.btnGseven.Text = entiy.cmdName;
-                    this.btnGseven.Tag = entiy.cmdType;
-                    this.btnGseven.ToolTipText = this.btnGseven.Text;
-                    break;
-                case 8:
-                    this.btnGeight.Text = entiy.cmdName;
-                    this.btnGeight.Tag = entiy.cmdType;
-                    this.btnGeight.ToolTipText = this.btnGeight.Text;
-                    break;
-                case 9:
-                    this.btnGnine.Text = entiy.cmdName;
-                    this.btnGnine.Tag = entiy.cmdType;
-                    this.btnGnine.ToolTipText = this.btnGnine.Text;
-                    break;
-                case 10:
-                    this.btnGten.Text = entiy.cmdName;
-                    this.btnGten.Tag = entiy.cmdType;
-                    this.btnGten.ToolTipText = this.btnGten.Text;
-                    break;
-                case 11:
-                    this.btnGeleven.Text = entiy.cmdName;
-                    this.btnGeleven.Tag = entiy.cmdType;
-                    this.btnGeleven.ToolTipText = this.btnGeleven.Text;
-                    break;
-                case 12:
-                    this.btnGtwelven.Text = entiy.cmdName;
-                    this.btnGtwelven.Tag = entiy.cmdType;
-                    this.btnGtwelven.ToolTipText = this.btnGtwelven.Text;
-                    break;
-            }
-        }
-
-        private void ClearBtnData()
-        {
-            // Every child of every panel is reset, including the G label buttons, so their text
-            // and tooltip are overwritten too.
-            foreach (Control con in this.Controls)
-            {
-                if (con as Panel != null)
-                {
-                    foreach (Control child in ((Panel)con).Controls)
-                    {
-                        child.Text = "";
-                        child.Tag = null;
-
-                        if (child as ImageButton != null)
-                        {
-                            if (tempSart.liLanArr != null && tempSart.liLanArr.Count != 0)
-                            {
-                                ((ImageButton)child).ToolTipText = tempSart.liLanArr[1][1];
-                            }
-                            else
-                            {
-                                ((ImageButton)child).ToolTipText = "拖动命令至此";
-                            }
-                        }
-                    }
-                }
-            }
-        }
         #endregion
 
         private void AlvovoRightChild_VisibleChanged(object sender, EventArgs e)
@@ -322,47 +191,6 @@ namespace Alvovo
             // Reloading here means every time the panel is shown, it reflects the current mode and
             // profile.
             LoadCmd();
-        }
-
-
-        private bool IsAppLock()
-        {
-            string fileName = tempSart.picEx.Tag.ToString();
-            
-            // The "dataBase" profile is never locked. Other profiles lock only while their IsLock
-            // flag is set and a process named AppName is running. ProcessName has no ".exe"
-            // extension, so AppName must omit it too.
-            if (fileName != "dataBase")
-            {
-                ConfigAppEntity configEntiy = tempSart.liCongfigApp.Find(var=>var.ConfigFileName == fileName);
-                if (configEntiy != null)
-                {
-                    if (configEntiy.IsLock)
-                    {
-                        Process[] pro = System.Diagnostics.Process.GetProcesses();
-                        for (int i = 0; i < pro.Length; i++)
-                        {
-                            Process p = pro[i];
-                            if (p.ProcessName == configEntiy.AppName)
-                            {
-                                if (tempSart.liLanArr != null)
-                                {
-                                    // Returns on the first matching process after warning the user
-                                    // once.
-                                    QQMessageBox.Show(this, tempSart.liLanArr[5][27],tempSart.liLanArr[5][1], QQMessageBoxIcon.Error, QQMessageBoxButtons.OK);
-                                    return true;
-                                }
-                                else
-                                {
-                                    QQMessageBox.Show(this, "该配置文件相应的应用程序正在运行，配置文件已被锁定！", "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
-                                    return true;
-                                }
-                            }
-                        }
-                    }
-                }
-            }
-            return false;
         }
 
         /// <summary>
@@ -473,143 +301,6 @@ namespace Alvovo
             else return 0;
         }
 
-        /// <summary>
-        /// Wired to MouseDown. The pressed button is kept in the field so the context-menu handlers
-        /// act on it.
-        /// </summary>
-        private void btnGCommon_Click(object sender, MouseEventArgs e)
-        {
-            if (IsAppLock()) return;
-
-            btnGCommon = sender as ImageButton;
-
-            if (e.Button == MouseButtons.Left)
-            {
-                int number = GetGnumber(this.btnGCommon);
-                AlvovoCommandEdit frmOperate = new AlvovoCommandEdit();
-                frmOperate.Owner = this;
-                OperateTypeEntity opEntiy = new OperateTypeEntity();
-                CmdEntity cEntiy = new CmdEntity();
-                opEntiy.OperateMode = this.mode;
-                opEntiy.OperateGNumber = number;
-
-                // OperateType 0 means a new command and 1 means editing the existing one; edit
-                // mode also passes the current name and type.
-                if (string.IsNullOrEmpty(btnGCommon.Text.Trim()))
-                {
-                    opEntiy.OperateType = 0;
-                }
-                else
-                {
-                    opEntiy.OperateType = 1;
-                    opEntiy.OperateContent = btnGCommon.Text;
-                    // Tag holds the command type as a boxed int.
-                    cEntiy.cmdType = (int)btnGCommon.Tag;
-                    cEntiy.cmdName = btnGCommon.Text.Trim();
-                }
-
-                frmOperate.opEntity = opEntiy;
-                frmOperate.cmdEntity = cEntiy;
-                if (frmOperate.ShowDialog() == DialogResult.OK)
-                {
-                    // After OK, the dialog's result is read from cmdType. A type of 0 leaves the
-                    // key with no type.
-                    this.btnGCommon.Text = cmdType.cmdName;
-                    if (!string.IsNullOrEmpty(btnGCommon.Text)) this.btnGCommon.ToolTipText = btnGCommon.Text;
-                    else
-                    {
-                        if (tempSart.liLanArr != null && tempSart.liLanArr.Count != 0)
-                        {
-                            this.btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
-                        }
-                        else
-                        {
-                            this.btnGCommon.ToolTipText = "拖动命令至此";
-                        }
-                    }
-                    if (cmdType.cmdType != 0)
-                        this.btnGCommon.Tag = cmdType.cmdType;
-                    else
-                        this.btnGCommon.Tag = null;
-                }
-            }
-            else
-            {
-                // The context menu opens only for keys that already have a command.
-                if (string.IsNullOrEmpty(btnGCommon.Text.Trim()))
-                {
-                    return;
-                }
-                this.MenuOperate.Show(btnGCommon, e.Location);
-            }
-        }
-
-        private void toolStripDelete_Click(object sender, EventArgs e)
-        {
-            int gNumber = this.GetGnumber(this.btnGCommon);
-            if (btnGCommon != null)
-            {
-                string title,tip;
-                if (tempSart.liLanArr != null)
-                {
-                     title = tempSart.liLanArr[5][1];
-                     tip = tempSart.liLanArr[5][2];
-                }
-                else
-                {
-                     title = "提示";
-                     tip = "是否删除该命令?";
-                }
-                // The confirm button returns OK; any other result leaves the key unchanged.
-                if (QQMessageBox.Show(this, tip, title, QQMessageBoxIcon.Question, QQMessageBoxButtons.DONE_CANCEL) == DialogResult.OK)
-                {
-                    CmdWholeEntity entiy =liCmdWholeEntity.Find(var => var.cmdName == this.btnGCommon.Text.Trim() &&
-                        var.mode == this.mode && var.cmdType == int.Parse(this.btnGCommon.Tag.ToString()) && var.gNumber == gNumber);
-
-                    // The entry is removed from the profile file first, then from the in-memory
-                    // list.
-                    commonClass.DeleteCmdData(entiy, tempSart.sendConfig);
-                    liCmdWholeEntity.Remove(entiy);
-                    // Removes every device-side entry with this mode, type and key, not only the
-                    // first.
-                    _liGCmdWholeEntity.RemoveAll(var => var.mode == this.mode && var.cmdType == int.Parse(this.btnGCommon.Tag.ToString()) && var.gNumber == gNumber );
-
-                    //向驱动发送删除该命令
-                    byte type = byte.Parse(this.btnGCommon.Tag.ToString());
-                    // Tells the device to drop the command for this mode and key.
-                    int modeValue = this.mode << 6;
-                    int offset = 48;
-                    // The key byte packs the mode into the top two bits and the key into the low
-                    // bits: (mode << 6) + 48 + gNumber. For example, mode 2 and G9 give 128 + 48 +
-                    // 9 = 185. Modes 1–3 with G7–G12 stay within a byte (mode 3 and G12 give 252),
-                    // but a mode of 4 or more would wrap when cast to byte.
-                    byte g = (byte)(modeValue + offset + gNumber);
-
-                    // Fixed eight-byte report; only the type and key bytes vary, and the trailing
-                    // bytes are always zero.
-                    byte[] contentData = new byte[8] { 0x06, 0x0D, type, g, 0, 0, 0, 0 };
-
-                    tempSart.hid.SetDataOut(contentData);
-
-                    //清空背面板
-                    this.btnGCommon.Text = "";
-                    this.btnGCommon.Tag = null;
-                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count != 0)
-                    {
-                        this.btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
-                    }
-                    else
-                    {
-                        this.btnGCommon.ToolTipText = "拖动命令至此";
-                    }
-                }
-                else
-                {
-                    return;
-                }
-            }
-        }
-
         private void toolStripEdit_Click(object sender, EventArgs e)
         {
             int number = GetGnumber(this.btnGCommon);
@@ -645,13 +336,6 @@ namespace Alvovo
                 else
                     this.btnGCommon.Tag = null;
             }
-        }
-
-        private void AlvovoRightChild_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // Closing is always cancelled, so the owner keeps this same instance and only shows or
-            // hides it.
-            e.Cancel = true;
         }
     }
 }

@@ -11,14 +11,12 @@ namespace Alvovo
     /// <summary>
     /// 修改背景灯背景色
     /// </summary>
-    public class ColorPicker : Form
+    public partial class ColorPicker : Form
     {
         #region 系统
 
         [DllImport("user32.dll")]
         public static extern bool ReleaseCapture();
-        [DllImport("user32.dll")]
-        private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
         #endregion
         /// <summary>
         /// This must be set before the form loads or deactivates, because LoadLanguage and
@@ -130,26 +128,6 @@ namespace Alvovo
             path.AddLine(new Point(0, outPanel.Height - 1), new Point(0, 0));
         }
 
-
-        /// <summary>
-        /// 颜色块鼠标进入时表现形式
-        /// </summary>
-        private void panel_MouseEnter(object sender, EventArgs e)
-        {
-            Panel panel = sender as Panel;
-            Cursor = Cursors.Hand;
-            // The active panel is already enlarged, and growing it again on hover would stack
-            // another 6 px.
-            if (panel == ActiveColorPanel)
-                return;
-            if (panel != null)
-            {
-                panel.Width += 6;
-                panel.Height += 6;
-                panel.Location = new Point(panel.Location.X - 3, panel.Location.Y - 3);
-            }
-        }
-
         /// <summary>
         /// 颜色块鼠标离开时表现形式
         /// </summary>
@@ -195,40 +173,6 @@ namespace Alvovo
                 panel.Location = new Point(panel.Location.X - 3, panel.Location.Y - 3);
             }
             panel.BorderStyle = BorderStyle.FixedSingle;
-        }
-
-        /// <summary>
-        /// 颜色可见性改变时
-        /// </summary>
-        private void ColorPicker_VisibleChanged(object sender, EventArgs e)
-        {
-            if (Visible)
-            {
-                foreach (Control contral in outPanel.Controls)
-                {
-                    // Color equality also compares known-colour names, so SelectColor must come
-                    // from a panel's BackColor to match here.
-                    if (((Panel)contral).BackColor == SelectColor)
-                    {
-                        ActiveColorPanel = (Panel)contral;
-
-                        ActiveColorPanel.Width += 6;
-                        ActiveColorPanel.Height += 6;
-                        ActiveColorPanel.Location = new Point(ActiveColorPanel.Location.X - 3, ActiveColorPanel.Location.Y - 3);
-                        ActiveColorPanel.BorderStyle = BorderStyle.FixedSingle;
-                        break;
-                    }
-                }
-            }
-            else
-            {
-                // Hiding undoes the enlargement made when the window was shown, so each show
-                // starts from normal sizes.
-                ActiveColorPanel.Width -= 6;
-                ActiveColorPanel.Height -= 6;
-                ActiveColorPanel.Location = new Point(ActiveColorPanel.Location.X + 3, ActiveColorPanel.Location.Y + 3);
-                ActiveColorPanel.BorderStyle = BorderStyle.None;
-            }
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using HIDClass;
 using System.Xml;
 using HIDClass.Entity;
 using Alvovo.Entity;
@@ -14,96 +13,6 @@ namespace Alvovo.AlvovoChild
 {
     public partial class AlvovoText : UserControl
     {
-        public AlvovoText()
-        {
-            InitializeComponent();
-
-            this.SetStyle(ControlStyles.UserPaint, true);
-            this.SetStyle(ControlStyles.DoubleBuffer, true);
-            this.SetStyle(ControlStyles.ResizeRedraw, true);
-            this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
-        }
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                CreateParams cp = base.CreateParams;
-
-                if (!base.DesignMode)
-                {
-                    // Turn on WS_EX_COMPOSITED (see MSDN documentation for
-                    // CreateParams::ExStyle for information on WS_EX_COMPOSITED)
-                    // --------------------------------
-                    cp.ExStyle |= 0x02000000;
-                }
-                return cp;
-            }
-        }
-
-        private AlvovoCommandEdit obj = null;
-        private LannerioStart tempSart = null;
-        private CommonClass commonClass = new CommonClass();
-        private XmlDocument xmldoc = new XmlDocument();
-        private CmdWholeEntity oldEntity = null;
-
-        private void AlvovoText_Load(object sender, System.EventArgs e)
-        {
-            // Reading Handle creates the text box window if needed, so the scroll helper has a
-            // window to drive together with the custom scroll bar.
-            commonClass.controlHandle = txtContent.Handle;
-            commonClass.tvscroll = vScrollBarEx;
-
-            txtCmdName.BackColor = Color.FromArgb(70,67,66);
-            txtCmdName.ForeColor = Color.FromArgb(118,120,123);
-
-            txtContent.BackColor = Color.FromArgb(70, 67, 66);
-            txtContent.ForeColor = Color.FromArgb(118, 120, 123);
-            this.ForeColor = Color.FromArgb(118, 120, 123);
-
-
-            // The owner chain depends on mode. In mode 0 the start form owns the editor directly;
-            // otherwise it sits three owners up.
-            obj = (AlvovoCommandEdit)this.ParentForm;
-            if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;
-            else
-                tempSart = (LannerioStart)(obj.Owner.Owner.Owner);
-            LoadLanguage();
-            if (obj.opEntity.OperateType == 1)
-            {
-                if (obj.cmdEntity.cmdType == 2)
-                {
-                    LoadContent();
-                }
-            }
-        }
-
-        private void LoadLanguage()
-        {
-            if (tempSart.liLanArr == null) return;
-            List<string> liLabel = tempSart.liLanArr[7];
-            if (liLabel != null)
-            {
-                label1.Text = liLabel[8];
-                label2.Text = liLabel[6];
-                btnClear.Text = liLabel[4];
-                label3.Text = liLabel[9];
-                label5.Text = liLabel[10];
-                btnSure.Text = liLabel[11];
-                btnCancel.Text = liLabel[12];
-            }
-        }
-
-        private void LoadContent()
-        {
-            // A command is identified by name, mode, type and group number together.
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode&& var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber));
-            foreach (CmdContentEntity entity in oldEntity.CmdContent)
-            {
-                this.txtCmdName.Text = oldEntity.cmdName;
-                this.txtContent.Text = oldEntity.CmdContent[0].Content;
-            }
-        }
 
         private void btnSure_Click(object sender, EventArgs e)
         {
@@ -179,16 +88,6 @@ namespace Alvovo.AlvovoChild
             // DialogResult is set before Close so the calling form sees OK.
             obj.DialogResult = DialogResult.OK;
             obj.Close();
-        }
-
-        private bool AllowCount()
-        {
-            // Exactly 500 characters is accepted; only 501 or more fails.
-            int iLen = this.txtContent.TextLength;
-            if (iLen > 500)
-                return false;
-
-            return true;
         }
 
         private void SaveData()
@@ -284,42 +183,6 @@ namespace Alvovo.AlvovoChild
 
         }
 
-        private CmdContentEntity GetCmdEntity()
-        {
-            // Content is stored trimmed, while the 500-character limit was checked on the
-            // untrimmed text.
-            CmdContentEntity entity = new CmdContentEntity()
-            {
-                ID = 6,
-                CmdID = 4,
-                CmdDetail = 2,
-                Mode = obj.opEntity.OperateMode,
-                CmdName = txtCmdName.Text.Trim(),
-                OperteType = obj.opEntity.OperateType,
-                StatusFlag = 2,
-                Gnumber = obj.opEntity.OperateGNumber,
-                KeyValue = 0,
-                Content = txtContent.Text.Trim(),
-                EventStatus = 0,
-                EventNumber = 0,
-                EventTime = 0,
-            };
-            return entity;
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            if (CommonClass.IsVoiceOpen)
-                commonClass.PlaySound(0);
-            AlvovoCommandEdit obj = (AlvovoCommandEdit)base.TopLevelControl;
-            obj.Close();
-        }
-
-        private void btnClear_Click(object sender, EventArgs e)
-        {
-            this.txtContent.Clear();
-        }
-
         private void vScrollBarEx_Scroll(object sender, ScrollEventArgs e)
         {
             CommonClass.SCROLLINFO tvScroll = commonClass.tvImageListScrollInfo;
@@ -329,38 +192,5 @@ namespace Alvovo.AlvovoChild
             CommonClass.SetScrollInfo((IntPtr)txtContent.Handle, (int)1, ref tvScroll, true);
             CommonClass.PostMessage(txtContent.Handle, 0x115, CommonClass.MakeLong(5, (short)tvScroll.nPos), 0);
         }
-
-        private void txtContent_TextChanged(object sender, EventArgs e)
-        {
-            this.commonClass.SetImageListScrollVisible();
-            this.commonClass.SetImageListScroll();
-            if (txtContent.Text.Length > 0)
-            {
-                lbLast.Visible = true;
-                // At exactly 500 characters, last is 0 and the limit message shows. Above 500,
-                // last turns negative and shows the same message.
-                int last = 500 - txtContent.Text.Length;
-                if (tempSart.liLanArr == null)
-                {
-                    if (last > 0)
-                        lbLast.Text = "(还可输入" + last.ToString() + "个字符)";
-                    else
-                    {
-                        lbLast.Text = "(输入的字符数已达到上限)";
-                    }
-                }
-                else
-                {
-                    if (last > 0)
-                        lbLast.Text = "(" + tempSart.liLanArr[7][14] + " " + last.ToString() + " " + tempSart.liLanArr[7][15] + ")";
-                    else
-                    {
-                        lbLast.Text = "(" + tempSart.liLanArr[7][13] + ")";// 已达输入字数上限
-                    }
-                }
-            }
-            else
-                lbLast.Visible = false;
-        } 
     }
 }

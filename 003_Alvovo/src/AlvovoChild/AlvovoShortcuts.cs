@@ -14,9 +14,7 @@ namespace Alvovo.AlvovoChild
 {
     public partial class AlvovoShortcuts : UserControl
     {
-        private IContainer components = null;
         private AlvovoCommandEdit obj = null;
-        private LannerioStart tempSart = null;
         private CommonClass commonClass = new CommonClass();
         private XmlDocument xmldoc = new XmlDocument();
         private CmdWholeEntity oldEntity = null;
@@ -104,28 +102,6 @@ namespace Alvovo.AlvovoChild
                 btnSure.Text = liShortcut[27];
                 btnCancel.Text = liShortcut[28];
             }            
-        }
-        /// <summary>
-        /// 填充内容
-        /// </summary>
-        private void LoadContent()
-        {
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType));
-            // Only the first content entry is ever read, so the loop body gives the same result on
-            // every pass.
-            foreach (CmdContentEntity content in oldEntity.CmdContent)
-            {
-                txtCmdName.Text = oldEntity.cmdName;
-                // These checks mirror GetCmdEntity: EventStatus 1 means a file and 0 a folder;
-                // KeyValue 1 means the path box and 2 means the address box.
-                isFolder.Checked = (oldEntity.CmdContent[0].EventStatus==1?false:true);
-                chkWayOne.Checked = (oldEntity.CmdContent[0].KeyValue==1?true:false);
-                if (chkWayOne.Checked)
-                    txtPath.Text = oldEntity.CmdContent[0].Content;
-                else
-                    txtAddress.Text = oldEntity.CmdContent[0].Content;
-                
-            }
         }
 
         private void btnSure_Click(object sender, EventArgs e)
@@ -249,100 +225,6 @@ namespace Alvovo.AlvovoChild
         }
 
         /// <summary>
-        /// 保存命令数据
-        /// </summary>
-        private void SaveData()
-        {
-            string path = string.Empty;
-            // Older systems keep the command file in the location given by GetConfFileName; newer
-            // ones keep it under the user's AppData folder. The file name comes from picEx.Tag in
-            // both cases.
-            if (!CommonClass.IsHighSystemVersion())
-            {
-                path = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
-            }
-            else
-            {
-                string pathFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                path = pathFolder + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
-            }
-            CmdWholeEntity entity = new CmdWholeEntity();
-            List<CmdContentEntity> liContentEntity = new List<CmdContentEntity>();
-            entity.mode = obj.opEntity.OperateMode;
-            entity.cmdType = 5;
-            entity.cmdName = txtCmdName.Text.Trim();
-            entity.gNumber = obj.opEntity.OperateGNumber;
-            liContentEntity.Add(GetCmdEntity());
-            entity.CmdContent = liContentEntity;
-            // Key number 0 never sends a packet. The device is told about the binding before the
-            // command file is written, so it is notified even when the file step below writes
-            // nothing.
-            if (entity.gNumber != 0)
-            {
-                HIDCommonClass hid = tempSart.hid;
-                // Only bytes 0, 1, 2 and 3 of this packet are set in this method; byte 3 is filled
-                // below and the trailing bytes stay zero.
-                byte[] dataOut = { 0x06, 0x0D, 0x05, 0x00, 0x00, 0x00, 0x00, 0x00 };
-                int temp1 = entity.mode << 6;
-                int gNumber = entity.gNumber;
-                // Byte 3 packs mode into the top two bits and the key number into the low six, so
-                // mode 1 with key 5 gives 64 + 5 = 69 (0x45). A key number of 64 or more would
-                // spill into the mode bits, and a mode above 3 is cut off by the byte cast.
-                dataOut[3] = (byte)(temp1 + gNumber);
-                hid.SetDataOut(dataOut);
-            }
-            // When the file is missing, only an add (OperateType 0) creates it; an edit writes
-            // nothing to disk or to the lists.
-            if (File.Exists(path))
-            {
-                if (obj.opEntity.OperateType == 0)
-                {
-                    commonClass.InsertCmdData(entity, tempSart.picEx.Tag.ToString()+".xml");
-                    tempSart.liCmdWholeEntity.Add(entity);
-                    if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(entity);
-                }
-                else
-                {
-                    // LoadContent sets oldEntity only when the key already held a type 5 command.
-                    // When the key held another type, find that command here, matched on key
-                    // number as well.
-                    if ((oldEntity == null) && obj.cmdEntity.cmdType != 5)
-                    {
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber));
-                    }
-                    commonClass.UpdateCmdData(oldEntity, entity, tempSart.picEx.Tag.ToString());
-                    int index = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
-                    // Inserting the new entity at the old one's index and then removing the old
-                    // one by reference keeps the command's position in the list.
-                    tempSart.liCmdWholeEntity.Insert(index, entity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
-                    if (obj.opEntity.OperateMode != 0)
-                    {
-                        index = tempSart.hid.liGCmdWholeEntity.FindIndex(var => (var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber));
-                        tempSart.hid.liGCmdWholeEntity.Insert(index, entity);
-                        // After the insert, the old entry has shifted to index + 1, so that is the
-                        // one removed.
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
-                    }
-                }
-            }
-            else
-            {
-                if (obj.opEntity.OperateType == 0)
-                {
-                    string xmlStr = commonClass.GetXmlString(entity);
-                    xmldoc.LoadXml(xmlStr);
-                    xmldoc.Save(path);
-                    tempSart.liCmdWholeEntity.Add(entity);
-                    if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(entity);
-                }
-            }
-            
-        }
-
-        /// <summary>
         /// 获取命令实体
         /// </summary>
         /// <returns></returns>
@@ -378,16 +260,6 @@ namespace Alvovo.AlvovoChild
             entity.EventNumber = 0;
             entity.EventTime = 0;
             return entity;
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            if(CommonClass.IsVoiceOpen)
-                commonClass.PlaySound(0);
-            // This takes the top-level form directly instead of the field set in Load, so cancel
-            // also works if Load has not run.
-            AlvovoCommandEdit obj = (AlvovoCommandEdit)this.TopLevelControl;
-            obj.Close();
         }
 
         private void btnOpen_Click(object sender, EventArgs e)
@@ -479,26 +351,6 @@ namespace Alvovo.AlvovoChild
                 {
                     txtPath.Text = fbDialog.SelectedPath;
                 }
-            }
-        }
-
-        private void chkWayOne_CheckedChanged(object sender, EventArgs e)
-        {
-            // Only one source is editable at a time. The path box, browse button and folder box
-            // follow option one, and the address box follows option two.
-            if (chkWayOne.Checked)
-            {
-                this.txtPath.Enabled = true;
-                this.btnOpen.Enabled = true;
-                this.isFolder.Enabled = true;
-                this.txtAddress.Enabled = false;
-            }
-            else
-            {
-                this.txtPath.Enabled = false;
-                this.btnOpen.Enabled = false;
-                this.isFolder.Enabled = false;
-                this.txtAddress.Enabled = true;
             }
         }
     }
