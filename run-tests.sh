@@ -10,7 +10,7 @@ dotnet build tests/Alvovo.Tests/Alvovo.Tests.csproj -c "$CONFIG" -nologo -clp:Er
 
 rm -f test-results.xml
 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
-  mono --debug "$OUT/xunit.console.exe" "$OUT/Alvovo.Tests.dll" -noshadow -parallel none -xml test-results.xml
+  mono --debug "$OUT/xunit.console.exe" "$OUT/Alvovo.Tests.dll" -noshadow -noappdomain -parallel none -xml test-results.xml
 rc=$?
 
 if [ -f test-results.xml ]; then
