@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Concurrent;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Alvovo.AlvovoChild;
+using Alvovo.Entity;
+using ControlExs;
+using GenericHid;
+using HIDClass.Entity;
+using Xunit;
+
+namespace Alvovo.Tests
+{
+    /// <summary>AlvovoLeft and the command editor's mouse page (AlvovoMouse).</summary>
+    public class MissingFormsTests
+    {
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static void Click(Control c) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+
+        /// <summary>The main window as its Load leaves it, not shown; the profile is named tag.</summary>
+        static LannerioStart Main(string tag) =>
+            new LannerioStart { cmdType = new CmdEntity(), picEx = new PictureBoxEx { Tag = tag }, Location = new Point(200, 100) };
+
+        /// <summary>Where the mouse page saves the profile tag (none there yet).</summary>
+        static string Profile(string tag)
+        {
+            CommonClass commonClass = new CommonClass();
+            Directory.CreateDirectory(commonClass.GetConfFileName(""));
+            string file = commonClass.GetConfFileName(tag + ".xml");
+            File.Delete(file);
+            return file;
+        }
+
+        /// <summary>Opens the editor as owner does, picks the mouse page and the function code, presses OK.</summary>
+        static void AddMouseCommand(Form owner, OperateTypeEntity op, int code)
+        {
+            AlvovoCommandEdit edit = new AlvovoCommandEdit { Owner = owner, opEntity = op };
+            edit.Show();
+            Click(Field<ImageButton>(edit, "btnMouse"));
+            AlvovoMouse page = Field<AlvovoMouse>(edit, "alvovoMouse");
+            Field<PanelEx>(page, "panel").Controls.OfType<QQRadioButton>().Single(r => (string)r.Tag == code.ToString()).Checked = true;
+            Click(Field<ImageButton>(page, "btnSure"));
+            Assert.Equal(DialogResult.OK, edit.DialogResult);
+        }
+
+        /// <summary>Connects to the emulated keyboard and answers its stored commands with link requests.</summary>
+        static HIDCommonClass Connect(BlockingCollection<CmdContentEntity> got)
+        {
+            HIDCommonClass hid = new HIDCommonClass();
+            hid.HaveReceiveDateEvent += e => got.Add(e);
+            hid.HaveReceiveDateEventByte += d =>
+            {
+                hid.licmdContent.Clear();
+                hid._liGCmdWholeEntity.Clear();
+                hid._isSyncEnd = false;
+                hid.SetDataOutLink(new byte[8] { 6, 4, 1, 0, 0, 0, 0, 0 });
+            };
+            hid.ExitfindMyDevice();
+            Assert.True(got.TryTake(out CmdContentEntity end, 5000) && end.CmdID == 4);
+            return hid;
+        }
+
+        static void Unplug(HIDCommonClass hid)
+        {
+            Environment.SetEnvironmentVariable("WIN32STUB_NODEVICE", "1");
+            hid.OnDeviceChange(new Message());
+            Environment.SetEnvironmentVariable("WIN32STUB_NODEVICE", null);
+        }
+
+        [Fact]
+        public void LeftPanelHostsLeftChildWithMainModeAndList()
+        {
+            LannerioStart main = Main("leftTest");
+            AlvovoLeft left = new AlvovoLeft { mode = 2, liCmdWholeEntity = main.liCmdWholeEntity, Owner = main };
+            left.Show();
+            AlvovoLeftChild child = left.OwnedForms.OfType<AlvovoLeftChild>().Single();
+            Assert.Equal(new Point(91, 243), left.Location);
+            Assert.Equal(2, child.mode);
+            Assert.Same(main.liCmdWholeEntity, child.liCmdWholeEntity);
+            left.mode = 3;
+            left.ChangeBack();
+            Assert.Equal(3, child.mode);
+            left.Close();
+        }
+
+        [Fact]
+        public void MousePageSavesLibraryCommandOfType3()
+        {
+            string file = Profile("mouseLibraryTest");
+            LannerioStart main = Main("mouseLibraryTest");
+            try
+            {
+                AddMouseCommand(main, new OperateTypeEntity { OperateMode = 0, OperateType = 0 }, 1);
+                Assert.Equal(3, main.cmdType.cmdType);
+                Assert.Equal("右键单击", main.cmdType.cmdName);
+                CmdWholeEntity saved = Assert.Single(new CommonClass().GetCommandFromXml("mouseLibraryTest", true));
+                Assert.Equal(new[] { 0, 0, 3, 3, 1 }, new[] { saved.mode, saved.gNumber, saved.cmdType, saved.CmdContent[0].CmdDetail, saved.CmdContent[0].KeyValue });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void MousePageOnGKeySendsType3ReportToDevice()
+        {
+            string file = Profile("mouseGKeyTest");
+            LannerioStart main = Main("mouseGKeyTest");
+            BlockingCollection<CmdContentEntity> got = new BlockingCollection<CmdContentEntity>();
+            main.hid = Connect(got);
+            try
+            {
+                main.hid.SetDataOut(new byte[8] { 6, 0x0D, 9, 1, 2, 3, 0, 0 });
+                Assert.True(got.TryTake(out CmdContentEntity cleared, 5000) && cleared.CmdDetail == 9);
+                AlvovoLeft left = new AlvovoLeft { mode = 1, liCmdWholeEntity = main.liCmdWholeEntity, Owner = main };
+                left.Show();
+                AlvovoLeftChild child = left.OwnedForms.OfType<AlvovoLeftChild>().Single();
+                AddMouseCommand(child, new OperateTypeEntity { OperateMode = 1, OperateGNumber = 2, OperateType = 0 }, 6);
+                Assert.Equal(3, child.cmdType.cmdType);
+                Assert.True(got.TryTake(out CmdContentEntity ack, 5000) && ack.Mode == 0 && ack.Gnumber == 1);
+                left.Close();
+            }
+            finally
+            {
+                Unplug(main.hid);
+                File.Delete(file);
+            }
+            // 06 0D 03 42 06: the device now holds M1 G2 = mouse function 6 and hands it over in the next sync.
+            HIDCommonClass hid = Connect(new BlockingCollection<CmdContentEntity>());
+            Unplug(hid);
+            CmdWholeEntity key = Assert.Single(hid.liGCmdWholeEntity);
+            Assert.Equal(new[] { 1, 2, 3, 6 }, new[] { key.mode, key.gNumber, key.cmdType, key.CmdContent[0].KeyValue });
+        }
+    }
+}
