@@ -8,7 +8,8 @@
    WIN32STUB_INPUT=<fifo>: each line written to it is 8 hex bytes the keyboard sends (a G-key
    press, a mode switch, a macro recorded on the keyboard) or "keydown VK" / "keyup VK", delivered
    to the installed WH_KEYBOARD_LL hook. WIN32STUB_NODEVICE=1 (read at each device search): no
-   device is found. */
+   device is found. WIN32STUB_LOG=<file>: every report the program writes to the keyboard is
+   appended to it as a line of 8 hex bytes, so a person or a test can see what the keyboard got. */
 #define _GNU_SOURCE
 #include <fcntl.h>
 #include <pthread.h>
@@ -197,8 +198,14 @@ EXPORT BOOL ReadFile(HANDLE h, u8 *buf, unsigned n, unsigned *got, void *ovl)  /
 }
 EXPORT BOOL WriteFile(HANDLE h, const u8 *buf, unsigned n, unsigned *put, void *ovl)
 {
+    const char *log = getenv("WIN32STUB_LOG");
+    FILE *f;
     if (!is_hnd(h) || n < 8) return 0;
     pthread_mutex_lock(&mx);
+    if (log && (f = fopen(log, "a"))) {
+        fprintf(f, "%02X %02X %02X %02X %02X %02X %02X %02X\n", buf[0], buf[1], buf[2], buf[3], buf[4], buf[5], buf[6], buf[7]);
+        fclose(f);
+    }
     host_report(buf);
     pthread_mutex_unlock(&mx);
     if (put) *put = n;

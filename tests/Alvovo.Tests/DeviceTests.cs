@@ -17,24 +17,6 @@ namespace Alvovo.Tests
     /// </summary>
     public class DeviceTests
     {
-        static readonly string Fifo = Path.Combine(Path.GetTempPath(), "win32stub-tests.fifo");
-
-        static DeviceTests() // before any device search or hook, so that the stub reads the FIFO
-        {
-            if (!File.Exists(Fifo)) Process.Start("mkfifo", Fifo).WaitForExit();
-            Environment.SetEnvironmentVariable("WIN32STUB_INPUT", Fifo);
-        }
-
-        /// <summary>Writes one line as the keyboard (WIN32STUB_INPUT).</summary>
-        static void Input(string line)
-        {
-            using (FileStream fifo = new FileStream(Fifo, FileMode.Open, FileAccess.Write))
-            {
-                byte[] bytes = Encoding.ASCII.GetBytes(line + "\n");
-                fifo.Write(bytes, 0, bytes.Length);
-            }
-        }
-
         /// <summary>A connected host that answers each chained report with a link request, as LannerioStart does.</summary>
         sealed class Host : IDisposable
         {
@@ -147,7 +129,7 @@ namespace Alvovo.Tests
         {
             using (Host host = new Host())
             {
-                Input("06 01 02 8B 00 00 00 00"); // M2 G11 pressed, a text command
+                TestApp.Keyboard("06 01 02 8B 00 00 00 00"); // M2 G11 pressed, a text command
                 CmdContentEntity e = host.Next();
                 Assert.Equal(new[] { 1, 2, 2, 11 }, new[] { e.CmdID, e.CmdDetail, e.Mode, e.Gnumber });
             }
@@ -161,7 +143,7 @@ namespace Alvovo.Tests
             hid.InsertHook((code, wParam, lParam) => { calls.Add(new[] { wParam, Marshal.ReadInt32(lParam) }); return 0; });
             try
             {
-                Input("keydown 65");
+                TestApp.Keyboard("keydown 65");
                 Assert.True(calls.TryTake(out int[] call, 5000));
                 Assert.Equal(new[] { 0x100, 65 }, call);
             }
