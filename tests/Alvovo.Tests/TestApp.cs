@@ -19,10 +19,10 @@ namespace Alvovo.Tests
     /// </summary>
     static class TestApp
     {
-        public static readonly string Log = Path.Combine(Path.GetTempPath(), "alvovo-tests-reports.log");
-        public static readonly string Fifo = Path.Combine(Path.GetTempPath(), "win32stub-tests.fifo");
+        public static readonly string Log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reports.log");
+        public static readonly string Fifo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "input.fifo");
         static readonly string Data = new CommonClass().GetConfFileName("");
-        static readonly string Shipped = Path.Combine(Path.GetTempPath(), "alvovo-tests-dataBase");
+        static readonly string Shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase.shipped");
         static LannerioStart current;
 
         static TestApp()
