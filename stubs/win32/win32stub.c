@@ -1,7 +1,8 @@
 /* win32stub.c - stands in for Windows itself and for the keyboard on Linux/mono.
    Built by gcc into libwin32stub.so (see Alvovo.csproj) and reached through the <dllmap> lines of
    App.mono.config for user32, gdi32, kernel32, hid.dll and setupapi.dll. It exports every function
-   the program imports from those DLLs. Window, GDI and memory calls return plain success values.
+   the program imports from those DLLs. Window, GDI and memory calls return plain success values
+   (but for the move loop of SendMessage(WM_SYSCOMMAND, SC_MOVE), done on X11).
    Behind setupapi/hid/CreateFile/ReadFile/WriteFile it is ONE emulated USB keyboard with the
    program's vendor/product id: it keeps mode, backlight and 3 x 12 stored G-key commands and
    speaks the report layout defined at the parser in 001_GenericHid/src/HIDCommonClass.cs.
@@ -11,6 +12,7 @@
    device is found. WIN32STUB_LOG=<file>: every report the program writes to the keyboard is
    appended to it as a line of 8 hex bytes, so a person or a test can see what the keyboard got. */
 #define _GNU_SOURCE
+#include <dlfcn.h>
 #include <fcntl.h>
 #include <pthread.h>
 #include <stdint.h>
@@ -253,7 +255,36 @@ EXPORT BOOL GetKeyboardState(u8 *state) { memset(state, 0, 256); return 1; }
 EXPORT HANDLE RegisterDeviceNotification(HANDLE r, void *filter, int flags) { return FAKE; }
 EXPORT HANDLE FindWindow(const void *cls, const void *title) { return 0; }
 EXPORT BOOL PostMessage(HANDLE hwnd, unsigned msg, intptr_t w, intptr_t l) { return 1; }
-EXPORT intptr_t SendMessage(HANDLE hwnd, unsigned msg, intptr_t w, intptr_t l) { return 0; }
+/* SendMessage(WM_SYSCOMMAND, SC_MOVE | hit test) is how the borderless forms are dragged: Windows
+   then runs its move loop, the window following the mouse until the button is released. This does
+   that loop on X11 (libX11, as mono's WinForms uses it): the handle is mono's client window, its
+   parent the top-level window that is moved. */
+static void move_loop(HANDLE hwnd)
+{
+    typedef unsigned long W;
+    void *x = dlopen("libX11.so.6", RTLD_LAZY), *d;
+    if (!x || !(d = ((void *(*)(const char *))dlsym(x, "XOpenDisplay"))(NULL))) return;
+    int (*query)(void *, W, W *, W *, int *, int *, int *, int *, unsigned *) = dlsym(x, "XQueryPointer");
+    int (*move)(void *, W, int, int) = dlsym(x, "XMoveWindow");
+    W root, top = (W)hwnd, child, *kids; unsigned n, mask; int x0, y0, px, py, sx, sy, wx, wy;
+    if (((int (*)(void *, W, W *, W *, W **, unsigned *))dlsym(x, "XQueryTree"))(d, top, &root, &child, &kids, &n)) {
+        if (child != root) top = child;
+        if (kids) ((int (*)(void *))dlsym(x, "XFree"))(kids);
+    }
+    ((int (*)(void *, W, W, int, int, int *, int *, W *))dlsym(x, "XTranslateCoordinates"))(d, top, root, 0, 0, &x0, &y0, &child);
+    query(d, root, &root, &child, &sx, &sy, &wx, &wy, &mask);
+    while (query(d, root, &root, &child, &px, &py, &wx, &wy, &mask) && (mask & 0x100)) {   /* Button1Mask */
+        move(d, top, x0 + px - sx, y0 + py - sy);
+        ((int (*)(void *))dlsym(x, "XFlush"))(d);
+        usleep(10000);
+    }
+    ((int (*)(void *))dlsym(x, "XCloseDisplay"))(d);
+}
+EXPORT intptr_t SendMessage(HANDLE hwnd, unsigned msg, intptr_t w, intptr_t l)
+{
+    if (msg == 0x112 && (w & 0xFFF0) == 0xF010) move_loop(hwnd);
+    return 0;
+}
 EXPORT BOOL ReleaseCapture(void) { return 1; }
 EXPORT BOOL ShowWindowAsync(HANDLE hwnd, int cmd) { return 1; }
 EXPORT HANDLE GetForegroundWindow(void) { return 0; }
