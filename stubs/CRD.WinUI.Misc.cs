@@ -1,16 +1,21 @@
 // Stand-in for the third-party WinForms control library CRD.WinUI.Misc (skinned menu and label),
 // which is not in the repository. Only the members the program calls.
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace CRD.WinUI.Misc
 {
-    /// <summary>Context menu whose image margin is painted only when IsMarginColor is set.</summary>
+    /// <summary>
+    /// Dark skinned context menu (the forms give its items white text); the image margin is
+    /// painted only when IsMarginColor is set.
+    /// </summary>
     public class ContextMenuStrip : System.Windows.Forms.ContextMenuStrip
     {
         public ContextMenuStrip(IContainer container) : base(container)
         {
             Renderer = new MarginRenderer(this);
+            BackColor = Color.FromArgb(36, 36, 36);
         }
 
         public bool IsMarginColor { get; set; }
@@ -22,6 +27,11 @@ namespace CRD.WinUI.Misc
             public MarginRenderer(ContextMenuStrip menu)
             {
                 this.menu = menu;
+            }
+
+            protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+            {
+                e.Graphics.Clear(menu.BackColor);
             }
 
             protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
