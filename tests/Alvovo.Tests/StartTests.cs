@@ -1,8 +1,15 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using ControlExs;
 using Xunit;
 
 namespace Alvovo.Tests
 {
+    /// <summary>The start of the program (J1-J9, J42) as Program joins its parts.</summary>
     public class StartTests : AppTest
     {
         [Fact]
@@ -11,6 +18,72 @@ namespace Alvovo.Tests
             LannerioStart main = TestApp.Start();
             Assert.Equal(new[] { "问候语", "打开网页" }, main.liCmdWholeEntity.Where(c => c.mode == 0).Select(c => c.cmdName));
             Assert.StartsWith("06 04 01", TestApp.Reports().First());
+            // in the tray, the default profile's slot chosen, its library drawn, the memory timer running
+            Assert.False(main.Visible);
+            Assert.Same(TestApp.Field<PictureBoxEx>(main, "ConfigOne"), main.picEx);
+            Assert.Equal("dataBase", main.picEx.Tag);
+            Assert.Equal(new[] { "问候语", "打开网页" }, TestApp.Field<PanelEx>(main, "plCommand").Controls.Cast<Control>().Select(c => c.Text));
+            Assert.True(TestApp.Field<Timer>(main, "timerClear").Enabled);
+        }
+
+        [Fact]
+        public void WithoutAKeyboardTheNoDevicePictureCoversTheForm()
+        {
+            LannerioStart main = TestApp.Start(device: false);
+            TestApp.Pump();
+            Assert.Equal(3, main.Controls.GetChildIndex(TestApp.Field<PictureBox>(main, "picBackImage"))); // under help, close and minimize only
+            Assert.Empty(main.liCmdWholeEntity);
+            Assert.Empty(TestApp.Field<PanelEx>(main, "plCommand").Controls);
+            Assert.Empty(TestApp.Reports());
+        }
+
+        [Fact]
+        public void TrayIconBringsTheWindowBackAndTheCloseButtonSendsItThere()
+        {
+            LannerioStart main = TestApp.Start();
+            TestApp.Call(main, "notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            Assert.True(main.Visible);
+            TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btn_close"));
+            Assert.False(main.Visible);
+            TestApp.Call(main, "ToolStripMenuItemMax_Click", null, EventArgs.Empty);
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
+        public void TopMenuOpensTheSidePanelsThatFollowTheWindow()
+        {
+            LannerioStart main = TestApp.Start();
+            main.Show();
+            TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btnTopSetCommand"));
+            Form left = TestApp.Field<Form>(main, "alvovoLeft"), right = TestApp.Field<Form>(main, "alvovoRight");
+            Assert.True(left.Visible && right.Visible);
+            main.Location = new Point(150, 60);
+            Assert.Equal(new Point(41, 203), left.Location);
+            Assert.Equal(new Point(890, 203), right.Location);
+            TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btnHome"));
+            Assert.False(left.Visible || right.Visible);
+            TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btnAlvovoMySet"));
+            Assert.True(Application.OpenForms.OfType<AlvovoMySet>().Single().Visible);
+        }
+
+        /// <summary>Program.Main started as its users start it, with no language file: the error is logged.</summary>
+        [Fact]
+        public void AnErrorInAHandlerIsWrittenToTheLog()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "alvovo-start-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                if (new[] { ".exe", ".dll", ".config", ".so" }.Contains(Path.GetExtension(f)))
+                    File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            ProcessStartInfo start = new ProcessStartInfo("mono", "Alvovo.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            start.EnvironmentVariables["WIN32STUB_NODEVICE"] = "1";
+            start.EnvironmentVariables.Remove("WIN32STUB_INPUT");
+            Process app = Process.Start(start);
+            Assert.True(app.WaitForExit(30000));
+            string log = File.ReadAllText(Directory.GetFiles(Path.Combine(dir, "log")).Single());
+            Assert.Contains("[Error] 程序发生了未知的错误:", log);
+            Assert.Contains("zh-CN.txt", log);
+            Directory.Delete(dir, true);
         }
     }
 }
