@@ -38,6 +38,29 @@ namespace Alvovo.Tests
         }
 
         [Fact]
+        public void UnpluggedTheNoDevicePictureComesPluggedInTheSyncRunsAgain()
+        {
+            LannerioStart main = TestApp.Start();
+            PictureBox picture = TestApp.Field<PictureBox>(main, "picBackImage");
+            TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btnTopSetCommand"));
+            DeviceChange(main, "1");
+            Assert.Equal(3, main.Controls.GetChildIndex(picture));
+            Assert.False(TestApp.Field<Form>(main, "alvovoLeft").Visible);
+            main.liCmdWholeEntity.Clear();
+            DeviceChange(main, null);
+            Assert.Equal(main.Controls.Count - 1, main.Controls.GetChildIndex(picture));
+            TestApp.WaitFor(() => main.liCmdWholeEntity.Count == 2);
+            Assert.Equal(2, TestApp.Reports().Count(r => r.StartsWith("06 04 01")));
+        }
+
+        /// <summary>WM_DEVICECHANGE, which mono never sends, with the keyboard gone (WIN32STUB_NODEVICE=1) or back.</summary>
+        static void DeviceChange(LannerioStart main, string noDevice)
+        {
+            Environment.SetEnvironmentVariable("WIN32STUB_NODEVICE", noDevice);
+            TestApp.Call(main, "WndProc", Message.Create(main.Handle, 0x0219, IntPtr.Zero, IntPtr.Zero));
+        }
+
+        [Fact]
         public void TrayIconBringsTheWindowBackAndTheCloseButtonSendsItThere()
         {
             LannerioStart main = TestApp.Start();
