@@ -17,6 +17,9 @@ namespace Alvovo.Tests
     /// </summary>
     public class DeviceTests
     {
+        // the keyboard's FIFO must be named before the first device search or hook
+        static DeviceTests() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TestApp).TypeHandle);
+
         /// <summary>A connected host that answers each chained report with a link request, as LannerioStart does.</summary>
         sealed class Host : IDisposable
         {
