@@ -393,6 +393,22 @@ namespace Alvovo
         {
             return Icon.ExtractAssociatedIcon(path);
         }
+
+        /// <summary>
+        /// Process.GetProcesses() with every ProcessName read: .NET takes the names in the same
+        /// snapshot, Mono reads each later and throws for a process that has ended in between.
+        /// Such a process is left out.
+        /// </summary>
+        public static List<Process> GetProcesses()
+        {
+            List<Process> list = new List<Process>();
+            foreach (Process p in Process.GetProcesses())
+            {
+                try { if (p.ProcessName != null) list.Add(p); }
+                catch (InvalidOperationException) { }
+            }
+            return list;
+        }
         #endregion
 
         #region 自定义滚动条

@@ -285,7 +285,7 @@ namespace Alvovo
             {
                 while (!endThread)
                 {
-                    foreach (var pro in Process.GetProcesses())
+                    foreach (var pro in CommonClass.GetProcesses())
                     {
                         foreach (ConfigAppEntity entity in liCongfigApp)
                         {
@@ -886,7 +886,7 @@ namespace Alvovo
             temp.AppName = appName;
             temp.ConfigFileName = fileName;
             temp.IsLock = isLockApp == "1" ? true : false;
-            foreach (Process pro in Process.GetProcesses())
+            foreach (Process pro in CommonClass.GetProcesses())
             {
                 if (pro.ProcessName == appName)
                 {
@@ -1966,7 +1966,7 @@ namespace Alvovo
                 temp.AppName = relateApp;
                 temp.IsLock = isLock;
                 temp.ConfigFileName = nowConfigName;
-                foreach (Process pro in Process.GetProcesses())
+                foreach (Process pro in CommonClass.GetProcesses())
                 {
                     if (pro.ProcessName == relateApp)
                     {
@@ -2366,7 +2366,7 @@ namespace Alvovo
                         temp.AppName = root.Attributes["RelatedApp"].Value.ToString();
                         temp.ConfigFileName = fileString;
                         temp.IsLock = root.Attributes["IsLockApp"].Value == "1" ? true : false;
-                        foreach (Process pro in Process.GetProcesses())
+                        foreach (Process pro in CommonClass.GetProcesses())
                         {
                             if (pro.ProcessName == root.Attributes["RelatedApp"].Value.ToString())
                             {
@@ -2719,7 +2719,7 @@ namespace Alvovo
                         entity.AppName = relateApp;
                         entity.ConfigFileName = nowConfigName;
                         entity.IsLock = isLock;
-                        foreach (Process pro in Process.GetProcesses())
+                        foreach (Process pro in CommonClass.GetProcesses())
                         {
                             if (pro.ProcessName == relateApp)
                             {
