@@ -2736,6 +2736,8 @@ namespace Alvovo
                 temp.HoverImage = nowImage;
                 temp.Tag = nowConfigName;
                 temp.ToolTipText = relateApp;
+                if (temp == picEx)
+                    CommonClass.WriteDefaultConfig(defaultConfig + "|" + (sendConfig = nowConfigName));
             }
         }
 
