@@ -38,12 +38,6 @@ namespace CRD.WinUI.Misc
             {
                 if (menu.IsMarginColor) base.OnRenderImageMargin(e);
             }
-
-            // the skin is dark: the program gives every item white text
-            protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
-            {
-                e.Graphics.Clear(System.Drawing.Color.FromArgb(61, 60, 62));
-            }
         }
     }
 

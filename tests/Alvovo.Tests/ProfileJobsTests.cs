@@ -13,20 +13,11 @@ using Xunit;
 namespace Alvovo.Tests
 {
     /// <summary>Profiles (J29-J36, J41), restore defaults (J21), print (J37), settings (J38, J39).</summary>
-    public class ProfileJobsTests : AppTest, IDisposable
+    public class ProfileJobsTests : AppTest
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "prof-jobs");
         const string Clear = "06 0D 09 01 02 03 00 00";
         readonly LannerioStart main = TestApp.Start();
-
-        /// <summary>Also puts the shipped profile folder back, for the tests that do not start the window.</summary>
-        public new void Dispose()
-        {
-            base.Dispose();
-            foreach (string f in Directory.GetFiles(Data(""))) File.Delete(f);
-            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase.shipped")))
-                File.Copy(f, Data(Path.GetFileName(f)));
-        }
 
         /// <summary>A copy of /bin/sleep named name.exe: its process is named name.</summary>
         static string Exe(string name)

@@ -42,8 +42,6 @@ namespace Alvovo.Tests
         public static LannerioStart Start(bool device = true)
         {
             Stop();
-            foreach (string f in Directory.GetFiles(Data)) File.Delete(f);
-            foreach (string f in Directory.GetFiles(Shipped)) File.Copy(f, Path.Combine(Data, Path.GetFileName(f)));
             Environment.SetEnvironmentVariable("WIN32STUB_NODEVICE", device ? null : "1");
             ClearDevice();
             File.Delete(Log);
@@ -67,17 +65,24 @@ namespace Alvovo.Tests
             Unplug(hid);
         }
 
-        /// <summary>Closes the device handles of the last started window and hides it.</summary>
+        /// <summary>
+        /// Closes the device handles of the last started window and hides it; the profile folder
+        /// is the shipped one again.
+        /// </summary>
         public static void Stop()
         {
-            if (current == null) return;
-            typeof(LannerioStart).GetField("endThread", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(current, true);
-            Unplug(current.hid);
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                if (f != current) f.Dispose();
-            current.Hide();
-            Pump(); // side panels re-shown on a thread of their own wait for the UI thread
-            current = null;
+            if (current != null)
+            {
+                typeof(LannerioStart).GetField("endThread", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(current, true);
+                Unplug(current.hid);
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f != current) f.Dispose();
+                current.Hide();
+                Pump(); // side panels re-shown on a thread of their own wait for the UI thread
+                current = null;
+            }
+            foreach (string f in Directory.GetFiles(Data)) File.Delete(f);
+            foreach (string f in Directory.GetFiles(Shipped)) File.Copy(f, Path.Combine(Data, Path.GetFileName(f)));
         }
 
         static void Unplug(HIDCommonClass hid)
