@@ -151,7 +151,14 @@ namespace ControlExs
 
     public class QQRadioButton : RadioButton { }
 
-    public class TabControlEx : TabControl { }
+    /// <summary>
+    /// Tab control switched from outside (the editor's image buttons), so its tab headers are not
+    /// shown and the page fills the whole control.
+    /// </summary>
+    public class TabControlEx : TabControl
+    {
+        public override Rectangle DisplayRectangle => new Rectangle(0, 0, Width, Height);
+    }
 
     public class TextEx : TextBox { }
 
