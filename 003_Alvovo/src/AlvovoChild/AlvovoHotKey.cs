@@ -146,9 +146,10 @@ namespace Alvovo.AlvovoChild
                     rightChild.cmdType.cmdName = GetCmdName(selectControl);
                 }
             }
-            // DialogResult is set before SaveData, so the owner sees OK even if saving throws.
-            obj.DialogResult = DialogResult.OK;
+            // DialogResult is set after SaveData: under Mono, setting it closes the dialog at once
+            // and FormClosed disposes this page.
             SaveData();
+            obj.DialogResult = DialogResult.OK;
             obj.Close();
         }
 

@@ -172,9 +172,9 @@ namespace Alvovo.AlvovoChild
             }
             
             // The caller sees OK once the dialog closes after the save.
-            obj.DialogResult = DialogResult.OK;
             //若xml存在则读取原有文件
             SaveData();
+            obj.DialogResult = DialogResult.OK;
             obj.Close();
         }
 

@@ -156,8 +156,8 @@ namespace Alvovo.AlvovoChild
                     frmMessage.cmdType.cmdName = a.Text.Trim();
                 }
             }
-            obj.DialogResult = DialogResult.OK;
             SaveData();
+            obj.DialogResult = DialogResult.OK;
             obj.Close();
         }
 
