@@ -184,7 +184,7 @@ namespace Alvovo.AlvovoChild
             this.btnClose.DownImage = null;
             this.btnClose.HoverImage = global::Alvovo.Properties.Resources.SureTwo;
             this.btnClose.IsSmall = false;
-            this.btnClose.Location = new System.Drawing.Point(467, 268);
+            this.btnClose.Location = new System.Drawing.Point(467, 265);
             this.btnClose.Name = "btnClose";
             this.btnClose.NormalImage = global::Alvovo.Properties.Resources.SureOne;
             this.btnClose.Size = new System.Drawing.Size(52, 19);
@@ -202,7 +202,7 @@ namespace Alvovo.AlvovoChild
             this.btnSure.DownImage = null;
             this.btnSure.HoverImage = global::Alvovo.Properties.Resources.SureTwo;
             this.btnSure.IsSmall = false;
-            this.btnSure.Location = new System.Drawing.Point(409, 268);
+            this.btnSure.Location = new System.Drawing.Point(409, 265);
             this.btnSure.Name = "btnSure";
             this.btnSure.NormalImage = global::Alvovo.Properties.Resources.SureOne;
             this.btnSure.Size = new System.Drawing.Size(52, 19);
