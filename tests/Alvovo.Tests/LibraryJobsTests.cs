@@ -67,8 +67,6 @@ namespace Alvovo.Tests
         [Fact]
         public void ModeClickSendsModeReportAndModeSwitchedOnKeyboardOnlyRedraws()
         {
-            // the app watcher first applies the synced mode to the UI from its own thread, then sleeps
-            TestApp.WaitFor(() => (F<System.Threading.Thread>(main, "t").ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0);
             TestApp.Click(F<PictureBox>(main, "btnTwo"));
             Assert.Equal(2, F<int>(main, "mode"));
             Assert.Equal("06 0D 07 02 00 00 00 00", TestApp.Reports().Last());

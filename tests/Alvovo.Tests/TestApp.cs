@@ -24,6 +24,7 @@ namespace Alvovo.Tests
         static readonly string Data = new CommonClass().GetConfFileName("");
         static readonly string Shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase.shipped");
         static LannerioStart current;
+        static readonly List<System.Windows.Forms.Timer> answering = new List<System.Windows.Forms.Timer>();
 
         static TestApp()
         {
@@ -50,18 +51,21 @@ namespace Alvovo.Tests
             if (device)
             {
                 WaitFor(() => Field<bool>(current, "haveReceive") == false && Field<Thread>(current, "t") != null);
-                Field<Thread>(current, "t").IsBackground = true; // the app watcher must not keep the test run alive
+                Thread watcher = Field<Thread>(current, "t");
+                watcher.IsBackground = true; // the app watcher must not keep the test run alive
+                WaitFor(() => (watcher.ThreadState & ThreadState.WaitSleepJoin) != 0); // it has shown the synced mode
             }
             return current;
         }
 
-        /// <summary>The keyboard forgets its G keys (through a connection of its own, then closed).</summary>
+        /// <summary>The keyboard forgets its G keys and is in mode 1 (through a connection of its own, then closed).</summary>
         static void ClearDevice()
         {
             HIDCommonClass hid = new HIDCommonClass();
             hid.ExitfindMyDevice();
             if (!hid.isDeviceDetected) return;
             hid.SetDataOut(new byte[8] { 6, 0x0D, 9, 1, 2, 3, 0, 0 });
+            hid.SetDataOut(new byte[8] { 6, 0x0D, 7, 1, 0, 0, 0, 0 });
             Unplug(hid);
         }
 
@@ -71,6 +75,8 @@ namespace Alvovo.Tests
         /// </summary>
         public static void Stop()
         {
+            answering.ForEach(t => t.Dispose());
+            answering.Clear();
             if (current != null)
             {
                 typeof(LannerioStart).GetField("endThread", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(current, true);
@@ -143,6 +149,7 @@ namespace Alvovo.Tests
             List<string> texts = new List<string>();
             Queue<DialogResult> left = new Queue<DialogResult>(answers);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            answering.Add(timer);
             timer.Tick += delegate
             {
                 QQMessageBox box = Application.OpenForms.OfType<QQMessageBox>().FirstOrDefault(b => b.Visible);
