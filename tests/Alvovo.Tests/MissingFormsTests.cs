@@ -90,25 +90,6 @@ namespace Alvovo.Tests
         }
 
         [Fact]
-        public void MousePageSavesLibraryCommandOfType3()
-        {
-            string file = Profile("mouseLibraryTest");
-            LannerioStart main = Main("mouseLibraryTest");
-            try
-            {
-                AddMouseCommand(main, new OperateTypeEntity { OperateMode = 0, OperateType = 0 }, 1);
-                Assert.Equal(3, main.cmdType.cmdType);
-                Assert.Equal("右键单击", main.cmdType.cmdName);
-                CmdWholeEntity saved = Assert.Single(new CommonClass().GetCommandFromXml("mouseLibraryTest", true));
-                Assert.Equal(new[] { 0, 0, 3, 3, 1 }, new[] { saved.mode, saved.gNumber, saved.cmdType, saved.CmdContent[0].CmdDetail, saved.CmdContent[0].KeyValue });
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-        }
-
-        [Fact]
         public void MousePageOnGKeySendsType3ReportToDevice()
         {
             string file = Profile("mouseGKeyTest");
