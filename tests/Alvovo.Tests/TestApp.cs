@@ -80,11 +80,12 @@ namespace Alvovo.Tests
             if (current != null)
             {
                 typeof(LannerioStart).GetField("endThread", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(current, true);
+                typeof(LannerioStart).GetField("_openFlag", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(current, false);
                 Unplug(current.hid);
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f != current) f.Dispose();
                 current.Hide();
                 Pump(); // side panels re-shown on a thread of their own wait for the UI thread
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f != current) f.Dispose();
                 current = null;
             }
             foreach (string f in Directory.GetFiles(Data)) File.Delete(f);
