@@ -66,5 +66,18 @@ namespace Alvovo.Tests
             TestApp.Keyboard("06 01 02 41 00 00 00 00"); // M1 G1 pressed
             TestApp.WaitFor(() => Clipboard.GetText() == "您好！");
         }
+
+        [Fact]
+        public void AMacroRecordedAndOneDeletedOnTheKeyboardAreSavedAndShown()
+        {
+            Form left = Panel<AlvovoLeftChild>();
+            TestApp.Keyboard("06 01 81 43 41 01 78 00"); // M1 G3: macro event 1, key A down, 120 ms
+            TestApp.Keyboard("06 01 01 43 41 02 00 00"); // event 2, key A up
+            TestApp.WaitFor(() => Saved(1, 3)?.CmdContent.Count == 2);
+            Assert.Equal(new[] { 1, 120, 0 }, new[] { Saved(1, 3).cmdType, Saved(1, 3).CmdContent[0].EventTime, Saved(1, 3).CmdContent[1].EventStatus });
+            TestApp.WaitFor(() => TestApp.Field<ImageButton>(left, "btnGThree").Text == "G3命令");
+            TestApp.Keyboard("06 01 01 43 FF 00 00 00"); // G3's command deleted on the keyboard
+            TestApp.WaitFor(() => Saved(1, 3) == null);
+        }
     }
 }
