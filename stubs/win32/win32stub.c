@@ -98,7 +98,7 @@ static void *input_thread(void *arg)
     char line[128];
     for (;;) {
         const char *path = getenv("WIN32STUB_INPUT");
-        FILE *f = path ? fopen(path, "r") : NULL;  /* a FIFO: blocks until a writer opens it */
+        FILE *f = path ? fopen(path, "r+") : NULL; /* a FIFO held open for writing too: no EOF between writers */
         if (!f) { usleep(200000); continue; }
         while (fgets(line, sizeof line, f)) {
             unsigned vk; u8 r[8]; int n = 0; char *p = line, *e;
@@ -122,7 +122,8 @@ static void start_input(void)
     static int started;
     pthread_t t;
     pthread_mutex_lock(&mx);
-    if (!started && getenv("WIN32STUB_INPUT") && !pthread_create(&t, 0, input_thread, 0)) { started = 1; pthread_detach(t); }
+    /* started even while WIN32STUB_INPUT is unset: the thread waits for it to be set */
+    if (!started && !pthread_create(&t, 0, input_thread, 0)) { started = 1; pthread_detach(t); }
     pthread_mutex_unlock(&mx);
 }
 
