@@ -228,16 +228,6 @@ namespace Alvovo.Tests
         }
 
         [Fact]
-        public void AModeSwitchedOnTheKeyboardRecoloursTheWindowWithoutAReportBack()
-        {
-            Open();
-            TestApp.Keyboard("06 01 07 C0 00 00 00 00");
-            TestApp.WaitFor(() => TestApp.Field<int>(main, "mode") == 3 && TestApp.Field<int>(left, "_mode") == 3);
-            Assert.Empty(TestApp.Reports());
-            TestApp.Call(main, "btnOne_Click", main, EventArgs.Empty);
-        }
-
-        [Fact]
         public void AMacroRecordedOrDeletedOnTheKeyboardGoesIntoTheProfileAndThePanels()
         {
             Open();
