@@ -31,6 +31,8 @@ namespace Alvovo.Tests
             if (!File.Exists(Fifo)) System.Diagnostics.Process.Start("mkfifo", Fifo).WaitForExit();
             Environment.SetEnvironmentVariable("WIN32STUB_INPUT", Fifo);
             Environment.SetEnvironmentVariable("WIN32STUB_LOG", Log);
+            // mono's file dialog falls back to the desktop folder and stops on a message box when it is missing
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             // the shipped profile folder, to start every test from
             if (!Directory.Exists(Shipped))
             {
