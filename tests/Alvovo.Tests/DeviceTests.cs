@@ -49,12 +49,7 @@ namespace Alvovo.Tests
 
             public void Send(params byte[] data) => hid.SetDataOut(data);
 
-            public void Dispose() // unplug
-            {
-                Environment.SetEnvironmentVariable("WIN32STUB_NODEVICE", "1");
-                hid.OnDeviceChange(new Message());
-                Environment.SetEnvironmentVariable("WIN32STUB_NODEVICE", null);
-            }
+            public void Dispose() => TestApp.Unplug(hid);
         }
 
         static void AssertAck(CmdContentEntity e)

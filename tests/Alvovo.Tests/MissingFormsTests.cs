@@ -66,13 +66,6 @@ namespace Alvovo.Tests
             return hid;
         }
 
-        static void Unplug(HIDCommonClass hid)
-        {
-            Environment.SetEnvironmentVariable("WIN32STUB_NODEVICE", "1");
-            hid.OnDeviceChange(new Message());
-            Environment.SetEnvironmentVariable("WIN32STUB_NODEVICE", null);
-        }
-
         [Fact]
         public void LeftPanelHostsLeftChildWithMainModeAndList()
         {
@@ -110,12 +103,12 @@ namespace Alvovo.Tests
             }
             finally
             {
-                Unplug(main.hid);
+                TestApp.Unplug(main.hid);
                 File.Delete(file);
             }
             // 06 0D 03 42 06: the device now holds M1 G2 = mouse function 6 and hands it over in the next sync.
             HIDCommonClass hid = Connect(new BlockingCollection<CmdContentEntity>());
-            Unplug(hid);
+            TestApp.Unplug(hid);
             CmdWholeEntity key = Assert.Single(hid.liGCmdWholeEntity);
             Assert.Equal(new[] { 1, 2, 3, 6 }, new[] { key.mode, key.gNumber, key.cmdType, key.CmdContent[0].KeyValue });
         }

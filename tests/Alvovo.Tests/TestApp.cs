@@ -94,7 +94,8 @@ namespace Alvovo.Tests
             foreach (string f in Directory.GetFiles(Shipped)) File.Copy(f, Path.Combine(Data, Path.GetFileName(f)));
         }
 
-        static void Unplug(HIDCommonClass hid)
+        /// <summary>The keyboard is unplugged for this connection: its handles close.</summary>
+        public static void Unplug(HIDCommonClass hid)
         {
             string was = Environment.GetEnvironmentVariable("WIN32STUB_NODEVICE");
             Environment.SetEnvironmentVariable("WIN32STUB_NODEVICE", "1");
