@@ -187,7 +187,8 @@ namespace Alvovo
                 string configPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
                 filepaths = configPath + "\\" + configFileName;
             }
-            if (addConfig)
+            // an edit that changes the name meets the same check as a new profile
+            if (addConfig || txtCmdName.Text.Trim() != lannerioStart.temp.Tag.ToString())
             {
                 if (File.Exists(filepaths))
                 {
@@ -197,6 +198,9 @@ namespace Alvovo
                         QQMessageBox.Show(this, "已存在相同名称的文件，请重新命名！", "提示",QQMessageBoxIcon.Information,QQMessageBoxButtons.OK);
                     return;
                 }
+            }
+            if (addConfig)
+            {
                 //添加配置文件
                 if (!chkCopy.Checked)
                 {

@@ -285,13 +285,17 @@ namespace Alvovo
             {
                 while (!endThread)
                 {
-                    foreach (var pro in CommonClass.GetProcesses())
+                    List<Process> running = CommonClass.GetProcesses();
+                    // IsStart is cleared once the entry's app has ended, so its next start switches again
+                    foreach (ConfigAppEntity entity in liCongfigApp)
+                        if (!running.Exists(p => p.ProcessName == entity.AppName)) entity.IsStart = false;
+                    foreach (var pro in running)
                     {
                         foreach (ConfigAppEntity entity in liCongfigApp)
                         {
-                            // IsStart latches an entry once its profile has been switched to, and
-                            // this loop never clears it. Entries whose app was already running
-                            // when they were added start latched.
+                            // IsStart latches an entry once its profile has been switched to.
+                            // Entries whose app was already running when they were added start
+                            // latched.
                             if (pro.ProcessName == entity.AppName && !entity.IsStart)
                             {
                                 // Invoke waits until the switch has run on the UI thread before
@@ -2261,7 +2265,7 @@ namespace Alvovo
             if (fi.ShowDialog() == DialogResult.OK)
             {
 
-                string appDataBase = AppDomain.CurrentDomain.BaseDirectory + @"dataBase\";
+                string appDataBase = AppDomain.CurrentDomain.BaseDirectory + "dataBase" + Path.DirectorySeparatorChar;
                 // Files under the install folder's dataBase directory are refused; the test is a
                 // substring match on the full path.
                 if (fi.FileName.Contains(appDataBase))
@@ -2557,7 +2561,7 @@ namespace Alvovo
             sfd.RestoreDirectory = true;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                string destFile = AppDomain.CurrentDomain.BaseDirectory + @"dataBase\";
+                string destFile = AppDomain.CurrentDomain.BaseDirectory + "dataBase" + Path.DirectorySeparatorChar;
                 if (sfd.FileName.Contains(destFile))
                 {
                     if (liLanArr != null)

@@ -167,6 +167,25 @@ namespace Alvovo.Tests
             Assert.Equal("Rally", main.sendConfig);
         }
 
+        [Fact] // J31
+        public void RenamingAProfileOntoAnExistingNameIsRefused()
+        {
+            Import(RacerFile());
+            List<string> said = null;
+            OnForm("AlvovoConfig", f =>
+            {
+                said = TestApp.Answer(DialogResult.OK);
+                F<TextBox>(f, "txtCmdName").Text = "dataBase"; // the default profile's
+                Press(f, "btnSure");
+                Press(f, "btnCancel");
+            });
+            SlotMenu("ConfigTwo", "toolEdit_Click");
+
+            Assert.Equal(new[] { "已存在相同名称的文件，请重新命名！" }, said);
+            Assert.True(File.Exists(Data("Racer.xml")));
+            Assert.Equal("Racer", Slot("ConfigTwo").Tag);
+        }
+
         [Fact] // J32
         public void DeletingTheActiveProfileFallsBackToTheDefault()
         {
@@ -183,12 +202,18 @@ namespace Alvovo.Tests
         }
 
         [Fact] // J34
-        public void StartingTheLinkedApplicationSwitchesToItsProfile()
+        public void StartingTheLinkedApplicationSwitchesToItsProfileEachTime()
         {
             Import(RacerFile());
-            Process app = Process.Start(Exe("pjracer"), "10");
-            TestApp.WaitFor(() => CommonClass.ReadDefaultConfig()[1] == "Racer");
-            app.Kill();
+            for (int run = 0; run < 2; run++) // started, ended, another profile chosen, started again
+            {
+                Mouse("ConfigOne", MouseButtons.Left);
+                Process app = Process.Start(Exe("pjracer"), "10");
+                TestApp.WaitFor(() => CommonClass.ReadDefaultConfig()[1] == "Racer");
+                app.Kill();
+                app.WaitForExit();
+                TestApp.WaitFor(() => !main.liCongfigApp.Single().IsStart);
+            }
             Assert.Same(Slot("ConfigTwo"), main.picEx);
             Assert.Contains(Clear, TestApp.Reports());
         }
