@@ -64,7 +64,7 @@ namespace Alvovo
             {
                 childLeftForm.mode = mode;
                 childLeftForm.liCmdWholeEntity = liCmdWholeEntity;
-                childLeftForm.Show();
+                BeginInvoke(new MethodInvoker(childLeftForm.Show)); // after the frame's own window, so above it
             }
         }
 

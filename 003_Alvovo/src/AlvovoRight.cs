@@ -62,7 +62,7 @@ namespace Alvovo
                 // Mode and list are passed again so changes made while hidden reach the child.
                 childRightForm.mode = mode;
                 childRightForm.liCmdWholeEntity = liCmdWholeEntity;
-                childRightForm.Show();
+                BeginInvoke(new MethodInvoker(childRightForm.Show)); // after the frame's own window, so above it
             }
         }
     }

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
-using System.Media;
 using System.Net;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -70,6 +69,8 @@ namespace Alvovo
         private static extern bool GetScrollInfo(IntPtr hwnd, int fnBar, ref SCROLLINFO lpsi);
         [DllImport("user32.dll")]
         public static extern bool PostMessage(IntPtr hWnd, int msg, int wParam, int lParam);
+        [DllImport("user32.dll")]
+        private static extern bool MessageBeep(uint type);
         [DllImport("kernel32.dll")]
         private static extern bool SetProcessWorkingSetSize(IntPtr process, IntPtr minSize, IntPtr maxSize);
 
@@ -329,10 +330,13 @@ namespace Alvovo
             return path;
         }
 
-        /// <summary>Opens a file or web address with the system's handler</summary>
+        /// <summary>Opens a file or web address with the system's handler (off Windows xdg-open)</summary>
         public void OPenIE(string url)
         {
-            Process.Start(url);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + url + "\"");
+            else
+                Process.Start(url);
         }
 
         public static bool IsUrl(string text)
@@ -342,10 +346,10 @@ namespace Alvovo
         #endregion
 
         #region 其它
-        /// <summary>1 confirm, 0 cancel (the callers check IsVoiceOpen)</summary>
+        /// <summary>1 confirm (asterisk), 0 cancel (default beep); the callers check IsVoiceOpen</summary>
         public void PlaySound(int kind)
         {
-            (kind == 1 ? SystemSounds.Asterisk : SystemSounds.Beep).Play();
+            MessageBeep(kind == 1 ? 0x40u : 0u);
         }
 
         /// <summary>Deep copy (binary serialization)</summary>

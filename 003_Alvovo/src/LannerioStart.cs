@@ -922,7 +922,7 @@ namespace Alvovo
         /// <summary>
         /// WinForms reads this property whenever the window is created or its style is recomputed.
         /// Once both side forms exist, each read starts a thread that re-shows them 30 ms later if
-        /// they were open.
+        /// they were open and the window is shown and not minimized.
         /// </summary>
         protected override CreateParams CreateParams
         {
@@ -1947,7 +1947,7 @@ namespace Alvovo
         private void ShowChildForm()
         {
             if (alvovoLeft != null && alvovoRight != null)
-                if (_openFlag)
+                if (_openFlag && Visible && WindowState != FormWindowState.Minimized)
                 {
                     alvovoLeft.Show();
                     alvovoRight.Show();

@@ -295,6 +295,7 @@ EXPORT BOOL BringWindowToTop(HANDLE hwnd) { return 1; }
 EXPORT int SetWindowRgn(HANDLE hwnd, HANDLE rgn, BOOL redraw) { return 1; }
 EXPORT int SetScrollInfo(HANDLE hwnd, int bar, const int *si, BOOL redraw) { return si[5]; }  /* SCROLLINFO.nPos */
 EXPORT BOOL GetScrollInfo(HANDLE hwnd, int bar, int *si) { return 1; }
+EXPORT BOOL MessageBeep(unsigned type) { return 1; }    /* no sound device here: the sound is not played */
 
 /* gdi32.dll */
 EXPORT HANDLE CreateRoundRectRgn(int x1, int y1, int x2, int y2, int w, int h) { return (HANDLE)1; }

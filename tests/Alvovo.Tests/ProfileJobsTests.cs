@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using ControlExs;
 using Xunit;
@@ -266,13 +265,18 @@ namespace Alvovo.Tests
         public void PrintWritesTheSheetOfTheCurrentModeAndOpensIt()
         {
             SelectRacer();
-            string sheet = Path.Combine(Path.GetTempPath(), "GKeyPrint.html");
+            string sheet = Path.Combine(Path.GetTempPath(), "GKeyPrint.html"), opened = Path.Combine(Dir, "opened");
             File.Delete(sheet);
+            File.Delete(opened);
+            File.WriteAllText(Path.Combine(Dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n"); // the browser
+            Process.Start("chmod", "+x " + Path.Combine(Dir, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Dir + ":" + path);
             try { Run("btnPrint_Click"); }
-            catch (TargetInvocationException e) // here no browser takes the file
-            {
-                Assert.Contains("CommonClass.OPenIE", e.InnerException.StackTrace);
-            }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+
+            TestApp.WaitFor(() => File.Exists(opened));
+            Assert.Equal(sheet, File.ReadAllText(opened).Trim());
 
             string html = WebUtility.HtmlDecode(File.ReadAllText(sheet));
             Assert.Contains("<td>G1</td><td>喊话</td>", html);

@@ -61,15 +61,19 @@ namespace Alvovo.Tests
         }
 
         [Fact]
-        public void TrayIconBringsTheWindowBackAndTheCloseButtonSendsItThere()
+        public void TrayIconBringsTheWindowBackAndTheCloseButtonSendsItThereWithTheSidePanels()
         {
             LannerioStart main = TestApp.Start();
             TestApp.Call(main, "notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
             Assert.True(main.Visible);
+            TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btnTopSetCommand"));
+            Form left = TestApp.Field<Form>(main, "alvovoLeft");
             TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btn_close"));
-            Assert.False(main.Visible);
+            TestApp.Call(main, "ShowChildForm"); // as each read of CreateParams does 30 ms later
+            Assert.False(main.Visible || left.Visible);
             TestApp.Call(main, "ToolStripMenuItemMax_Click", null, EventArgs.Empty);
             Assert.True(main.Visible);
+            TestApp.WaitFor(() => left.Visible);
         }
 
         [Fact]
