@@ -10,7 +10,13 @@
    press, a mode switch, a macro recorded on the keyboard) or "keydown VK" / "keyup VK", delivered
    to the installed WH_KEYBOARD_LL hook. WIN32STUB_NODEVICE=1 (read at each device search): no
    device is found. WIN32STUB_LOG=<file>: every report the program writes to the keyboard is
-   appended to it as a line of 8 hex bytes, so a person or a test can see what the keyboard got. */
+   appended to it as a line of 8 hex bytes, so a person or a test can see what the keyboard got.
+   The lines "unplug" and "plug" on WIN32STUB_INPUT take the keyboard away (no device is found, a
+   pending ReadFile returns FALSE, its open handles fail) or bring it back, and then post
+   WM_DEVICECHANGE to the window given to RegisterDeviceNotification, through mono's X11 queue.
+   The keyboard's memory (mode, backlight, stored commands) is kept in the file WIN32STUB_MEMORY,
+   by default win32stub.memory beside libwin32stub.so: read when the keyboard is first opened,
+   written when it changes. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <fcntl.h>
@@ -34,17 +40,35 @@ static const char devpath[] = "\\\\?\\hid#vid_1209&pid_3200#1&0&0000#{4d1e55b2-f
 enum { VID = 0x1209, PID = 0x3200, NH = 8, NP = 32 };
 /* an open handle: each gets its own copy of every input report, as the Windows HID driver does,
    queued in a pipe: a blocking read() there is one that mono can interrupt to end the thread */
-static struct hnd { int used, waiting, fd[2]; } hnds[NH];
+static struct hnd { int used, waiting, fd[2]; } hnds[NH];   /* fd[1] -1: the keyboard was unplugged */
 static pthread_mutex_t mx = PTHREAD_MUTEX_INITIALIZER, hk = PTHREAD_MUTEX_INITIALIZER;
 static u8 mode = 1, light[3], keys[36][NP][8];  /* keys[(mode-1)*12+g-1]: the stored reports */
-static int nkeys[36], cursor;                  /* cursor: next key slot handed over by a link */
+static int nkeys[36], cursor, unplugged;       /* cursor: next key slot handed over by a link */
 static int (*hookproc)(int, int, void *);
+static HANDLE notify;                          /* the window given to RegisterDeviceNotification */
 
 static int is_hnd(HANDLE h) { return (struct hnd *)h >= hnds && (struct hnd *)h < hnds + NH; }
 static void send_report(const u8 *r)           /* device -> host (mx held) */
 {
     for (int i = 0; i < NH; i++)
         if (hnds[i].used && write(hnds[i].fd[1], r, 8) != 8) { /* queue full: the report is lost */ }
+}
+static void memory(int save)                   /* the keyboard's memory file (mx held) */
+{
+    const char *p = getenv("WIN32STUB_MEMORY");
+    char path[4096], *s;
+    Dl_info i;
+    FILE *f;
+    if (!p) {                                  /* beside libwin32stub.so */
+        snprintf(path, sizeof path - 20, "%s", dladdr((void *)memory, &i) ? i.dli_fname : "");
+        strcpy((s = strrchr(path, '/')) ? s + 1 : path, "win32stub.memory");
+        p = path;
+    }
+    if (!(f = fopen(p, save ? "wb" : "rb"))) return;
+    if (save) { fwrite(&mode, 1, 1, f); fwrite(light, 3, 1, f); fwrite(keys, sizeof keys, 1, f); fwrite(nkeys, sizeof nkeys, 1, f); }
+    else if (!fread(&mode, 1, 1, f) || !fread(light, 3, 1, f) || !fread(keys, sizeof keys, 1, f) || !fread(nkeys, sizeof nkeys, 1, f))
+        { mode = 1; memset(nkeys, 0, sizeof nkeys); }   /* not a whole memory: a blank keyboard */
+    fclose(f);
 }
 static void reply(u8 cmdid, u8 detail, u8 k, u8 v) { u8 r[8] = { 6, cmdid, detail, k, v }; send_report(r); }
 static int slot(u8 k) { int m = k >> 6, g = k & 15; return m && g && g <= 12 ? (m - 1) * 12 + g - 1 : -1; }
@@ -95,6 +119,28 @@ static void *hook_thread(void *k)
     pthread_mutex_unlock(&hk);
     return 0;
 }
+/* PostMessage as mono's WinForms (XplatUIX11) gets it from X11: a ClientMessage of the atom
+   _SWF_PostMessageAtom to the window, data.l = hwnd, message, wParam, lParam. The XEvent is built
+   as the 24 longs of its 64-bit layout: type, serial, send_event, display, window, message_type,
+   format, data. */
+static void post(HANDLE hwnd, long msg, long w)
+{
+    void *x = dlopen("libX11.so.6", RTLD_LAZY), *d;
+    if (!hwnd || !x || !(d = ((void *(*)(const char *))dlsym(x, "XOpenDisplay"))(NULL))) return;
+    long e[24] = { 33, 0, 1, (long)d, (long)hwnd, ((long (*)(void *, const char *, int))dlsym(x, "XInternAtom"))(d, "_SWF_PostMessageAtom", 0), 32, (long)hwnd, msg, w };
+    ((int (*)(void *, long, int, long, long *))dlsym(x, "XSendEvent"))(d, (long)hwnd, 0, 0, e);
+    ((int (*)(void *))dlsym(x, "XFlush"))(d);
+    ((int (*)(void *))dlsym(x, "XCloseDisplay"))(d);
+}
+static void plug(int in)                       /* the keyboard arrives or leaves, as Windows tells it */
+{
+    pthread_mutex_lock(&mx);
+    unplugged = !in;
+    for (int i = 0; i < NH; i++)                /* a waiting ReadFile wakes and fails */
+        if (!in && hnds[i].used && hnds[i].fd[1] >= 0) { close(hnds[i].fd[1]); hnds[i].fd[1] = -1; }
+    pthread_mutex_unlock(&mx);
+    post(notify, 0x219, in ? 0x8000 : 0x8004);   /* WM_DEVICECHANGE: DBT_DEVICEARRIVAL / DBT_DEVICEREMOVECOMPLETE */
+}
 static void *input_thread(void *arg)
 {
     char line[128];
@@ -112,8 +158,9 @@ static void *input_thread(void *arg)
                 if (!pthread_create(&t, 0, hook_thread, &k)) pthread_join(t, 0);
                 continue;
             }
+            if (!strncmp(line, "unplug", 6) || !strncmp(line, "plug", 4)) { plug(*line == 'p'); continue; }
             for (; n < 8; n++, p = e) { long v = strtol(p, &e, 16); if (e == p) break; r[n] = (u8)v; }
-            if (n == 8) { pthread_mutex_lock(&mx); device_event(r); pthread_mutex_unlock(&mx); }
+            if (n == 8) { pthread_mutex_lock(&mx); device_event(r); memory(1); pthread_mutex_unlock(&mx); }
         }
         fclose(f);
     }
@@ -134,7 +181,7 @@ EXPORT HANDLE SetupDiGetClassDevs(const void *guid, const void *e, HANDLE p, uns
 EXPORT BOOL SetupDiEnumDeviceInterfaces(HANDLE s, void *d, const u8 *guid, unsigned i, u8 *out)
 {
     const char *no = getenv("WIN32STUB_NODEVICE");
-    if (i || (no && *no == '1')) return 0;
+    if (i || unplugged || (no && *no == '1')) return 0;
     memcpy(out + 4, guid, 16);
     return 1;
 }
@@ -166,10 +213,12 @@ EXPORT int HidP_GetCaps(HANDLE pp, uint16_t *caps)     /* HIDP_CAPS: 8-byte inpu
 /* kernel32.dll: files are the keyboard's handles */
 EXPORT HANDLE CreateFile(const char *name, unsigned acc, unsigned share, void *sa, unsigned disp, unsigned fl, HANDLE t)
 {
+    static int opened;
     if (!name || strcasecmp(name, devpath)) return INVALID;
     start_input();
     pthread_mutex_lock(&mx);
-    for (int i = 0; i < NH; i++)
+    if (!opened) opened = 1, memory(0);
+    for (int i = 0; i < NH && !unplugged; i++)
         if (!hnds[i].used && !hnds[i].waiting && !pipe2(hnds[i].fd, O_CLOEXEC)) {
             fcntl(hnds[i].fd[1], F_SETFL, O_NONBLOCK);
             hnds[i].used = 1; cursor = 0;
@@ -186,7 +235,7 @@ EXPORT BOOL ReadFile(HANDLE h, u8 *buf, unsigned n, unsigned *got, void *ovl)  /
     ssize_t k = 0;
     if (!is_hnd(h)) return 0;
     pthread_mutex_lock(&mx);
-    if (d->used) {
+    if (d->used && d->fd[1] >= 0) {
         d->waiting++;
         pthread_mutex_unlock(&mx);
         k = read(d->fd[0], r, 8);
@@ -194,7 +243,7 @@ EXPORT BOOL ReadFile(HANDLE h, u8 *buf, unsigned n, unsigned *got, void *ovl)  /
         if (!--d->waiting && !d->used) close(d->fd[0]);   /* the last reader of a closed handle */
     }
     pthread_mutex_unlock(&mx);
-    if (k != 8) return 0;                       /* 0: handle closed; -1: thread interrupted */
+    if (k != 8) return 0;                       /* 0: handle closed or unplugged; -1: thread interrupted */
     memcpy(buf, r, n < 8 ? n : 8);
     if (got) *got = n < 8 ? n : 8;
     return 1;
@@ -203,13 +252,14 @@ EXPORT BOOL WriteFile(HANDLE h, const u8 *buf, unsigned n, unsigned *put, void *
 {
     const char *log = getenv("WIN32STUB_LOG");
     FILE *f;
-    if (!is_hnd(h) || n < 8) return 0;
+    if (!is_hnd(h) || n < 8 || ((struct hnd *)h)->fd[1] < 0) return 0;   /* fails after an unplug */
     pthread_mutex_lock(&mx);
     if (log && (f = fopen(log, "a"))) {
         fprintf(f, "%02X %02X %02X %02X %02X %02X %02X %02X\n", buf[0], buf[1], buf[2], buf[3], buf[4], buf[5], buf[6], buf[7]);
         fclose(f);
     }
     host_report(buf);
+    if (buf[1] == 0x0D) memory(1);              /* a report that sets the keyboard's memory */
     pthread_mutex_unlock(&mx);
     if (put) *put = n;
     return 1;
@@ -253,7 +303,7 @@ EXPORT BOOL UnhookWindowsHookEx(HANDLE h)
 EXPORT intptr_t CallNextHookEx(HANDLE h, int code, intptr_t w, intptr_t l) { return 0; }
 EXPORT int ToAscii(int vk, int scan, const u8 *state, u8 *out, int fl) { return 0; }
 EXPORT BOOL GetKeyboardState(u8 *state) { memset(state, 0, 256); return 1; }
-EXPORT HANDLE RegisterDeviceNotification(HANDLE r, void *filter, int flags) { return FAKE; }
+EXPORT HANDLE RegisterDeviceNotification(HANDLE r, void *filter, int flags) { notify = r; return FAKE; }
 EXPORT HANDLE FindWindow(const void *cls, const void *title) { return 0; }
 EXPORT BOOL PostMessage(HANDLE hwnd, unsigned msg, intptr_t w, intptr_t l) { return 1; }
 /* SendMessage(WM_SYSCOMMAND, SC_MOVE | hit test) is how the borderless forms are dragged: Windows

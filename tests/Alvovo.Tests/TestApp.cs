@@ -21,6 +21,7 @@ namespace Alvovo.Tests
     {
         public static readonly string Log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reports.log");
         public static readonly string Fifo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "input.fifo");
+        static readonly string Memory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "keyboard.memory");
         static readonly string Data = new CommonClass().GetConfFileName("");
         static readonly string Shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dataBase.shipped");
         static LannerioStart current;
@@ -31,6 +32,8 @@ namespace Alvovo.Tests
             if (!File.Exists(Fifo)) System.Diagnostics.Process.Start("mkfifo", Fifo).WaitForExit();
             Environment.SetEnvironmentVariable("WIN32STUB_INPUT", Fifo);
             Environment.SetEnvironmentVariable("WIN32STUB_LOG", Log);
+            File.Delete(Memory); // the keyboard starts blank in every test run
+            Environment.SetEnvironmentVariable("WIN32STUB_MEMORY", Memory);
             // mono's file dialog falls back to the desktop folder and stops on a message box when it is missing
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             // the shipped profile folder, to start every test from
