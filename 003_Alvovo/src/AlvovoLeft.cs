@@ -64,7 +64,7 @@ namespace Alvovo
             {
                 childLeftForm.mode = mode;
                 childLeftForm.liCmdWholeEntity = liCmdWholeEntity;
-                BeginInvoke(new MethodInvoker(childLeftForm.Show)); // after the frame's own window, so above it
+                BeginInvoke(new MethodInvoker(delegate() { childLeftForm.Show(); childLeftForm.BringToFront(); })); // after the frame's own window, so above it
             }
         }
 

@@ -62,7 +62,7 @@ namespace Alvovo
                 // Mode and list are passed again so changes made while hidden reach the child.
                 childRightForm.mode = mode;
                 childRightForm.liCmdWholeEntity = liCmdWholeEntity;
-                BeginInvoke(new MethodInvoker(childRightForm.Show)); // after the frame's own window, so above it
+                BeginInvoke(new MethodInvoker(delegate() { childRightForm.Show(); childRightForm.BringToFront(); })); // after the frame's own window, so above it
             }
         }
     }
