@@ -2764,12 +2764,12 @@ namespace Alvovo
                     if (m.Msg == 0x0219 ||
                       m.Msg == 0x0218)  // USB device was plugged in so check.
                     {
+                        // Set true before OnDeviceChange sends the link request, whose sync-end
+                        // answer can arrive at once; the removal branch clears it again.
+                        haveReceive = true;
                         hid.OnDeviceChange(m);
                         if (hid.isDeviceDetected != isHaveDevice)
                         {
-                            // Set true on every change so the next sync-end packet is handled; the
-                            // removal branch clears it again.
-                            haveReceive = true;
                             if (hid.isDeviceDetected)
                             {
                                 isHaveDevice = hid.isDeviceDetected;
