@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ControlExs;
 
 namespace Alvovo
 {
@@ -61,6 +62,7 @@ namespace Alvovo
                     text = "程序发生了未知的错误，单击确定退出！";
                 }
 
+                QQMessageBox.Show(null, text, caption, QQMessageBoxIcon.Error, QQMessageBoxButtons.OK);
                 Application.Exit();
                 // Exit only asks the message loops to close. Kill ends the process at once, even
                 // if other threads are still running.
@@ -89,6 +91,7 @@ namespace Alvovo
                     text = "程序发生了未知的错误，单击确定退出！";
                 }
 
+                QQMessageBox.Show(null, text, caption, QQMessageBoxIcon.Error, QQMessageBoxButtons.OK);
                 Application.Exit();
                 System.Diagnostics.Process.GetCurrentProcess().Kill();
             }

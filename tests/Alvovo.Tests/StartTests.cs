@@ -106,8 +106,11 @@ namespace Alvovo.Tests
             start.EnvironmentVariables["WIN32STUB_NODEVICE"] = "1";
             start.EnvironmentVariables.Remove("WIN32STUB_INPUT");
             Process app = Process.Start(start);
-            Assert.True(app.WaitForExit(30000));
-            string log = File.ReadAllText(Directory.GetFiles(Path.Combine(dir, "log")).Single());
+            string logs = Path.Combine(dir, "log");
+            for (DateTime end = DateTime.Now.AddSeconds(30); DateTime.Now < end && !(Directory.Exists(logs) && Directory.GetFiles(logs).Any(f => File.ReadAllText(f).Contains("zh-CN.txt")));)
+                System.Threading.Thread.Sleep(100);
+            app.Kill(); // it waits on the error box
+            string log = File.ReadAllText(Directory.GetFiles(logs).Single());
             Assert.Contains("[Error] 程序发生了未知的错误:", log);
             Assert.Contains("zh-CN.txt", log);
             Directory.Delete(dir, true);
