@@ -387,7 +387,8 @@ namespace Alvovo
                     {
                         // Content that IsUrl accepts is handed to OPenIE. Anything else is started
                         // only if it exists as a file or folder; otherwise the key press is just
-                        // logged.
+                        // logged. Off Windows only an executable starts, so a document or a folder
+                        // goes to OPenIE as well.
                         if (CommonClass.IsUrl(temp.CmdContent[0].Content))
                         {
                             //超链接
@@ -396,7 +397,10 @@ namespace Alvovo
                         else
                         {
                             if (File.Exists(temp.CmdContent[0].Content) || Directory.Exists(temp.CmdContent[0].Content))
-                                Process.Start(temp.CmdContent[0].Content);
+                            {
+                                try { Process.Start(temp.CmdContent[0].Content); }
+                                catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { commonClass.OPenIE(temp.CmdContent[0].Content); }
+                            }
                             else
                                 HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
                         }
