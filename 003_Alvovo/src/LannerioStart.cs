@@ -39,6 +39,7 @@ namespace Alvovo
         private AlvovoLeft alvovoLeft = null;
         private AlvovoRight alvovoRight = null;
         private bool _openFlag = false;
+        private bool _miniFlag = false;// minimize asked for, not yet reported by the window manager
         private ImageButton imageButtonCommand = null;
         /// <summary>
         /// The colour mode, 1 to 3; it is sent to the device as the fourth byte of the mode packet.
@@ -922,7 +923,7 @@ namespace Alvovo
         /// <summary>
         /// WinForms reads this property whenever the window is created or its style is recomputed.
         /// Once both side forms exist, each read starts a thread that re-shows them 30 ms later if
-        /// they were open and the window is shown and not minimized.
+        /// they were open and the window is shown and neither minimized nor being minimized.
         /// </summary>
         protected override CreateParams CreateParams
         {
@@ -1001,6 +1002,10 @@ namespace Alvovo
 
             }
             this.WindowState = FormWindowState.Minimized;
+            // Mono reads WindowState back from the window manager, which may not have minimized
+            // the window yet; until it has, ShowChildForm must not re-show the side forms.
+            // Windows returns the state just set, so the flag stays false there.
+            _miniFlag = WindowState != FormWindowState.Minimized;
         }
 
         private void btn_Minclose_Click(object sender, EventArgs e)
@@ -1869,6 +1874,7 @@ namespace Alvovo
         /// </summary>
         private void notifyIcon_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            _miniFlag = false;
             if (WindowState == FormWindowState.Minimized && this.Visible == true)
             {
                 WindowState = FormWindowState.Normal;
@@ -1908,6 +1914,7 @@ namespace Alvovo
 
         private void ToolStripMenuItemMax_Click(object sender, EventArgs e)
         {
+            _miniFlag = false;
             if (WindowState == FormWindowState.Minimized && this.Visible == true)
             {
                 WindowState = FormWindowState.Normal;
@@ -1946,8 +1953,10 @@ namespace Alvovo
         /// </summary>
         private void ShowChildForm()
         {
+            if (WindowState == FormWindowState.Minimized)
+                _miniFlag = false;
             if (alvovoLeft != null && alvovoRight != null)
-                if (_openFlag && Visible && WindowState != FormWindowState.Minimized)
+                if (_openFlag && !_miniFlag && Visible && WindowState != FormWindowState.Minimized)
                 {
                     alvovoLeft.Show();
                     alvovoRight.Show();

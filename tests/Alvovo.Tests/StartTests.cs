@@ -61,7 +61,7 @@ namespace Alvovo.Tests
         }
 
         [Fact]
-        public void TrayIconBringsTheWindowBackAndTheCloseButtonSendsItThereWithTheSidePanels()
+        public void TrayIconBringsTheWindowBackAndTheCloseOrMinimizeButtonSendsItThereWithTheSidePanels()
         {
             LannerioStart main = TestApp.Start();
             TestApp.Call(main, "notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
@@ -73,6 +73,12 @@ namespace Alvovo.Tests
             Assert.False(main.Visible || left.Visible);
             TestApp.Call(main, "ToolStripMenuItemMax_Click", null, EventArgs.Empty);
             Assert.True(main.Visible);
+            TestApp.WaitFor(() => left.Visible);
+            // minimized: a window manager reports it a moment later, and without one (here) never
+            TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btn_mini"));
+            TestApp.Call(main, "ShowChildForm");
+            Assert.False(left.Visible);
+            TestApp.Call(main, "notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
             TestApp.WaitFor(() => left.Visible);
         }
 
