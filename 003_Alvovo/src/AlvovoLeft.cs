@@ -38,6 +38,12 @@ namespace Alvovo
             // Owner must be set before the form is shown. Same offset LannerioStart uses when it
             // moves.
             this.Location = new System.Drawing.Point(this.Owner.Location.X - 109, this.Owner.Location.Y + 143);
+            // The owner is borderless, so this is the same point. Under mono Owner.Location can
+            // still be (0,0), read while the window manager was framing the shown owner and not
+            // updated since; PointToScreen asks the window system (only once the owner has a
+            // window: asking would create one).
+            if (this.Owner.IsHandleCreated)
+                this.Location = this.Owner.PointToScreen(new System.Drawing.Point(-109, 143));
             this.Opacity = 0.9;
             childLeftForm = new AlvovoLeftChild();
             childLeftForm.mode = mode;

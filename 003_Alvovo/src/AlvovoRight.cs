@@ -33,6 +33,9 @@ namespace Alvovo
             // Owner must be set before the form is shown, or this throws. Position is a fixed
             // offset from the owner, e.g. owner at (100, 50) puts the panel at (840, 193).
             this.Location = new System.Drawing.Point(this.Owner.Location.X + 740, this.Owner.Location.Y + 143);
+            // Same point, from where the window system has the owner; see AlvovoLeft_Load.
+            if (this.Owner.IsHandleCreated)
+                this.Location = this.Owner.PointToScreen(new System.Drawing.Point(740, 143));
             this.Opacity = 0.9;
             childRightForm = new AlvovoRightChild();
             childRightForm.mode = mode;
@@ -45,7 +48,7 @@ namespace Alvovo
 
         private void AlvovoRight_LocationChanged(object sender, EventArgs e)
         {
-            // Load sets Location before the child exists, so this handler runs once with a null
+            // Load sets Location before the child exists, so this handler first runs with a null
             // child.
             if (childRightForm != null)
             {
