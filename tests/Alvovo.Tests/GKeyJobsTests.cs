@@ -225,21 +225,9 @@ namespace Alvovo.Tests
                     return new StreamReader(f).ReadToEnd().Contains("快捷键:5,1,5");
                 }
             });
-            // a document goes to the system's handler, here a stand-in xdg-open that notes its argument (not in the
-            // working folder, where mono looks first)
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "gkey-jobs")).FullName, opened = mark + ".opened", path = Environment.GetEnvironmentVariable("PATH");
-            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
-            Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
-            File.Delete(opened);
+            // a document goes to the system's handler
             main.liCmdWholeEntity.Last().CmdContent[0].Content = mark;
-            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
-            try
-            {
-                TestApp.Keyboard("06 01 05 45 00 00 00 00");
-                TestApp.WaitFor(() => File.Exists(opened));
-            }
-            finally { Environment.SetEnvironmentVariable("PATH", path); }
-            Assert.Equal(mark, File.ReadAllText(opened).Trim());
+            Assert.Equal(mark, TestApp.Opened(() => TestApp.Keyboard("06 01 05 45 00 00 00 00")));
         }
 
         [Fact]

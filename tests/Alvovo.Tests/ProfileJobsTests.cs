@@ -265,18 +265,9 @@ namespace Alvovo.Tests
         public void PrintWritesTheSheetOfTheCurrentModeAndOpensIt()
         {
             SelectRacer();
-            string sheet = Path.Combine(Path.GetTempPath(), "GKeyPrint.html"), opened = Path.Combine(Dir, "opened");
+            string sheet = Path.Combine(Path.GetTempPath(), "GKeyPrint.html");
             File.Delete(sheet);
-            File.Delete(opened);
-            File.WriteAllText(Path.Combine(Dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n"); // the browser
-            Process.Start("chmod", "+x " + Path.Combine(Dir, "xdg-open")).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", Dir + ":" + path);
-            try { Run("btnPrint_Click"); }
-            finally { Environment.SetEnvironmentVariable("PATH", path); }
-
-            TestApp.WaitFor(() => File.Exists(opened));
-            Assert.Equal(sheet, File.ReadAllText(opened).Trim());
+            Assert.Equal(sheet, TestApp.Opened(() => Run("btnPrint_Click"))); // in the browser
 
             string html = WebUtility.HtmlDecode(File.ReadAllText(sheet));
             Assert.Contains("<td>G1</td><td>喊话</td>", html);

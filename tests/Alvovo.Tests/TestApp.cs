@@ -118,6 +118,26 @@ namespace Alvovo.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the action with a stand-in xdg-open (the system's handler) first on PATH and returns
+        /// what it was asked to open. Not in the working folder, where mono looks first.
+        /// </summary>
+        public static string Opened(Action action)
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "alvovo-xdg-open")).FullName, opened = Path.Combine(dir, "opened"), path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
+            File.Delete(opened);
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                action();
+                WaitFor(() => File.Exists(opened));
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            return File.ReadAllText(opened).Trim();
+        }
+
         /// <summary>Lets pending UI work run for a moment.</summary>
         public static void Pump(int ms = 300) { DateTime end = DateTime.Now.AddMilliseconds(ms); while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); } }
 
