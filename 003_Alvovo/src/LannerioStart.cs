@@ -558,8 +558,12 @@ namespace Alvovo
                     commonClass.InsertCmdData(temp, picEx.Tag.ToString() + ".xml");
                 }
             }
-            alvovoLeft.ChangeBack();
-            alvovoRight.ChangeBack();
+            // This runs on the HID thread; the panels' controls are changed on the UI thread.
+            this.Invoke(new MethodInvoker(delegate()
+            {
+                alvovoLeft.ChangeBack();
+                alvovoRight.ChangeBack();
+            }));
         }
 
 

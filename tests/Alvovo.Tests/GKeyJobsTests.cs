@@ -234,6 +234,8 @@ namespace Alvovo.Tests
         public void AMacroRecordedOrDeletedOnTheKeyboardGoesIntoTheProfileAndThePanels()
         {
             Open();
+            var threads = new List<int>();
+            Key(left, "btnGFive").TextChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
             TestApp.Keyboard("06 01 01 44 04 01 00 00");
             TestApp.Keyboard("06 01 81 44 04 02 64 00");
             TestApp.Keyboard("06 01 01 45 05 01 00 00");
@@ -247,6 +249,8 @@ namespace Alvovo.Tests
             TestApp.WaitFor(() => Key(left, "btnGFour").Text == "");
             Assert.Equal("1/5/1/G5命令/5/", SavedKeys());
             Assert.Equal(5, main.hid.liGCmdWholeEntity.Single().gNumber);
+            // on the UI thread: changed from the device thread, the keys raced their painting (libgdiplus crashed)
+            Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
         }
     }
 }
