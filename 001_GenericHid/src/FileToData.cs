@@ -19,7 +19,7 @@ namespace GenericHid
             BinaryFormatter formatter = new BinaryFormatter();
             MemoryStream memory = new MemoryStream();
             formatter.Serialize(memory, data);
-            return memory.GetBuffer();
+            return memory.ToArray();
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace GenericHid
                 formatter.Write(memory, 0, memory.Length);
                 formatter.Close();
             }
-            catch(Exception ex) { };
+            catch(Exception ex) { formatter.Close(); throw; };
         }
         public static object LoadFileVP(string Filename)
         {

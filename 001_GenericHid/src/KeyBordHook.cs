@@ -106,7 +106,7 @@ namespace GenericHid
             KeyRecord hkKeyNow = new KeyRecord();
             try
             {
-                if ((nCode > 0) && (hkKeyRecordList.Count < 3))
+                if ((nCode >= 0) && (hkKeyRecordList.Count < 3))
                 {
                     if (((long)lParam & 0x80000000) == 0)
                     {
