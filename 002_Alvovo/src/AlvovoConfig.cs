@@ -174,7 +174,7 @@ namespace Alvovo
             MemoryStream ms = new MemoryStream();
             byte[] buf = null;
             ig.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-            buf = ms.GetBuffer();
+            buf = ms.ToArray();
             string processPic = Convert.ToBase64String(buf);
             string configFileName = txtCmdName.Text.Trim() + ".xml";
             string filepaths;

@@ -447,8 +447,9 @@ namespace Alvovo
             if (wParam == CommonClass.WM_KEYDOWN || wParam == CommonClass.WM_SYSKEYDOWN)
             {
                 // A held key repeats its down message. A down for the key that is already pressed
-                // adds nothing, so auto-repeat is not recorded.
-                if (m.vkCode == keyCode && isKeyPress)
+                // adds nothing, so auto-repeat is not recorded. The keypad Enter is compared as the
+                // 108 it is stored as below.
+                if ((m.vkCode == 13 && m.flags == 1 ? 108 : m.vkCode) == keyCode && isKeyPress)
                 {
                     return 0;
                 }
@@ -557,9 +558,11 @@ namespace Alvovo
         {
             #region
             listBoxEx.canDoubleClick = true;
-            // With keyCode at -1 no key has been recorded, so there is no open event to close.
-            if (!makeStatus || keyCode == -1) return;
+            if (!makeStatus) return;
             makeStatus = false;
+            // With keyCode at -1 no key has been recorded, so there is no open event to close;
+            // the recording still ends and its hook is removed.
+            if (keyCode == -1) { tempSart.hid.UnInsertHook(); return; }
             // Closes the last event with the time since it. Without this the final key would never
             // reach listCmd.
             int span = (int)((DateTime.Now.Ticks - startTime.Ticks) / 10000);

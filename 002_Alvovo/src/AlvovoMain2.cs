@@ -89,12 +89,12 @@ namespace Alvovo
             if (this.mode == 1)
                 btnOne_Click(null, null);
 
-            try
+            // Polls the process list once per second until endThread is set. A config is only
+            // ever switched to started here, never back to not started. An exception is logged
+            // and the next poll runs.
+            while (!this.endThread)
             {
-                // Polls the process list once per second until endThread is set. A config is only
-                // ever switched to started here, never back to not started. Any exception ends the
-                // loop without a report.
-                while (!this.endThread)
+                try
                 {
                     Process[] processes = Process.GetProcesses();
                     foreach (Process process in processes)
@@ -107,11 +107,12 @@ namespace Alvovo
                             }
                         }
                     }
-                    Thread.Sleep(1000);
                 }
-            }
-            catch (Exception)
-            {
+                catch (Exception ex)
+                {
+                    HIDCommonClass.WriteInLog(ex.ToString(), 0);
+                }
+                Thread.Sleep(1000);
             }
         }
         
@@ -181,7 +182,9 @@ namespace Alvovo
                 this.liImg1.Add(Properties.Resources.G发光红帧9);
                 this.liImg1.Add(Properties.Resources.G发光红帧10);
 
-                // liImg2 is filled only for flag 1 and is never cleared in this method.
+                // liImg2 is filled only for flag 1; it is emptied first, so it holds these ten
+                // frames once however often red is chosen.
+                this.liImg2.Clear();
                 this.liImg2.Add(Properties.Resources.G发光蓝帧1);
                 this.liImg2.Add(Properties.Resources.G发光蓝帧2);
                 this.liImg2.Add(Properties.Resources.G发光蓝帧3);

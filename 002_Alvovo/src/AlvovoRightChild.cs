@@ -334,9 +334,10 @@ namespace Alvovo
         //抛弃操作
         private void AlvovoRightChild_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close request is cancelled, so this instance and its handlers stay alive.
-            // VisibleChanged reloads the slots each time the visibility changes.
-            e.Cancel = true;
+            // A close request of its own is cancelled, so this instance and its handlers stay
+            // alive; VisibleChanged reloads the slots each time the visibility changes. The
+            // owner's close, an application exit or a shutdown goes ahead.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
     }
 }

@@ -43,6 +43,8 @@ namespace Alvovo
         {
             if (this.Visible == true)
             {
+                // No swatch is active until one matches this show's colour.
+                this.ActiveColorPanel = null;
                 foreach (Control item in this.outPanel.Controls)
                 {
                     // Color equality also compares whether a colour is a named colour, so an
@@ -63,6 +65,7 @@ namespace Alvovo
             {
                 // Each grow must have a matching shrink; hiding returns the active swatch to its
                 // base size so the next show enlarges it from 20x18 again.
+                if (this.ActiveColorPanel == null) return;
                 this.ActiveColorPanel.Width -= 6;
                 this.ActiveColorPanel.Height -= 6;
                 this.ActiveColorPanel.Location = new Point(this.ActiveColorPanel.Location.X + 3, this.ActiveColorPanel.Location.Y + 3);

@@ -358,11 +358,12 @@ namespace Alvovo
         }
 
         /// <summary>
-        /// Closing is always cancelled. The instance is kept and reused by showing and hiding it.
+        /// A close request of its own is cancelled: the instance is kept and reused by showing and
+        /// hiding it. The owner's close, an application exit or a shutdown goes ahead.
         /// </summary>
         private void AlvovoLeftChild_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
     }
 }

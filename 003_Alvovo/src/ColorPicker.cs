@@ -150,12 +150,16 @@ namespace Alvovo
         /// </summary>
         private void panel_MouseDown(object sender, MouseEventArgs e)
         {
-            // The old active panel is first shrunk back to normal. If the same panel is clicked
-            // again, the else branch regrows it, so it stays enlarged.
-            ActiveColorPanel.Width -= 6;
-            ActiveColorPanel.Height -= 6;
-            ActiveColorPanel.Location = new Point(ActiveColorPanel.Location.X + 3, ActiveColorPanel.Location.Y + 3);
-            ActiveColorPanel.BorderStyle = BorderStyle.None;
+            // The old active panel, if the colour shown matched one, is first shrunk back to
+            // normal. If the same panel is clicked again, the else branch regrows it, so it stays
+            // enlarged.
+            if (ActiveColorPanel != null)
+            {
+                ActiveColorPanel.Width -= 6;
+                ActiveColorPanel.Height -= 6;
+                ActiveColorPanel.Location = new Point(ActiveColorPanel.Location.X + 3, ActiveColorPanel.Location.Y + 3);
+                ActiveColorPanel.BorderStyle = BorderStyle.None;
+            }
 
             Panel panel = sender as Panel;
             SelectColor = panel.BackColor;

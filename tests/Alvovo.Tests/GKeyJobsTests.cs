@@ -117,6 +117,27 @@ namespace Alvovo.Tests
         }
 
         [Fact]
+        public void EditingAShortcutKeyChangesThatKeyAloneWhenAnotherHoldsOneOfTheSameName()
+        {
+            Open();
+            Drag("打开网页", left, "btnGOne");
+            Drag("打开网页", left, "btnGTwo");
+            Timer timer = editor = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                AlvovoCommandEdit edit = Application.OpenForms.OfType<AlvovoCommandEdit>().FirstOrDefault(f => f.Visible);
+                if (edit == null) return;
+                timer.Dispose();
+                Control page = TestApp.Field<Control>(edit, "alvovoShortcuts");
+                TestApp.Field<TextBox>(page, "txtAddress").Text = "www.example.org";
+                TestApp.Call(page, "btnSure_Click", null, EventArgs.Empty);
+            };
+            timer.Start();
+            Press(left, "btnGTwo", MouseButtons.Left);
+            Assert.Equal("1/1/5/打开网页/2/http://www.example.com 1/2/5/打开网页/2/www.example.org", SavedKeys());
+        }
+
+        [Fact]
         public void TheMenusEditChangesTheKeysCommand()
         {
             Open();

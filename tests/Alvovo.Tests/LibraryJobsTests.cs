@@ -85,6 +85,9 @@ namespace Alvovo.Tests
                 ListBoxExx list = F<ListBoxExx>(page, "listBoxEx");
                 F<TextBox>(page, "txtCmdName").Text = "Macro";
                 TestApp.Click(F<ImageButton>(page, "btnBegin"));
+                TestApp.Click(F<ImageButton>(page, "btnStop")); // no key pressed: the recording ends all the same
+                Assert.Equal(IntPtr.Zero, F<IntPtr>(main.hid, "hookHandle"));
+                TestApp.Click(F<ImageButton>(page, "btnBegin"));
                 TestApp.Keyboard("keydown 65");
                 TestApp.WaitFor(() => list.Items.Count == 1);
                 TestApp.Keyboard("keyup 65");

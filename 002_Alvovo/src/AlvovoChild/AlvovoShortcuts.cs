@@ -23,7 +23,7 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void LoadContent()
         {
-            oldEntity = tempSart.liCmdWholeEntity.Find(delegate(CmdWholeEntity var) { return var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType; });
+            oldEntity = tempSart.liCmdWholeEntity.Find(delegate(CmdWholeEntity var) { return var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber; });
             // The body reads only CmdContent[0], so every pass repeats the same assignments. An
             // empty CmdContent loads nothing into the fields.
             foreach (CmdContentEntity c in oldEntity.CmdContent)
@@ -90,8 +90,7 @@ namespace Alvovo.AlvovoChild
                 else
                 {
                     // For a cmdType 5 edit, LoadContent has already set oldEntity. Other types are
-                    // looked up here, and this lookup also matches gNumber, which LoadContent does
-                    // not.
+                    // looked up here by the same name, mode, type and gNumber.
                     if (oldEntity == null && obj.cmdEntity.cmdType != 5)
                         oldEntity = tempSart.liCmdWholeEntity.Find(delegate(CmdWholeEntity var) { return var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber; });//修改操作查找前命令项
                     commonClass.UpdateCmdData(oldEntity, cmdWhole, tempSart.picEx.Tag.ToString());//修改命令
