@@ -231,7 +231,14 @@ namespace Alvovo
                 else
                 {
                     //复制现有的配置文件
-                    CopyFileToNew(processPic);
+                    if (!CopyFileToNew(processPic))
+                    {
+                        if (lannerioStart.liLanArr != null)
+                            QQMessageBox.Show(this, lannerioStart.liLanArr[5][19], lannerioStart.liLanArr[5][1], QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
+                        else
+                            QQMessageBox.Show(this, "指定文件不存在！", "提示", QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
+                        return;
+                    }
                 }
             }
             else
@@ -267,8 +274,7 @@ namespace Alvovo
                     File.Move(loadPath, filepaths);
                 }
             }
-            // These are set on every successful path before the dialog closes with OK. This
-            // includes a copy whose source file was not found.
+            // These are set on every successful path before the dialog closes with OK.
             lannerioStart.nowImage = ig;
             lannerioStart.nowConfigName = txtCmdName.Text.Trim();
             lannerioStart.relateApp = Path.GetFileNameWithoutExtension(txtPath.Text.Trim());

@@ -115,7 +115,8 @@ namespace Alvovo
         /// 添加配置文件
         /// </summary>
         /// <param name="processPic">应用程序图标（Base64）</param>
-        private void CopyFileToNew(string processPic)
+        /// <returns>false when the source profile is gone and nothing was copied</returns>
+        private bool CopyFileToNew(string processPic)
         {
             string oldPath = string.Empty;
             string newPath = string.Empty;
@@ -158,11 +159,11 @@ namespace Alvovo
                 }
             }
 
-            // If the source profile is gone, nothing is copied and no message is shown. File.Copy
+            // If the source profile is gone, nothing is copied and btnSure_Click says so. File.Copy
             // does not overwrite, so newPath must not exist yet; btnSure_Click checks that before
             // calling here.
             if (!File.Exists(oldPath))
-                return;
+                return false;
             File.Copy(oldPath, newPath);
             string isLock = chkLockConfig.Checked ? "1" : "0";
             XmlDocument xmlDoc = new XmlDocument();
@@ -188,6 +189,7 @@ namespace Alvovo
                 
             }
             xmlDoc.Save(newPath);
+            return true;
         }
 
         #region 取消按钮事件
@@ -239,7 +241,7 @@ namespace Alvovo
                 processStr = Path.GetFileNameWithoutExtension(appPath);
                 // The filter also offers all files, so the extension is checked again here. A
                 // rejected file leaves txtPath unchanged.
-                if (!exnames.Contains<string>(exname))
+                if (!exnames.Contains<string>(exname, StringComparer.OrdinalIgnoreCase))
                 {
                     MessageBox.Show("仅能打开exe格式的文件！");
                     return;

@@ -355,6 +355,7 @@ namespace Alvovo
                     btnGCommon.Tag = null;
 
             }
+            frmOne.Dispose();
         }
 
         /// <summary>

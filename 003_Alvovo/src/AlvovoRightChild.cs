@@ -336,6 +336,7 @@ namespace Alvovo
                 else
                     this.btnGCommon.Tag = null;
             }
+            frmOperate.Dispose();
         }
     }
 }

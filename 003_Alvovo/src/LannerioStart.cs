@@ -93,7 +93,8 @@ namespace Alvovo
 
 
         /// <summary>
-        /// The watcher thread that runs FindStartAppAfter; endThread asks it to stop.
+        /// The watcher thread that runs FindStartAppAfter; endThread asks it to stop, and a watcher
+        /// that is no longer this one stops by itself.
         /// </summary>
         private Thread t = null;
         private bool endThread = false;
@@ -267,32 +268,36 @@ namespace Alvovo
         #endregion
 
         /// <summary>
-        /// Watcher body, run on its own thread. It first applies the current mode to the UI without
-        /// sending the mode packet (null sender). It then checks once a second whether each
-        /// profile's app has started. Any exception ends the loop until DoAfterSyncEnd starts
-        /// another watcher.
+        /// Watcher body, run on its own thread. It first applies the current mode to the UI, on the
+        /// UI thread, without sending the mode packet (null sender). It then checks once a second
+        /// whether each profile's app has started, on a copy of the profile list, which the UI
+        /// thread changes. An exception is logged and the next check runs. The loop ends when
+        /// endThread is set or DoAfterSyncEnd has started another watcher.
         /// </summary>
         private void FindStartAppAfter()
         {
             endThread = false;
             //切换模式，显示已恢复默认设置的部分
-            if (mode == 3)
-                btnThree_Click(null, null);
-            if (mode == 2)
-                btnTwo_Click(null, null);
-            if (mode == 1)
-                btnOne_Click(null, null);
-            try
+            this.Invoke(new MethodInvoker(delegate()
             {
-                while (!endThread)
+                if (mode == 3)
+                    btnThree_Click(null, null);
+                if (mode == 2)
+                    btnTwo_Click(null, null);
+                if (mode == 1)
+                    btnOne_Click(null, null);
+            }));
+            while (!endThread && t == Thread.CurrentThread)
+            {
+                try
                 {
                     List<Process> running = CommonClass.GetProcesses();
                     // IsStart is cleared once the entry's app has ended, so its next start switches again
-                    foreach (ConfigAppEntity entity in liCongfigApp)
+                    foreach (ConfigAppEntity entity in liCongfigApp.ToArray())
                         if (!running.Exists(p => p.ProcessName == entity.AppName)) entity.IsStart = false;
                     foreach (var pro in running)
                     {
-                        foreach (ConfigAppEntity entity in liCongfigApp)
+                        foreach (ConfigAppEntity entity in liCongfigApp.ToArray())
                         {
                             // IsStart latches an entry once its profile has been switched to.
                             // Entries whose app was already running when they were added start
@@ -312,11 +317,12 @@ namespace Alvovo
 
                         }
                     }
-                    Thread.Sleep(1000);
                 }
-            }
-            catch (Exception)
-            {
+                catch (Exception ex)
+                {
+                    HIDCommonClass.WriteInLog(ex.ToString(), 0);
+                }
+                Thread.Sleep(1000);
             }
         }
         /// <summary>
@@ -754,7 +760,9 @@ namespace Alvovo
                     //将字节数组转换成文件流。
                     MemoryStream ms = new MemoryStream(test);
                     //将文件流转换成一个Image对象。
-                    Bitmap bmp = new Bitmap(ms);
+                    // A copy: GDI+ reads a bitmap made from a stream from that stream, closed below.
+                    Bitmap bmp;
+                    using (Bitmap read = new Bitmap(ms)) bmp = new Bitmap(read);
                     ms.Close();
                     // Slots fill in order from Two to Eight; the first with no NormalImage wins.
                     // The slot whose Tag equals sendConfig is highlighted and becomes picEx. If no
@@ -2373,7 +2381,9 @@ namespace Alvovo
                     //将字节数组转换成文件流。
                     MemoryStream ms = new MemoryStream(test);
                     //将文件流转换成一个Image对象。
-                    Bitmap bmp = new Bitmap(ms);
+                    // A copy: GDI+ reads a bitmap made from a stream from that stream, closed below.
+                    Bitmap bmp;
+                    using (Bitmap read = new Bitmap(ms)) bmp = new Bitmap(read);
                     ms.Close();
                     #region 处理端口
                     //需要关闭的程序
@@ -2773,8 +2783,8 @@ namespace Alvovo
         {
             lock (this)
             {
-                // The catch also swallows exceptions from base.WndProc, that is, from every
-                // handler it dispatches for this window.
+                // base.WndProc runs after the catch: an exception from a handler it dispatches for
+                // this window reaches Application.ThreadException, which Program reports.
                 try
                 {
 
@@ -2863,11 +2873,11 @@ namespace Alvovo
                         }
                     }
 
-                    base.WndProc(ref m);// Send message to base WndProc of form.
                 }
                 catch (Exception)
                 {
                 }
+                base.WndProc(ref m);// Send message to base WndProc of form.
             }
         }
         private void SetHelpInNoDevice()

@@ -114,9 +114,23 @@ namespace Alvovo.Tests
                 Press(f, "btnSure");
             });
             Run("btnCreatConfig_Click");
+            List<string> gone = null;
+            OnForm("AlvovoConfig", f =>
+            {
+                gone = TestApp.Answer(DialogResult.OK);
+                F<TextBox>(f, "txtCmdName").Text = "Game3";
+                F<TextBox>(f, "txtPath").Text = exe;
+                Press(f, "chkCopy");
+                F<Label>(f, "lbtext").Text = "Game1"; // chosen to copy from, then its file is gone
+                File.Delete(Data("Game1.xml"));
+                Press(f, "btnSure");
+                Press(f, "btnCancel");
+            });
+            Run("btnCreatConfig_Click");
 
             Assert.Equal(new[] { "请输入配置文件名称！" }, said);
-            Assert.Equal(new[] { "Game1", "Game2" }, new[] { Slot("ConfigTwo").Tag, Slot("ConfigThree").Tag });
+            Assert.Equal(new[] { "指定文件不存在！" }, gone);
+            Assert.Equal(new[] { "Game1", "Game2", null }, new[] { Slot("ConfigTwo").Tag, Slot("ConfigThree").Tag, Slot("ConfigFour").Tag });
             Assert.Equal(new[] { "问候语", "打开网页" }, new CommonClass().GetCommandFromXml("Game2", true).Select(c => c.cmdName));
             Assert.Contains("IsLockApp=\"1\"", File.ReadAllText(Data("Game2.xml")));
             Assert.Equal(new[] { "pjsleeper", "pjsleeper" }, main.liCongfigApp.Select(a => a.AppName));

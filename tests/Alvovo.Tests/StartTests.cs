@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -42,6 +43,9 @@ namespace Alvovo.Tests
         {
             LannerioStart main = TestApp.Start();
             PictureBox picture = TestApp.Field<PictureBox>(main, "picBackImage");
+            System.Threading.Thread watcher = TestApp.Field<System.Threading.Thread>(main, "t");
+            List<int> threads = new List<int>();
+            main.BackgroundImageChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
             TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btnTopSetCommand"));
             DeviceChange(main, "1");
             Assert.Equal(3, main.Controls.GetChildIndex(picture));
@@ -51,6 +55,9 @@ namespace Alvovo.Tests
             Assert.Equal(main.Controls.Count - 1, main.Controls.GetChildIndex(picture));
             TestApp.WaitFor(() => main.liCmdWholeEntity.Count == 2);
             Assert.Equal(2, TestApp.Reports().Count(r => r.StartsWith("06 04 01")));
+            // the new watcher shows the synced mode on the UI thread, and the one before it ends
+            TestApp.WaitFor(() => threads.Count > 0 && !watcher.IsAlive);
+            Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
         }
 
         /// <summary>WM_DEVICECHANGE, which mono never sends, with the keyboard gone (WIN32STUB_NODEVICE=1) or back.</summary>

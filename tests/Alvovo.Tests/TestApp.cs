@@ -58,7 +58,8 @@ namespace Alvovo.Tests
                 WaitFor(() => Field<bool>(current, "haveReceive") == false && Field<Thread>(current, "t") != null);
                 Thread watcher = Field<Thread>(current, "t");
                 watcher.IsBackground = true; // the app watcher must not keep the test run alive
-                WaitFor(() => (watcher.ThreadState & ThreadState.WaitSleepJoin) != 0); // it has shown the synced mode
+                WaitFor(() => (watcher.ThreadState & ThreadState.WaitSleepJoin) != 0);
+                Application.DoEvents(); // it has shown the synced mode, or waits for the UI thread to show it
             }
             return current;
         }
