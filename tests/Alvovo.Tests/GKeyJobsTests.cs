@@ -57,24 +57,33 @@ namespace Alvovo.Tests
         void Press(Form panel, string key, MouseButtons button) =>
             TestApp.Call(panel, "btnGCommon_Click", Key(panel, key), new MouseEventArgs(button, 1, 5, 5, 0));
 
-        /// <summary>When the command editor opens, its text page gets name and text and is confirmed.</summary>
-        List<string> Editor(string name, string text)
+        /// <summary>When the command editor opens, fill acts on it.</summary>
+        void OnEditor(Action<AlvovoCommandEdit> fill)
         {
-            List<string> opened = new List<string>();
             Timer timer = editor = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 AlvovoCommandEdit edit = Application.OpenForms.OfType<AlvovoCommandEdit>().FirstOrDefault(f => f.Visible);
                 if (edit == null) return;
                 timer.Dispose();
+                fill(edit);
+            };
+            timer.Start();
+        }
+
+        /// <summary>When the command editor opens, its text page gets name and text and is confirmed.</summary>
+        List<string> Editor(string name, string text)
+        {
+            List<string> opened = new List<string>();
+            OnEditor(edit =>
+            {
                 Control page = TestApp.Field<Control>(edit, "alvovoText");
                 opened.Add(TestApp.Field<TextBox>(page, "txtCmdName").Text);
                 TestApp.Call(edit, "btnText_Click", null, EventArgs.Empty);
                 TestApp.Field<TextBox>(page, "txtCmdName").Text = name;
                 TestApp.Field<TextBox>(page, "txtContent").Text = text;
                 TestApp.Call(page, "btnSure_Click", null, EventArgs.Empty);
-            };
-            timer.Start();
+            });
             return opened;
         }
 
@@ -122,17 +131,12 @@ namespace Alvovo.Tests
             Open();
             Drag("打开网页", left, "btnGOne");
             Drag("打开网页", left, "btnGTwo");
-            Timer timer = editor = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            OnEditor(edit =>
             {
-                AlvovoCommandEdit edit = Application.OpenForms.OfType<AlvovoCommandEdit>().FirstOrDefault(f => f.Visible);
-                if (edit == null) return;
-                timer.Dispose();
                 Control page = TestApp.Field<Control>(edit, "alvovoShortcuts");
                 TestApp.Field<TextBox>(page, "txtAddress").Text = "www.example.org";
                 TestApp.Call(page, "btnSure_Click", null, EventArgs.Empty);
-            };
-            timer.Start();
+            });
             Press(left, "btnGTwo", MouseButtons.Left);
             Assert.Equal("1/1/5/打开网页/2/http://www.example.com 1/2/5/打开网页/2/www.example.org", SavedKeys());
         }
