@@ -103,8 +103,8 @@ namespace Alvovo.Tests
             }
             finally
             {
+                File.Delete(file); // first: TestApp's first use takes the profile folder as shipped
                 TestApp.Unplug(main.hid);
-                File.Delete(file);
             }
             // 06 0D 03 42 06: the device now holds M1 G2 = mouse function 6 and hands it over in the next sync.
             HIDCommonClass hid = Connect(new BlockingCollection<CmdContentEntity>());
