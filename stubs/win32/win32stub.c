@@ -5,7 +5,7 @@
    (but for the move loop of SendMessage(WM_SYSCOMMAND, SC_MOVE), done on X11).
    Behind setupapi/hid/CreateFile/ReadFile/WriteFile it is ONE emulated USB keyboard with the
    program's vendor/product id: it keeps mode, backlight and 3 x 12 stored G-key commands and
-   speaks the report layout defined at the parser in 001_GenericHid/src/HIDCommonClass.cs.
+   speaks the report layout defined at the parser in GenericHid/HIDCommonClass.cs.
    WIN32STUB_INPUT=<fifo>: each line written to it is 8 hex bytes the keyboard sends (a G-key
    press, a mode switch, a macro recorded on the keyboard) or "keydown VK" / "keyup VK", delivered
    to the installed WH_KEYBOARD_LL hook. WIN32STUB_NODEVICE=1 (read at each device search): no
