@@ -25,7 +25,7 @@ namespace Alvovo
         /// built-in images.
         /// </summary>
         private List<string> liLan = null;                  //存放当前新建命令选择语言
-        private LannerioStart tempSart = null;                 //新建主窗口临时变量
+        private LannerioStart tempStart = null;                 //新建主窗口临时变量
 
         #region 字段属性
 
@@ -91,11 +91,11 @@ namespace Alvovo
                 // The owner chain must end in an LannerioStart. Mode 0 expects it as the direct
                 // owner, and any other mode expects it three owners up. A null or different owner
                 // throws here.
-                tempSart = (LannerioStart)this.Owner;
+                tempStart = (LannerioStart)this.Owner;
             }
             else
             {
-                tempSart = (LannerioStart)this.Owner.Owner.Owner;
+                tempStart = (LannerioStart)this.Owner.Owner.Owner;
             }
             // The region is built from the size at load, so it will not follow a later resize.
             Region = new Region(CommonClass.RegionPath(Width, Height, 15));
@@ -150,12 +150,12 @@ namespace Alvovo
         {
             // With no language table, the designer captions and images stay and liLan remains
             // null.
-            if (tempSart.liLanArr == null) return;
+            if (tempStart.liLanArr == null) return;
             // Entry 6 is this dialog's list. Index 1 is the caption. Each button then takes three
             // entries: normal image name, hover image name and tooltip, from index 2 to 19. The
             // list needs at least 20 entries. A name missing from the resources yields a null
             // image.
-            liLan = tempSart.liLanArr[6];
+            liLan = tempStart.liLanArr[6];
             if (liLan != null)
             {
                 this.label1.Text = liLan[1];

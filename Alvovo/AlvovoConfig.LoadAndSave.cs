@@ -120,12 +120,12 @@ namespace Alvovo
             foreach (FileSystemInfo i in fileList)
             {
                 string configFileName = Path.GetFileNameWithoutExtension(i.Name);
-                // Reserved files and entries for which IsDri is true are not offered as copy
+                // Reserved files and entries for which IsDir is true are not offered as copy
                 // sources.
                 if (configFileName == "dataBase") continue;
                 if (configFileName == "DefaultConfig") continue;
                 if (configFileName == "globalConfig") continue;
-                if (CommonClass.IsDri(i))
+                if (CommonClass.IsDir(i))
                     continue;
                 item = new ToolStripMenuItem();
                 item.ForeColor = Color.White;

@@ -476,7 +476,7 @@ namespace Alvovo
         System.TimeSpan pauseSpan;
         AlvovoCommandEdit obj = null;
         System.Xml.XmlDocument xmldoc = new System.Xml.XmlDocument();
-        LannerioStart tempSart = null;
+        LannerioStart tempStart = null;
         bool makeStatus = false;
         System.Collections.Generic.List<HIDClass.Entity.CmdContentEntity> listCmd = new System.Collections.Generic.List<HIDClass.Entity.CmdContentEntity>();
         System.Timers.Timer timer = new System.Timers.Timer();

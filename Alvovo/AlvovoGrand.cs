@@ -47,7 +47,7 @@ namespace Alvovo
             obj = (AlvovoCommandEdit)this.ParentForm;
             // In mode 0 the edit form's owner is the start form. Otherwise the start form is three
             // owners up. Any other window chain fails the cast.
-            if (obj.opEntity.OperateMode == 0) tempSart = (LannerioStart)obj.Owner; else tempSart = (LannerioStart)obj.Owner.Owner.Owner;
+            if (obj.opEntity.OperateMode == 0) tempStart = (LannerioStart)obj.Owner; else tempStart = (LannerioStart)obj.Owner.Owner.Owner;
             LoadLanguage();
             if (obj.opEntity.OperateType == 1)
             {
@@ -68,8 +68,8 @@ namespace Alvovo
         }
         private void LoadLanguage()
         {
-            if (tempSart.liLanArr == null) return;
-            List<string> tempList = tempSart.liLanArr[7];
+            if (tempStart.liLanArr == null) return;
+            List<string> tempList = tempStart.liLanArr[7];
             if (tempList != null)
             {
                 lbtitle.Text = tempList[1];
@@ -80,16 +80,16 @@ namespace Alvovo
                 label2.Text = tempList[6];
                 btnSure.Text = tempList[11];
                 btnCancel.Text = tempList[12];
-                this.listBoxEx.tip = tempSart.liLanArr[5][1];
-                this.listBoxEx.content = tempSart.liLanArr[5][31];
-                this.listBoxEx.noContent = tempSart.liLanArr[5][32];
-                this.listBoxEx.numberContent = tempSart.liLanArr[5][33];
+                this.listBoxEx.tip = tempStart.liLanArr[5][1];
+                this.listBoxEx.content = tempStart.liLanArr[5][31];
+                this.listBoxEx.noContent = tempStart.liLanArr[5][32];
+                this.listBoxEx.numberContent = tempStart.liLanArr[5][33];
             }
         }
         private void LoadContent()
         {
             this.listBoxEx.Items.Clear();
-            oldEntity = tempSart.liCmdWholeEntity.Find(@var => @var.cmdName == obj.cmdEntity.cmdName &&
+            oldEntity = tempStart.liCmdWholeEntity.Find(@var => @var.cmdName == obj.cmdEntity.cmdName &&
                                                                    @var.mode == obj.opEntity.OperateMode &&
                                                                    @var.cmdType == obj.cmdEntity.cmdType &&
                                                                    @var.gNumber == obj.opEntity.OperateGNumber);
@@ -117,8 +117,8 @@ namespace Alvovo
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    if (tempSart.liLanArr != null)
-                        ControlExs.QQMessageBox.Show(obj, tempSart.liLanArr[5][10], tempSart.liLanArr[5][1], ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.Ok);
+                    if (tempStart.liLanArr != null)
+                        ControlExs.QQMessageBox.Show(obj, tempStart.liLanArr[5][10], tempStart.liLanArr[5][1], ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.Ok);
                     else
                         ControlExs.QQMessageBox.Show(obj, "当前没有录制命令，请录制命令！", "提示", ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.Ok);
                     return true;
@@ -126,10 +126,10 @@ namespace Alvovo
                 else
                 {
                     string title, content;
-                    if (tempSart.liLanArr != null)
+                    if (tempStart.liLanArr != null)
                     {
-                        title = tempSart.liLanArr[5][1];
-                        content = tempSart.liLanArr[5][29];
+                        title = tempStart.liLanArr[5][1];
+                        content = tempStart.liLanArr[5][29];
                     }
                     else
                     {
@@ -138,11 +138,11 @@ namespace Alvovo
                     }
                     if (ControlExs.QQMessageBox.Show(obj, content, title, ControlExs.QQMessageBoxIcon.Question, ControlExs.QQMessageBoxButtons.OkCancel) == System.Windows.Forms.DialogResult.OK)
                     {
-                        commonClass.DeleteCmdData(oldEntity, tempSart.sendConfig);
-                        tempSart.liCmdWholeEntity.Remove(oldEntity);
+                        commonClass.DeleteCmdData(oldEntity, tempStart.sendConfig);
+                        tempStart.liCmdWholeEntity.Remove(oldEntity);
                         if (obj.opEntity.OperateMode != 0)
                         {
-                            tempSart.hid.liGCmdWholeEntity.RemoveAll(var => var.mode == obj.opEntity.OperateMode &&
+                            tempStart.hid.liGCmdWholeEntity.RemoveAll(var => var.mode == obj.opEntity.OperateMode &&
                                                                               var.cmdType == obj.cmdEntity.cmdType &&
                                                                               var.gNumber == obj.opEntity.OperateGNumber);
                         }
@@ -157,11 +157,11 @@ namespace Alvovo
                         byte[] data = new byte[8] { 0x06, 0x0d, cmdType, gNumber, 00, 00, 00, 00 };
                         // The device is told only after the library file and both in-memory lists
                         // have dropped the entry.
-                        tempSart.hid.SetDataOut(data);
+                        tempStart.hid.SetDataOut(data);
                         if (obj.opEntity.OperateMode == 0)
                         {
-                            tempSart.cmdType.cmdType = 0;
-                            tempSart.cmdType.cmdName = "";
+                            tempStart.cmdType.cmdType = 0;
+                            tempStart.cmdType.cmdName = "";
                         }
                         else
                         {
@@ -192,19 +192,19 @@ namespace Alvovo
             {
                 if (txtCmdName.Text.Trim() == "")
                 {
-                    if (tempSart.liLanArr != null)
-                        ControlExs.QQMessageBox.Show(obj, tempSart.liLanArr[5][11], tempSart.liLanArr[5][1], ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.Ok);
+                    if (tempStart.liLanArr != null)
+                        ControlExs.QQMessageBox.Show(obj, tempStart.liLanArr[5][11], tempStart.liLanArr[5][1], ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.Ok);
                     else
                         ControlExs.QQMessageBox.Show(obj, "请输入命令名称！", "提示", ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.Ok);
                     return true;
                 }
                 if (obj.opEntity.OperateMode == 0)
                 {
-                    HIDClass.Entity.CmdWholeEntity tempEntity = tempSart.liCmdWholeEntity.Find(@var => @var.cmdName == txtCmdName.Text.Trim() && @var.mode == 0 && @var.cmdType == 1);
+                    HIDClass.Entity.CmdWholeEntity tempEntity = tempStart.liCmdWholeEntity.Find(@var => @var.cmdName == txtCmdName.Text.Trim() && @var.mode == 0 && @var.cmdType == 1);
                     if (tempEntity != null && obj.opEntity.OperateType == 0)
                     {
-                        if (tempSart.liLanArr != null)
-                            ControlExs.QQMessageBox.Show(obj, tempSart.liLanArr[5][12], tempSart.liLanArr[5][1], ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.Ok);
+                        if (tempStart.liLanArr != null)
+                            ControlExs.QQMessageBox.Show(obj, tempStart.liLanArr[5][12], tempStart.liLanArr[5][1], ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.Ok);
                         else
                             ControlExs.QQMessageBox.Show(obj, "该命令名称在命令库已存在！", "提示", ControlExs.QQMessageBoxIcon.Warning, ControlExs.QQMessageBoxButtons.Ok);
                         return true;
@@ -227,8 +227,8 @@ namespace Alvovo
             if (IsNotCmdEmpty()) return;
             if (obj.opEntity.OperateMode == 0)
             {
-                tempSart.cmdType.cmdType = 1;
-                tempSart.cmdType.cmdName = txtCmdName.Text.Trim();
+                tempStart.cmdType.cmdType = 1;
+                tempStart.cmdType.cmdName = txtCmdName.Text.Trim();
             }
             else
             {
@@ -304,12 +304,12 @@ namespace Alvovo
             // GetConfFileName. Otherwise it lives under the user's application data folder.
             if (!CommonClass.IsHighSystemVersion())
             {
-                fileName = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
+                fileName = commonClass.GetConfFileName(tempStart.picEx.Tag.ToString() + ".xml");
             }
             else
             {
                 string tempPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                fileName = tempPath + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+                fileName = tempPath + "\\" + tempStart.picEx.Tag.ToString() + ".xml";
             }
             HIDClass.Entity.CmdWholeEntity entity = new HIDClass.Entity.CmdWholeEntity();
             // Without time recording, the entries already hold 0 delays and there are no "ed" rows
@@ -320,7 +320,7 @@ namespace Alvovo
             // Slot 0 is only kept in the library. Any other slot is also sent to the device.
             if (entity.gNumber != 0) 
             {
-                GenericHid.HIDCommonClass tempHID = tempSart.hid;
+                GenericHid.HIDCommonClass tempHID = tempStart.hid;
                 tempHID.SendDataToDevice(entity);
             }
             // When the file is missing, only an add writes a new file. An edit with no file
@@ -329,9 +329,9 @@ namespace Alvovo
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    commonClass.InsertCmdData(entity, tempSart.picEx.Tag.ToString() + ".xml");
-                    tempSart.liCmdWholeEntity.Add(entity);
-                    if (obj.opEntity.OperateMode != 0) tempSart.hid.liGCmdWholeEntity.Add(entity);
+                    commonClass.InsertCmdData(entity, tempStart.picEx.Tag.ToString() + ".xml");
+                    tempStart.liCmdWholeEntity.Add(entity);
+                    if (obj.opEntity.OperateMode != 0) tempStart.hid.liGCmdWholeEntity.Add(entity);
                 }
                 else
                 {
@@ -339,7 +339,7 @@ namespace Alvovo
                     // up here.
                     if (oldEntity == null && obj.cmdEntity.cmdType != 1)
                     {
-                        oldEntity = tempSart.liCmdWholeEntity.Find(@var => @var.cmdName == obj.cmdEntity.cmdName &&
+                        oldEntity = tempStart.liCmdWholeEntity.Find(@var => @var.cmdName == obj.cmdEntity.cmdName &&
                                                                                @var.mode == obj.opEntity.OperateMode &&
                                                                                @var.cmdType == obj.cmdEntity.cmdType &&
                                                                                @var.gNumber == obj.opEntity.OperateGNumber);
@@ -349,22 +349,22 @@ namespace Alvovo
                     {
                         entity.CmdContent = oldEntity.CmdContent;
                     }
-                    commonClass.UpdateCmdData(oldEntity, entity, this.tempSart.picEx.Tag.ToString());
+                    commonClass.UpdateCmdData(oldEntity, entity, this.tempStart.picEx.Tag.ToString());
                     // Inserting at the old index before removing keeps the entry's position. For
                     // example, if the old entry is at 2, the new one goes to 2 and the old
                     // reference, now at 3, is removed. An index of -1 from FindIndex makes Insert
                     // throw.
-                    int index = 0; index = tempSart.liCmdWholeEntity.FindIndex(@var => @var == oldEntity);
-                    tempSart.liCmdWholeEntity.Insert(index, entity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
+                    int index = 0; index = tempStart.liCmdWholeEntity.FindIndex(@var => @var == oldEntity);
+                    tempStart.liCmdWholeEntity.Insert(index, entity);
+                    tempStart.liCmdWholeEntity.Remove(oldEntity);
                     if (obj.opEntity.OperateMode != 0)
                     {
                         // The device list is matched on mode and slot only. The entry after the
                         // inserted one is the one being replaced.
-                        index = tempSart.hid.liGCmdWholeEntity.FindIndex(@var => @var.mode == oldEntity.mode &&
+                        index = tempStart.hid.liGCmdWholeEntity.FindIndex(@var => @var.mode == oldEntity.mode &&
                                                                                  @var.gNumber == oldEntity.gNumber);
-                        tempSart.hid.liGCmdWholeEntity.Insert(index, entity);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
+                        tempStart.hid.liGCmdWholeEntity.Insert(index, entity);
+                        tempStart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
                     }
                 }
             }
@@ -375,8 +375,8 @@ namespace Alvovo
                     string cmdToString = commonClass.GetXmlString(entity);
                     xmldoc.LoadXml(cmdToString);
                     xmldoc.Save(fileName); 
-                    tempSart.liCmdWholeEntity.Add(entity);
-                    if (obj.opEntity.OperateMode != 0) tempSart.hid.liGCmdWholeEntity.Add(entity);
+                    tempStart.liCmdWholeEntity.Add(entity);
+                    if (obj.opEntity.OperateMode != 0) tempStart.hid.liGCmdWholeEntity.Add(entity);
                 }
             }
             #endregion
@@ -427,8 +427,8 @@ namespace Alvovo
             makeStatus = true;
             listBoxEx.Items.Clear(); listCmd.Clear(); commonClass.SetImageListScrollVisible(); commonClass.SetImageListScroll();
             // The previous hook is removed first so only one KeyboardHookProc is installed.
-            tempSart.hid.UnInsertHook();
-            tempSart.hid.InsertHook(new GenericHid.HIDCommonClass.HookProc(KeyboardHookProc));
+            tempStart.hid.UnInsertHook();
+            tempStart.hid.InsertHook(new GenericHid.HIDCommonClass.HookProc(KeyboardHookProc));
             #endregion
         }
         /// <summary>
@@ -562,7 +562,7 @@ namespace Alvovo
             makeStatus = false;
             // With keyCode at -1 no key has been recorded, so there is no open event to close;
             // the recording still ends and its hook is removed.
-            if (keyCode == -1) { tempSart.hid.UnInsertHook(); return; }
+            if (keyCode == -1) { tempStart.hid.UnInsertHook(); return; }
             // Closes the last event with the time since it. Without this the final key would never
             // reach listCmd.
             int span = (int)((DateTime.Now.Ticks - startTime.Ticks) / 10000);
@@ -573,7 +573,7 @@ namespace Alvovo
             // Resets to the state before any recording. keyCode -1 and eventNum 0 make the next
             // recording start without a leading delay.
             statusAction = 2; keyCode = -1; isKeyPress = true; eventNum=0;
-            tempSart.hid.UnInsertHook();
+            tempStart.hid.UnInsertHook();
             #endregion
         }
         private void btnClear_Click(object sender, EventArgs e)

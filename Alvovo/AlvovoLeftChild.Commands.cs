@@ -33,7 +33,7 @@ namespace Alvovo
         /// </summary>
         private List<CmdWholeEntity> _liGCmdWholeEntity = null;
 
-        private LannerioStart tempSart = null;
+        private LannerioStart tempStart = null;
         /// <summary>
         /// This holds the per-app configuration entries, including the mode 0 library commands.
         /// </summary>
@@ -53,11 +53,11 @@ namespace Alvovo
         /// <summary>
         /// 加载语言
         /// </summary>
-        private void LoadLauguage()
+        private void LoadLanguage()
         {
             // Language row 1 supplies the drop hint that all six keys share, plus the menu item
             // texts.
-            List<string> bottomList = tempSart.liLanArr != null && tempSart.liLanArr.Count > 1 ? tempSart.liLanArr[1] : null;
+            List<string> bottomList = tempStart.liLanArr != null && tempStart.liLanArr.Count > 1 ? tempStart.liLanArr[1] : null;
             if (bottomList != null && bottomList.Count > 0)
             {
                 btnGOne.ToolTipText = bottomList[1];
@@ -122,7 +122,7 @@ namespace Alvovo
                     // into the configuration, so the file follows the device.
                     if (entiy.mode == mode)
                     {
-                        if (tempSart.liLanArr == null || tempSart.liLanArr.Count == 0)
+                        if (tempStart.liLanArr == null || tempStart.liLanArr.Count == 0)
                         {
                             entiy.cmdName = "G" + entiy.gNumber + "命令";
                             foreach (CmdContentEntity c in entiy.CmdContent)
@@ -132,10 +132,10 @@ namespace Alvovo
                         }
                         else
                         {
-                            entiy.cmdName = "G" + entiy.gNumber + tempSart.liLanArr[1][4];
+                            entiy.cmdName = "G" + entiy.gNumber + tempStart.liLanArr[1][4];
                             foreach (CmdContentEntity c in entiy.CmdContent)
                             {
-                                c.CmdName = "G" + entiy.gNumber + tempSart.liLanArr[1][4];
+                                c.CmdName = "G" + entiy.gNumber + tempStart.liLanArr[1][4];
                             }
                         }
                         SetCmdValue(entiy);
@@ -143,7 +143,7 @@ namespace Alvovo
                         {
                             // The entry is inserted at the old entry's index before the old entry
                             // is removed, so the list order stays the same.
-                            commonClass.UpdateCmdData(liCmdWholeE, entiy, tempSart.picEx.Tag.ToString());
+                            commonClass.UpdateCmdData(liCmdWholeE, entiy, tempStart.picEx.Tag.ToString());
                             int i = liCmdWholeEntity.FindIndex(var => var == liCmdWholeE);
                             liCmdWholeEntity.Insert(i, entiy);
                             liCmdWholeEntity.Remove(liCmdWholeE);
@@ -156,17 +156,17 @@ namespace Alvovo
                             // content.
                             if (!CommonClass.IsHighSystemVersion())
                             {
-                                fileName = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
+                                fileName = commonClass.GetConfFileName(tempStart.picEx.Tag.ToString() + ".xml");
                             }
                             else
                             {
                                 string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                                fileName = path + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+                                fileName = path + "\\" + tempStart.picEx.Tag.ToString() + ".xml";
                             }
                             if (File.Exists(fileName))
                             {
-                                commonClass.InsertCmdData(entiy, tempSart.picEx.Tag.ToString() + ".xml");
-                                tempSart.liCmdWholeEntity.Add(entiy);
+                                commonClass.InsertCmdData(entiy, tempStart.picEx.Tag.ToString() + ".xml");
+                                tempStart.liCmdWholeEntity.Add(entiy);
                             }
                             else
                             {
@@ -174,7 +174,7 @@ namespace Alvovo
                                 XmlDocument myDoc = new XmlDocument();
                                 myDoc.LoadXml(strXml);
                                 myDoc.Save(fileName);
-                                tempSart.liCmdWholeEntity.Add( entiy);
+                                tempStart.liCmdWholeEntity.Add( entiy);
                             }
 
                         }
@@ -241,9 +241,9 @@ namespace Alvovo
                         c1.Tag = null;
                         if (c1 as ImageButton != null)
                         {
-                            if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                            if (tempStart.liLanArr != null && tempStart.liLanArr.Count > 0)
                             {
-                                ((ImageButton)c1).ToolTipText = tempSart.liLanArr[1][1];
+                                ((ImageButton)c1).ToolTipText = tempStart.liLanArr[1][1];
                             }
                             else
                             {
@@ -266,10 +266,10 @@ namespace Alvovo
             {
                 string strTitle = "";
                 string strText = "";
-                if (tempSart.liLanArr != null)
+                if (tempStart.liLanArr != null)
                 {
-                    strTitle = tempSart.liLanArr[5][1];
-                    strText = tempSart.liLanArr[5][2];
+                    strTitle = tempStart.liLanArr[5][1];
+                    strText = tempStart.liLanArr[5][2];
                 }
                 else
                 {
@@ -281,7 +281,7 @@ namespace Alvovo
                 {
                     CmdWholeEntity entiyOld = liCmdWholeEntity.Find(var => var.cmdName == btnGCommon.Text.Trim() && var.mode == mode
                         && var.cmdType == int.Parse(btnGCommon.Tag.ToString()) && var.gNumber == gNumber);
-                    commonClass.DeleteCmdData(entiyOld, tempSart.sendConfig);
+                    commonClass.DeleteCmdData(entiyOld, tempStart.sendConfig);
 
                     liCmdWholeEntity.Remove(entiyOld);
                     // This removes every device-side entry for this mode, type and key, not just
@@ -298,13 +298,13 @@ namespace Alvovo
                     int part2 = 0x30;
                     byte gCmd = (byte)(part1 + part2 + gNumber);
                     byte[] data = new byte[8] { 0x06, 0x0d, cmdType, gCmd, 0x00, 0x00, 0x00, 0x00 };
-                    tempSart.hid.SetDataOut(data);
+                    tempStart.hid.SetDataOut(data);
 
                     btnGCommon.Text = "";
                     btnGCommon.Tag = null;
-                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                    if (tempStart.liLanArr != null && tempStart.liLanArr.Count > 0)
                     {
-                        btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
+                        btnGCommon.ToolTipText = tempStart.liLanArr[1][1];
                     }
                     else
                     {
@@ -340,9 +340,9 @@ namespace Alvovo
                 if (!string.IsNullOrEmpty(btnGCommon.Text)) btnGCommon.ToolTipText = btnGCommon.Text;
                 else
                 {
-                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                    if (tempStart.liLanArr != null && tempStart.liLanArr.Count > 0)
                     {
-                        btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
+                        btnGCommon.ToolTipText = tempStart.liLanArr[1][1];
                     }
                     else
                     {

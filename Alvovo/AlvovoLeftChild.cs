@@ -61,12 +61,12 @@ namespace Alvovo
             Location = Owner.Location;
             // The owner's owner must be an LannerioStart, or the cast throws. Owner must also be
             // set before showing, because Location copies it.
-            tempSart = (LannerioStart)this.Owner.Owner;
+            tempStart = (LannerioStart)this.Owner.Owner;
             // This is the same list object the hid holds, so adds and removes here change the
             // device's slot list as well.
-            _liGCmdWholeEntity = tempSart.hid.liGCmdWholeEntity;
+            _liGCmdWholeEntity = tempStart.hid.liGCmdWholeEntity;
             //加载语言设置
-            LoadLauguage();
+            LoadLanguage();
         }
         /// <summary>
         /// Runs on both show and hide. Any failure while drawing or loading the slots is logged
@@ -173,14 +173,14 @@ namespace Alvovo
             // settings, this list and the device list.
             if (string.IsNullOrEmpty(btnGCommon.Text.Trim()))
             {
-                commonClass.InsertCmdData(newEntity, tempSart.picEx.Tag.ToString() + ".xml");
+                commonClass.InsertCmdData(newEntity, tempStart.picEx.Tag.ToString() + ".xml");
                 liCmdWholeEntity.Add(newEntity);
                 _liGCmdWholeEntity.Add(newEntity);
             }
             else
             {
                 var oldEntity = liCmdWholeEntity.Find(var => var.cmdName == btnGCommon.Text.Trim() && var.mode == mode && var.gNumber == gNumber && var.cmdType == int.Parse(btnGCommon.Tag.ToString()));
-                commonClass.UpdateCmdData(oldEntity, newEntity, tempSart.picEx.Tag.ToString());
+                commonClass.UpdateCmdData(oldEntity, newEntity, tempStart.picEx.Tag.ToString());
                 int index = liCmdWholeEntity.FindIndex(var => var == oldEntity);
                 liCmdWholeEntity.Insert(index, newEntity);
                 liCmdWholeEntity.Remove(oldEntity);
@@ -195,7 +195,7 @@ namespace Alvovo
             btnGCommon.ToolTipText = btnGCommon.Text;
             btnGCommon.Tag = btnCmd.Tag;
             //发送命令
-            tempSart.hid.SendDataToDevice(newEntity);
+            tempStart.hid.SendDataToDevice(newEntity);
         }
         /// <summary>
         /// 获取GNumber
@@ -226,11 +226,11 @@ namespace Alvovo
         /// <returns></returns>
         private bool IsAppLock()
         {
-            string fileName = tempSart.picEx.Tag.ToString();
+            string fileName = tempStart.picEx.Tag.ToString();
             // The default "dataBase" profile is never locked.
             if (fileName != "dataBase")
             {
-                var entity = tempSart.liCongfigApp.Find(var => var.ConfigFileName == fileName);
+                var entity = tempStart.liConfigApp.Find(var => var.ConfigFileName == fileName);
                 if (entity != null)
                 {
                     if (entity.IsLock)
@@ -243,8 +243,8 @@ namespace Alvovo
                             Process p = pro[i];
                             if (p.ProcessName == entity.AppName)
                             {
-                                if (tempSart.liLanArr != null)
-                                    QQMessageBox.Show(this, tempSart.liLanArr[5][27], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                                if (tempStart.liLanArr != null)
+                                    QQMessageBox.Show(this, tempStart.liLanArr[5][27], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                                 else
                                     QQMessageBox.Show(this, "该配置文件相应的应用程序正在运行，配置文件已被锁定！", "提示", QQMessageBoxIcon.Error, QQMessageBoxButtons.OK);
                                 // The warning is shown once and the caller then returns without
@@ -302,9 +302,9 @@ namespace Alvovo
                         btnGCommon.ToolTipText = btnGCommon.Text;
                     else
                     {
-                        if (tempSart.liLanArr != null && tempSart.liLanArr.Count != 0)
+                        if (tempStart.liLanArr != null && tempStart.liLanArr.Count != 0)
                         {
-                            btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
+                            btnGCommon.ToolTipText = tempStart.liLanArr[1][1];
                         }
                         else
                         {

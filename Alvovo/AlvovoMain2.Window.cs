@@ -53,7 +53,7 @@ namespace Alvovo
         /// changes.
         /// </summary>
         private bool isHaveDevice = false;
-        private int mainMemu = 0;
+        private int mainMenu = 0;
 
         public bool IsHighSystemVersion = false;
         private object lockOtherTime = new object();
@@ -90,7 +90,7 @@ namespace Alvovo
 
         public List<CmdWholeEntity> liCmdWholeEntity = new List<CmdWholeEntity>();
 
-        public List<ConfigAppEntity> liCongfigApp = new List<ConfigAppEntity>();
+        public List<ConfigAppEntity> liConfigApp = new List<ConfigAppEntity>();
 
         private Thread t = null;
 
@@ -124,7 +124,7 @@ namespace Alvovo
         {
             // Must run before any image is chosen, because background resource names are read from
             // liLanArr.
-            LoadLauguage();
+            LoadLanguage();
             if (liLanArr != null && liLanArr.Count != 0)
             {
                 // liLanArr[0][4] names the red background resource; [5] is blue, [6] green and [0]

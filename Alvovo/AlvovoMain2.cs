@@ -36,9 +36,9 @@ namespace Alvovo
         private ToolStripMenuItem toolStripMenuItem1;
         private ToolStripMenuItem toolStripEdit;
         private PictureBoxEx btn_close;
-        private CRD.WinUI.Misc.ContextMenuStrip ConfigMeun;
+        private CRD.WinUI.Misc.ContextMenuStrip ConfigMenu;
         private ToolStripMenuItem toolEdit;
-        private ToolStripMenuItem toolDefualt;
+        private ToolStripMenuItem toolDefault;
         private ToolStripMenuItem toolDelete;
         private System.Windows.Forms.Timer timerClear;
         private const int WS_CLIPCHILDREN = 0x2000000;
@@ -99,7 +99,7 @@ namespace Alvovo
                     Process[] processes = Process.GetProcesses();
                     foreach (Process process in processes)
                     {
-                        foreach (ConfigAppEntity config in this.liCongfigApp)
+                        foreach (ConfigAppEntity config in this.liConfigApp)
                         {
                             if ((process.ProcessName == config.AppName) && (!config.IsStart))
                             {
@@ -336,7 +336,7 @@ namespace Alvovo
         /// The Chinese defaults are set first, so they remain whenever the first language row is
         /// null or empty.
         /// </summary>
-        private void LoadLauguage()
+        private void LoadLanguage()
         {
             QQMessageBox.SureName = "确定";
             QQMessageBox.CanelName = "取消";
@@ -387,10 +387,10 @@ namespace Alvovo
             this.MenuOperate = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripEdit = new System.Windows.Forms.ToolStripMenuItem();
-            this.ConfigMeun = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
+            this.ConfigMenu = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
             this.toolEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.toolDelete = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolDefualt = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolDefault = new System.Windows.Forms.ToolStripMenuItem();
             this.label4 = new System.Windows.Forms.Label();
             this.btnSetCommand = new ControlExs.AnimatePicture();
             this.animatePicture = new ControlExs.AnimatePicture();
@@ -403,7 +403,7 @@ namespace Alvovo
             this.contextMenuMain.SuspendLayout();
             this.contextMenu.SuspendLayout();
             this.MenuOperate.SuspendLayout();
-            this.ConfigMeun.SuspendLayout();
+            this.ConfigMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.btnSetCommand)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.animatePicture)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnTwo)).BeginInit();
@@ -504,18 +504,18 @@ namespace Alvovo
             this.toolStripEdit.Name = "toolStripEdit";
             this.toolStripEdit.Size = new System.Drawing.Size(65, 22);
             // 
-            // ConfigMeun
+            // ConfigMenu
             // 
-            this.ConfigMeun.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.ConfigMeun.IsMarginColor = true;
-            this.ConfigMeun.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ConfigMenu.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.ConfigMenu.IsMarginColor = true;
+            this.ConfigMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolEdit,
             this.toolDelete,
-            this.toolDefualt});
-            this.ConfigMeun.Name = "contextMenu";
-            this.ConfigMeun.ShowCheckMargin = true;
-            this.ConfigMeun.ShowImageMargin = false;
-            this.ConfigMeun.Size = new System.Drawing.Size(66, 70);
+            this.toolDefault});
+            this.ConfigMenu.Name = "contextMenu";
+            this.ConfigMenu.ShowCheckMargin = true;
+            this.ConfigMenu.ShowImageMargin = false;
+            this.ConfigMenu.Size = new System.Drawing.Size(66, 70);
             // 
             // toolEdit
             // 
@@ -527,10 +527,10 @@ namespace Alvovo
             this.toolDelete.Name = "toolDelete";
             this.toolDelete.Size = new System.Drawing.Size(65, 22);
             // 
-            // toolDefualt
+            // toolDefault
             // 
-            this.toolDefualt.Name = "toolDefualt";
-            this.toolDefualt.Size = new System.Drawing.Size(65, 22);
+            this.toolDefault.Name = "toolDefault";
+            this.toolDefault.Size = new System.Drawing.Size(65, 22);
             // 
             // label4
             // 
@@ -680,7 +680,7 @@ namespace Alvovo
             this.contextMenuMain.ResumeLayout(false);
             this.contextMenu.ResumeLayout(false);
             this.MenuOperate.ResumeLayout(false);
-            this.ConfigMeun.ResumeLayout(false);
+            this.ConfigMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btnSetCommand)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.animatePicture)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnTwo)).EndInit();

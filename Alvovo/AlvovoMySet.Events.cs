@@ -93,12 +93,12 @@ namespace Alvovo
                 // throws here. Any VoiceStatus other than 1 counts as off.
                 if (int.Parse(xmlNode.InnerText) == 1)
                 {
-                    rdOpen.Checked = true; rbColse.Checked = false;
+                    rdOpen.Checked = true; rbClose.Checked = false;
                     isOpenVoice = 1;
                 }
                 else
                 {
-                    rdOpen.Checked = false; rbColse.Checked = true;
+                    rdOpen.Checked = false; rbClose.Checked = true;
                     isOpenVoice = 0;
                 }
                 //mode 1
@@ -127,9 +127,9 @@ namespace Alvovo
                 entity.mode = 1;
                 entity.colorIndex = color;
                 entity.lightIndex = light;
-                // liEntty holds the values read from the file, in mode order 1, 2, 3. IsSame
+                // liEntity holds the values read from the file, in mode order 1, 2, 3. IsSame
                 // relies on that order.
-                liEntty.Add(entity);
+                liEntity.Add(entity);
                 //mode2
                 xmlNode = xmlDoc.SelectSingleNode("//ModeTwo");
                 color = int.Parse(xmlNode.Attributes["Color"].Value);
@@ -153,7 +153,7 @@ namespace Alvovo
                 entity.mode = 2;
                 entity.colorIndex = color;
                 entity.lightIndex = light;
-                liEntty.Add(entity);
+                liEntity.Add(entity);
                 //mode3
                 xmlNode = xmlDoc.SelectSingleNode("//ModeThree");
                 color = int.Parse(xmlNode.Attributes["Color"].Value);
@@ -177,7 +177,7 @@ namespace Alvovo
                 entity.mode = 3;
                 entity.colorIndex = color;
                 entity.lightIndex = light;
-                liEntty.Add(entity);
+                liEntity.Add(entity);
             }
         }
 
@@ -244,15 +244,15 @@ namespace Alvovo
         /// <returns></returns>
         private bool IsSame()
         {
-            // liEntty is empty when no settings file existed at load; in that case the values are
+            // liEntity is empty when no settings file existed at load; in that case the values are
             // always sent.
-            if (liEntty.Count < 3)
+            if (liEntity.Count < 3)
                 return false;
             // Only the lighting values are compared, so a change to the sound option alone saves
             // the file but sends nothing to the device.
-            if (GetModeColor(1) == liEntty[0].colorIndex && (tbModeOne.Value + 1) == liEntty[0].lightIndex
-                && GetModeColor(2) == liEntty[1].colorIndex && (tbModeTwo.Value + 1) == liEntty[1].lightIndex
-                && GetModeColor(3) == liEntty[2].colorIndex && (tbModeThree.Value + 1) == liEntty[2].lightIndex)
+            if (GetModeColor(1) == liEntity[0].colorIndex && (tbModeOne.Value + 1) == liEntity[0].lightIndex
+                && GetModeColor(2) == liEntity[1].colorIndex && (tbModeTwo.Value + 1) == liEntity[1].lightIndex
+                && GetModeColor(3) == liEntity[2].colorIndex && (tbModeThree.Value + 1) == liEntity[2].lightIndex)
                 return true;
             else
                 return false;
@@ -449,9 +449,9 @@ namespace Alvovo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rbColse_Click(object sender, EventArgs e)
+        private void rbClose_Click(object sender, EventArgs e)
         {
-            if (rbColse.Checked)
+            if (rbClose.Checked)
             {
                 isOpenVoice = 0;
             }

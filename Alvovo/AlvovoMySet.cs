@@ -21,7 +21,7 @@ namespace Alvovo
         private ColorPicker colorPicker = new ColorPicker();
         public bool openColor = false;
         private LannerioStart cc;
-        private List<ModeSetEntity> liEntty = new List<ModeSetEntity>();
+        private List<ModeSetEntity> liEntity = new List<ModeSetEntity>();
         private ToolTip tp = new ToolTip();
         
         public LannerioStart lannerioStart
@@ -74,7 +74,7 @@ namespace Alvovo
                 label5.Text = li[1];
                 label1.Text = li[2];
                 rdOpen.Text = li[3];
-                rbColse.Text = li[4];
+                rbClose.Text = li[4];
                 label4.Text = li[5];
                 chkM1.Text = li[9];
                 chkM2.Text = li[9];
@@ -219,7 +219,7 @@ namespace Alvovo
             CSharpWin.TrackBarColorTable trackBarColorTable2 = new CSharpWin.TrackBarColorTable();
             CSharpWin.TrackBarColorTable trackBarColorTable3 = new CSharpWin.TrackBarColorTable();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(AlvovoMySet));
-            this.rbColse = new ControlExs.QQRadioButton();
+            this.rbClose = new ControlExs.QQRadioButton();
             this.rdOpen = new ControlExs.QQRadioButton();
             this.label1 = new System.Windows.Forms.Label();
             this.chkM3 = new ControlExs.QQCheckBox();
@@ -257,19 +257,19 @@ namespace Alvovo
             ((ISupportInitialize)(this.pictureBox4)).BeginInit();
             this.SuspendLayout();
             // 
-            // rbColse
+            // rbClose
             // 
-            this.rbColse.AutoSize = true;
-            this.rbColse.BackColor = Color.Transparent;
-            this.rbColse.Font = new Font("Microsoft Sans Serif", 9F);
-            this.rbColse.Location = new Point(228, 62);
-            this.rbColse.Name = "rbColse";
-            this.rbColse.Size = new Size(49, 19);
-            this.rbColse.TabIndex = 32;
-            this.rbColse.TabStop = true;
-            this.rbColse.Text = "关闭";
-            this.rbColse.UseVisualStyleBackColor = false;
-            this.rbColse.Click += new EventHandler(this.rbColse_Click);
+            this.rbClose.AutoSize = true;
+            this.rbClose.BackColor = Color.Transparent;
+            this.rbClose.Font = new Font("Microsoft Sans Serif", 9F);
+            this.rbClose.Location = new Point(228, 62);
+            this.rbClose.Name = "rbClose";
+            this.rbClose.Size = new Size(49, 19);
+            this.rbClose.TabIndex = 32;
+            this.rbClose.TabStop = true;
+            this.rbClose.Text = "关闭";
+            this.rbClose.UseVisualStyleBackColor = false;
+            this.rbClose.Click += new EventHandler(this.rbClose_Click);
             // 
             // rdOpen
             // 
@@ -596,7 +596,7 @@ namespace Alvovo
             this.Controls.Add(this.rdOpen);
             this.Controls.Add(this.chkM1);
             this.Controls.Add(this.label13);
-            this.Controls.Add(this.rbColse);
+            this.Controls.Add(this.rbClose);
             this.Controls.Add(this.btn_close);
             this.Controls.Add(this.plM3);
             this.Controls.Add(this.btnCancel);
@@ -636,7 +636,7 @@ namespace Alvovo
             this.PerformLayout();
         }
 
-        private ControlExs.QQRadioButton rbColse;
+        private ControlExs.QQRadioButton rbClose;
         private ControlExs.QQRadioButton rdOpen;
         private System.Windows.Forms.Label label1;
         private CRD.WinUI.Misc.Label label4;

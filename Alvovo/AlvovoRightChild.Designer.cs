@@ -11,7 +11,7 @@ namespace Alvovo
         private ControlExs.ImageButton btnGCommon = null;
         // 定义系统配置的集合
         private System.Collections.Generic.List<HIDClass.Entity.CmdWholeEntity> _liGCmdWholeEntity = null;
-        private LannerioStart tempSart = null;
+        private LannerioStart tempStart = null;
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
@@ -50,7 +50,7 @@ namespace Alvovo
             this.btnGeleven = new ControlExs.ImageButton();
             this.imageButton10 = new ControlExs.ImageButton();
             this.plGSix = new System.Windows.Forms.Panel();
-            this.btnGtwelven = new ControlExs.ImageButton();
+            this.btnGtwelve = new ControlExs.ImageButton();
             this.imageButton12 = new ControlExs.ImageButton();
             this.MenuOperate = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
             this.toolStripDelete = new System.Windows.Forms.ToolStripMenuItem();
@@ -71,7 +71,7 @@ namespace Alvovo
             ((System.ComponentModel.ISupportInitialize)(this.btnGeleven)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageButton10)).BeginInit();
             this.plGSix.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.btnGtwelven)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnGtwelve)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageButton12)).BeginInit();
             this.MenuOperate.SuspendLayout();
             this.SuspendLayout();
@@ -304,7 +304,7 @@ namespace Alvovo
             // plGSix
             // 
             this.plGSix.BackgroundImage = global::Alvovo.Properties.Resources.G12_Green;
-            this.plGSix.Controls.Add(this.btnGtwelven);
+            this.plGSix.Controls.Add(this.btnGtwelve);
             this.plGSix.Controls.Add(this.imageButton12);
             this.plGSix.ForeColor = System.Drawing.SystemColors.ActiveBorder;
             this.plGSix.Location = new System.Drawing.Point(26, 204);
@@ -312,23 +312,23 @@ namespace Alvovo
             this.plGSix.Size = new System.Drawing.Size(168, 35);
             this.plGSix.TabIndex = 12;
             // 
-            // btnGtwelven
+            // btnGtwelve
             // 
-            this.btnGtwelven.BackColor = System.Drawing.Color.Transparent;
-            this.btnGtwelven.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnGtwelven.DownImage = null;
-            this.btnGtwelven.HoverImage = null;
-            this.btnGtwelven.IsSmall = false;
-            this.btnGtwelven.Location = new System.Drawing.Point(9, 8);
-            this.btnGtwelven.Name = "btnGtwelven";
-            this.btnGtwelven.NormalImage = null;
-            this.btnGtwelven.RightToLeftText = true;
-            this.btnGtwelven.Size = new System.Drawing.Size(110, 21);
-            this.btnGtwelven.TabIndex = 1;
-            this.btnGtwelven.TabStop = false;
-            this.btnGtwelven.ToolTipText = "拖动命令至此";
-            this.btnGtwelven.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnGCommon_Click);
-            this.btnGtwelven.MouseEnter += new System.EventHandler(this.BtnCommon_MouseEnter);
+            this.btnGtwelve.BackColor = System.Drawing.Color.Transparent;
+            this.btnGtwelve.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnGtwelve.DownImage = null;
+            this.btnGtwelve.HoverImage = null;
+            this.btnGtwelve.IsSmall = false;
+            this.btnGtwelve.Location = new System.Drawing.Point(9, 8);
+            this.btnGtwelve.Name = "btnGtwelve";
+            this.btnGtwelve.NormalImage = null;
+            this.btnGtwelve.RightToLeftText = true;
+            this.btnGtwelve.Size = new System.Drawing.Size(110, 21);
+            this.btnGtwelve.TabIndex = 1;
+            this.btnGtwelve.TabStop = false;
+            this.btnGtwelve.ToolTipText = "拖动命令至此";
+            this.btnGtwelve.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnGCommon_Click);
+            this.btnGtwelve.MouseEnter += new System.EventHandler(this.BtnCommon_MouseEnter);
             // 
             // imageButton12
             // 
@@ -407,7 +407,7 @@ namespace Alvovo
             ((System.ComponentModel.ISupportInitialize)(this.btnGeleven)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageButton10)).EndInit();
             this.plGSix.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.btnGtwelven)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnGtwelve)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageButton12)).EndInit();
             this.MenuOperate.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -432,7 +432,7 @@ namespace Alvovo
         private ControlExs.ImageButton btnGeleven;
         private ControlExs.ImageButton imageButton10;
         private System.Windows.Forms.Panel plGSix;
-        private ControlExs.ImageButton btnGtwelven;
+        private ControlExs.ImageButton btnGtwelve;
         private ControlExs.ImageButton imageButton12;
         private CRD.WinUI.Misc.ContextMenuStrip MenuOperate;
         private System.Windows.Forms.ToolStripMenuItem toolStripDelete;

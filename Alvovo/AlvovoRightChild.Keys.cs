@@ -72,7 +72,7 @@ namespace Alvovo
                     // table), and is then written to the profile.
                     if (gEntiy.mode == this.mode)
                     {
-                        if (tempSart.liLanArr == null || tempSart.liLanArr.Count == 0)
+                        if (tempStart.liLanArr == null || tempStart.liLanArr.Count == 0)
                         {
                             gEntiy.cmdName = "G" + gEntiy.gNumber + "命令";
                             foreach (CmdContentEntity ent in gEntiy.CmdContent)
@@ -82,17 +82,17 @@ namespace Alvovo
                         }
                         else
                         {
-                            gEntiy.cmdName = "G" + gEntiy.gNumber + tempSart.liLanArr[1][4];
+                            gEntiy.cmdName = "G" + gEntiy.gNumber + tempStart.liLanArr[1][4];
                             foreach (CmdContentEntity ent in gEntiy.CmdContent)
                             {
-                                ent.CmdName = "G" + gEntiy.gNumber + tempSart.liLanArr[1][4];
+                                ent.CmdName = "G" + gEntiy.gNumber + tempStart.liLanArr[1][4];
                             }
                         }
                         //数据表中无该模式数据
                         this.SetCmdValue(gEntiy);
                         if (entiy != null)
                         {
-                            commonClass.UpdateCmdData(entiy, gEntiy, (tempSart.picEx).Tag.ToString());
+                            commonClass.UpdateCmdData(entiy, gEntiy, (tempStart.picEx).Tag.ToString());
 
                             int index = liCmdWholeEntity.FindIndex(var => (object)var == entiy);
                             liCmdWholeEntity.Insert(index, gEntiy);
@@ -108,18 +108,18 @@ namespace Alvovo
                             // application-data folder.
                             if (!CommonClass.IsHighSystemVersion())
                             {
-                                fileName = commonClass.GetConfFileName((tempSart.picEx).Tag.ToString() + ".xml");
+                                fileName = commonClass.GetConfFileName((tempStart.picEx).Tag.ToString() + ".xml");
                             }
                             else
                             {
                                 string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                                fileName = path + "\\" + (tempSart.picEx).Tag.ToString() + ".xml";
+                                fileName = path + "\\" + (tempStart.picEx).Tag.ToString() + ".xml";
                             }
                             //新增
                             if (File.Exists(fileName))
                             {
-                                commonClass.InsertCmdData(gEntiy, (tempSart.picEx).Tag.ToString() + ".xml");
-                                tempSart.liCmdWholeEntity.Add(gEntiy);
+                                commonClass.InsertCmdData(gEntiy, (tempStart.picEx).Tag.ToString() + ".xml");
+                                tempStart.liCmdWholeEntity.Add(gEntiy);
                             }
                             else
                             {
@@ -127,7 +127,7 @@ namespace Alvovo
                                 XmlDocument doc = new XmlDocument();
                                 doc.LoadXml(xmlString);
                                 doc.Save(fileName);
-                                tempSart.liCmdWholeEntity.Add(gEntiy);
+                                tempStart.liCmdWholeEntity.Add(gEntiy);
                             }
                         }
                     }
@@ -246,7 +246,7 @@ namespace Alvovo
                 //“新增”
                 if (string.IsNullOrEmpty(btnGCommon.Text.Trim()))
                 {
-                    commonClass.InsertCmdData(tempEntiy, tempSart.picEx.Tag.ToString() + ".xml");
+                    commonClass.InsertCmdData(tempEntiy, tempStart.picEx.Tag.ToString() + ".xml");
                     liCmdWholeEntity.Add(tempEntiy);
                     this._liGCmdWholeEntity.Add(tempEntiy);
                 }
@@ -257,7 +257,7 @@ namespace Alvovo
                         var.mode == this.mode && var.gNumber == number &&
                         var.cmdType == int.Parse(btnGCommon.Tag.ToString()));
 
-                    commonClass.UpdateCmdData(oldEntity, tempEntiy, (tempSart.picEx).Tag.ToString());
+                    commonClass.UpdateCmdData(oldEntity, tempEntiy, (tempStart.picEx).Tag.ToString());
 
                     // Same insert-then-remove pattern to keep the position; oldEntity must have
                     // been found above or Insert throws.
@@ -278,7 +278,7 @@ namespace Alvovo
                 btnGCommon.Tag = btnBrownCmd.Tag;
 
                 // The device is only told after the profile file and both lists are updated.
-                tempSart.hid.SendDataToDevice(tempEntiy);
+                tempStart.hid.SendDataToDevice(tempEntiy);
             }
             else
             {
@@ -297,7 +297,7 @@ namespace Alvovo
             else if (btnGCommon.Name == "btnGnine") return 9;
             else if (btnGCommon.Name == "btnGten") return 10;
             else if (btnGCommon.Name == "btnGeleven") return 11;
-            else if (btnGCommon.Name == "btnGtwelven") return 12;
+            else if (btnGCommon.Name == "btnGtwelve") return 12;
             else return 0;
         }
 
@@ -322,9 +322,9 @@ namespace Alvovo
                 if (!string.IsNullOrEmpty(btnGCommon.Text)) this.btnGCommon.ToolTipText = btnGCommon.Text;
                 else
                 {
-                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count != 0)
+                    if (tempStart.liLanArr != null && tempStart.liLanArr.Count != 0)
                     {
-                        this.btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
+                        this.btnGCommon.ToolTipText = tempStart.liLanArr[1][1];
                     }
                     else
                     {

@@ -55,18 +55,18 @@ namespace Alvovo
 
             // Precondition: this form's owner must itself be owned by an LannerioStart. Otherwise
             // the cast or the Owner access throws.
-            tempSart = (LannerioStart)Owner.Owner;
+            tempStart = (LannerioStart)Owner.Owner;
             // Shares the list with the hid object, so adds and removes here change the device-side
             // list too.
-            _liGCmdWholeEntity = tempSart.hid.liGCmdWholeEntity;
-            LoadLauguage();
+            _liGCmdWholeEntity = tempStart.hid.liGCmdWholeEntity;
+            LoadLanguage();
         }
 
-        private void LoadLauguage()
+        private void LoadLanguage()
         {
             // Language table 1 supplies the slot tooltip at index 1, the menu texts at indexes 2–3
             // and the default name suffix at index 4.
-            var list = (tempSart.liLanArr != null && tempSart.liLanArr.Count > 1) ? tempSart.liLanArr[1] : null;
+            var list = (tempStart.liLanArr != null && tempStart.liLanArr.Count > 1) ? tempStart.liLanArr[1] : null;
             if (list != null && list.Count > 0)
             {
                 this.btnGseven.ToolTipText = list[1];
@@ -74,7 +74,7 @@ namespace Alvovo
                 this.btnGnine.ToolTipText = list[1];
                 this.btnGten.ToolTipText = list[1];
                 this.btnGeleven.ToolTipText = list[1];
-                this.btnGtwelven.ToolTipText = list[1];
+                this.btnGtwelve.ToolTipText = list[1];
 
                 this.toolStripDelete.Text = list[2];
                 this.toolStripEdit.Text = list[3];
@@ -117,9 +117,9 @@ namespace Alvovo
                     this.btnGeleven.ToolTipText = this.btnGeleven.Text;
                     break;
                 case 12:
-                    this.btnGtwelven.Text = entiy.cmdName;
-                    this.btnGtwelven.Tag = entiy.cmdType;
-                    this.btnGtwelven.ToolTipText = this.btnGtwelven.Text;
+                    this.btnGtwelve.Text = entiy.cmdName;
+                    this.btnGtwelve.Tag = entiy.cmdType;
+                    this.btnGtwelve.ToolTipText = this.btnGtwelve.Text;
                     break;
                 default: break;
             }
@@ -141,9 +141,9 @@ namespace Alvovo
                         control.Tag = null;
                         if ((control as ImageButton) != null)
                         {
-                            if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                            if (tempStart.liLanArr != null && tempStart.liLanArr.Count > 0)
                             {
-                                (control as ImageButton).ToolTipText = tempSart.liLanArr[1][1];
+                                (control as ImageButton).ToolTipText = tempStart.liLanArr[1][1];
                             }
                             else
                             {
@@ -164,11 +164,11 @@ namespace Alvovo
         private bool IsAppLock()
         {
             //配置文件名
-            string fileName = tempSart.picEx.Tag.ToString();
+            string fileName = tempStart.picEx.Tag.ToString();
             // The "dataBase" profile is never treated as locked.
             if (fileName != "dataBase")
             {
-                ConfigAppEntity entity = tempSart.liCongfigApp.Find(var => var.ConfigFileName == fileName);
+                ConfigAppEntity entity = tempStart.liConfigApp.Find(var => var.ConfigFileName == fileName);
                 if (null != entity)
                 {
                     if (entity.IsLock)
@@ -180,8 +180,8 @@ namespace Alvovo
                         {
                             if (item.ProcessName == entity.AppName)
                             {
-                                if (tempSart.liLanArr != null)
-                                    QQMessageBox.Show(this, tempSart.liLanArr[5][27], tempSart.liLanArr[5][1], QQMessageBoxIcon.Hand, QQMessageBoxButtons.OK);
+                                if (tempStart.liLanArr != null)
+                                    QQMessageBox.Show(this, tempStart.liLanArr[5][27], tempStart.liLanArr[5][1], QQMessageBoxIcon.Hand, QQMessageBoxButtons.OK);
                                 else
                                     QQMessageBox.Show(this, "该配置文件相应的应用程序正在运行，配置文件已被锁定！", "提示", QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
                                 return true;
@@ -237,9 +237,9 @@ namespace Alvovo
                         btnGCommon.ToolTipText = btnGCommon.Text;
                     else
                     {
-                        if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                        if (tempStart.liLanArr != null && tempStart.liLanArr.Count > 0)
                         {
-                            btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
+                            btnGCommon.ToolTipText = tempStart.liLanArr[1][1];
                         }
                         else
                         {
@@ -275,10 +275,10 @@ namespace Alvovo
             {
                 string title = "", content = "";
 
-                if (tempSart.liLanArr != null)
+                if (tempStart.liLanArr != null)
                 {
-                    title = tempSart.liLanArr[5][1];
-                    content = tempSart.liLanArr[5][2];
+                    title = tempStart.liLanArr[5][1];
+                    content = tempStart.liLanArr[5][2];
                 }
                 else
                 {
@@ -292,7 +292,7 @@ namespace Alvovo
                         && var.mode == mode && var.cmdType == int.Parse(btnGCommon.Tag.ToString())
                         && var.gNumber == gNumber);
 
-                    commonClass.DeleteCmdData(entity, tempSart.sendConfig);
+                    commonClass.DeleteCmdData(entity, tempStart.sendConfig);
                     liCmdWholeEntity.Remove(entity);
                     // Removes every device-side entry for this mode, slot and type, not just the
                     // first.
@@ -311,14 +311,14 @@ namespace Alvovo
                     // Eight-byte report. The fourth byte is the packed slot state and the third
                     // byte is the command type taken from the slot's Tag.
                     byte[] OutBuffer = new byte[8] { 6, 13, bType, bState, 0, 0, 0, 0 };
-                    tempSart.hid.SetDataOut(OutBuffer);
+                    tempStart.hid.SetDataOut(OutBuffer);
 
                     // The slot is cleared on screen only after the device has been told.
                     btnGCommon.Text = "";
                     btnGCommon.Tag = null;
-                    if (tempSart.liLanArr != null && tempSart.liLanArr.Count > 0)
+                    if (tempStart.liLanArr != null && tempStart.liLanArr.Count > 0)
                     {
-                        btnGCommon.ToolTipText = tempSart.liLanArr[1][1];
+                        btnGCommon.ToolTipText = tempStart.liLanArr[1][1];
                     }
                     else
                     {

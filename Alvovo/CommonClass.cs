@@ -104,7 +104,7 @@ namespace Alvovo
             return new DirectoryInfo(directory).GetFileSystemInfos();
         }
 
-        public static bool IsDri(FileSystemInfo item)
+        public static bool IsDir(FileSystemInfo item)
         {
             return item is DirectoryInfo;
         }
@@ -331,7 +331,7 @@ namespace Alvovo
         }
 
         /// <summary>Opens a file or web address with the system's handler (off Windows xdg-open)</summary>
-        public void OPenIE(string url)
+        public void OpenIE(string url)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
                 Process.Start("xdg-open", "\"" + url + "\"");

@@ -46,10 +46,10 @@ namespace Alvovo
         /// </summary>
         private int mode = 1;//记录当前自定义模式是哪一个
         /// <summary>
-        /// The highlighted top menu: 0 home, 1 custom, 2 settings, 3 help. GetMemuNow resets that
+        /// The highlighted top menu: 0 home, 1 custom, 2 settings, 3 help. GetMenuNow resets that
         /// menu's icon.
         /// </summary>
-        private int mainMemu = 0;//哪一个菜单在显示
+        private int mainMenu = 0;//哪一个菜单在显示
         private object lockTime = new object();
         private object lockOtherTime = new object();
 
@@ -89,7 +89,7 @@ namespace Alvovo
         /// <summary>
         /// One entry per loaded profile; the watcher thread reads this list.
         /// </summary>
-        public List<ConfigAppEntity> liCongfigApp = new List<ConfigAppEntity>();
+        public List<ConfigAppEntity> liConfigApp = new List<ConfigAppEntity>();
 
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace Alvovo
         {
             // Language strings load first because the background image and the template file names
             // below are read from liLanArr.
-            LoadLauguage();
+            LoadLanguage();
             if (liLanArr != null && liLanArr.Count != 0)
             {
 
@@ -226,8 +226,8 @@ namespace Alvovo
 
 
             picEx = ConfigOne;
-            hid.HaveReceiveDateEvent += new HIDCommonClass.HaveReceiveDateHandler(hid_HaveReceiveDateEvent);
-            hid.HaveReceiveDateEventByte += new HIDCommonClass.HaveReceiveByteDataHandler(hid_HaveReceiveByteDateEvent);
+            hid.HaveReceiveDataEvent += new HIDCommonClass.HaveReceiveDataHandler(hid_HaveReceiveDataEvent);
+            hid.HaveReceiveDataEventByte += new HIDCommonClass.HaveReceiveByteDataHandler(hid_HaveReceiveByteDataEvent);
             btnHome.NormalImage = Alvovo.Properties.Resources.HomeBack;
             cmdType = new CmdEntity();
             QQMessageBox.MesgIcon = (Icon)Alvovo.Properties.Resources.Gicon;
@@ -243,7 +243,7 @@ namespace Alvovo
             // Every 5000 ms the timer calls CommonClass.ClearMemory.
             timerClear.Enabled = true;
             hid.frmMainHandle = this.Handle;
-            hid.ExitfindMyDevice();
+            hid.FindMyDevice();
             isHaveDevice = hid.isDeviceDetected;
             // Without a device, the no-device image covers the form and only help, minimize and
             // close are brought in front of it.
@@ -293,11 +293,11 @@ namespace Alvovo
                 {
                     List<Process> running = CommonClass.GetProcesses();
                     // IsStart is cleared once the entry's app has ended, so its next start switches again
-                    foreach (ConfigAppEntity entity in liCongfigApp.ToArray())
+                    foreach (ConfigAppEntity entity in liConfigApp.ToArray())
                         if (!running.Exists(p => p.ProcessName == entity.AppName)) entity.IsStart = false;
                     foreach (var pro in running)
                     {
-                        foreach (ConfigAppEntity entity in liCongfigApp.ToArray())
+                        foreach (ConfigAppEntity entity in liConfigApp.ToArray())
                         {
                             // IsStart latches an entry once its profile has been switched to.
                             // Entries whose app was already running when they were added start
@@ -371,7 +371,7 @@ namespace Alvovo
         /// any KeyValue 0xff, edits the stored data. CmdDetail 9, CmdID 4 and the two mode-0
         /// packets each return. The 2, 5, 7 and 1 branches all require a non-zero mode.
         /// </summary>
-        private void hid_HaveReceiveDateEvent(CmdContentEntity entity)
+        private void hid_HaveReceiveDataEvent(CmdContentEntity entity)
         {
             try
             {
@@ -392,21 +392,21 @@ namespace Alvovo
                     //调用系统打开网页
                     this.Invoke(new MethodInvoker(delegate()
                     {
-                        // Content that IsUrl accepts is handed to OPenIE. Anything else is started
+                        // Content that IsUrl accepts is handed to OpenIE. Anything else is started
                         // only if it exists as a file or folder; otherwise the key press is just
                         // logged. Off Windows only an executable starts, so a document or a folder
-                        // goes to OPenIE as well.
+                        // goes to OpenIE as well.
                         if (CommonClass.IsUrl(temp.CmdContent[0].Content))
                         {
                             //超链接
-                            commonClass.OPenIE(temp.CmdContent[0].Content);
+                            commonClass.OpenIE(temp.CmdContent[0].Content);
                         }
                         else
                         {
                             if (File.Exists(temp.CmdContent[0].Content) || Directory.Exists(temp.CmdContent[0].Content))
                             {
                                 try { Process.Start(temp.CmdContent[0].Content); }
-                                catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { commonClass.OPenIE(temp.CmdContent[0].Content); }
+                                catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { commonClass.OpenIE(temp.CmdContent[0].Content); }
                             }
                             else
                                 HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
@@ -578,7 +578,7 @@ namespace Alvovo
         /// again, so the link request chains from one report to the next. While DoAfterClearAction
         /// runs, isConfigChange is true and reports are ignored here.
         /// </summary>
-        private void hid_HaveReceiveByteDateEvent(byte[] data)
+        private void hid_HaveReceiveByteDataEvent(byte[] data)
         {
             if (isConfigChange)
             {
@@ -627,10 +627,10 @@ namespace Alvovo
             commonClass.CompareLocalData(hid.liGCmdWholeEntity);
 
 
-            // liCongfigApp is cleared first because LoadConfig appends one entry per profile file.
+            // liConfigApp is cleared first because LoadConfig appends one entry per profile file.
             // LoadConfig may also move picEx to the slot whose Tag equals sendConfig, so the
             // commands are read after it.
-            liCongfigApp.Clear();
+            liConfigApp.Clear();
             LoadConfig();
             liCmdWholeEntity = commonClass.GetCommandFromXml(picEx.Tag.ToString(), true);
             // Buttons are placed by plCommand.Controls.Count, so the panel must be empty before
@@ -726,7 +726,7 @@ namespace Alvovo
             // loaded.
             xmlDoc.XmlResolver = null;
             // Entry 0 is the default profile name and entry 1 the active one. Config_ClickCommon
-            // and toolDefualt_Click write them back as "default|active".
+            // and toolDefault_Click write them back as "default|active".
             defaultConfig = CommonClass.ReadDefaultConfig()[0];//读取默认设置
             sendConfig = CommonClass.ReadDefaultConfig()[1];//发送设置
             FileSystemInfo[] liFile = null;
@@ -740,10 +740,10 @@ namespace Alvovo
                 liFile = commonClass.GetConfigFile(directoryPath);
             }
             // dataBase.xml, DefaultConfig.txt and globalConfig.xml share this folder and are
-            // skipped, as is anything CommonClass.IsDri flags.
+            // skipped, as is anything CommonClass.IsDir flags.
             foreach (FileSystemInfo file in liFile)
             {
-                if (file.Name != "dataBase.xml" && file.Name != "DefaultConfig.txt" && file.Name != "globalConfig.xml" && !CommonClass.IsDri(file))
+                if (file.Name != "dataBase.xml" && file.Name != "DefaultConfig.txt" && file.Name != "globalConfig.xml" && !CommonClass.IsDir(file))
                 {
                     xmlDoc.Load(file.FullName);
                     // A profile root must carry RelatedPic (a Base64 image), RelatedApp and
@@ -915,7 +915,7 @@ namespace Alvovo
                     break;
                 }
             }
-            liCongfigApp.Add(temp);
+            liConfigApp.Add(temp);
         }
 
 
@@ -1707,12 +1707,12 @@ namespace Alvovo
         }
         #region 点击菜单按钮操作
         /// <summary>
-        /// GetMemuNow first restores the icon of the menu recorded in mainMemu, then the new one is
+        /// GetMenuNow first restores the icon of the menu recorded in mainMenu, then the new one is
         /// highlighted.
         /// </summary>
         private void btnHome_Click(object sender, EventArgs e)
         {
-            GetMemuNow();
+            GetMenuNow();
             btnHome.NormalImage = Alvovo.Properties.Resources.HomeBack;
             if (alvovoLeft != null && alvovoRight != null)
             {
@@ -1720,7 +1720,7 @@ namespace Alvovo
                 alvovoRight.Hide();
             }
             _openFlag = false;
-            mainMemu = 0;
+            mainMenu = 0;
         }
 
         /// <summary>
@@ -1729,7 +1729,7 @@ namespace Alvovo
         /// </summary>
         private void btnSetCommand_Click(object sender, EventArgs e)
         {
-            GetMemuNow();
+            GetMenuNow();
             btnTopSetCommand.NormalImage = Alvovo.Properties.Resources.DefineBack;
             if (!_openFlag)
             {
@@ -1756,12 +1756,12 @@ namespace Alvovo
                 alvovoRight.Hide();
                 _openFlag = false;
             }
-            mainMemu = 1;
+            mainMenu = 1;
         }
         private AlvovoMySet alvovoMySet = null;
         private void btnAlvovoMySet_Click(object sender, EventArgs e)
         {
-            GetMemuNow();
+            GetMenuNow();
             btnAlvovoMySet.NormalImage = Alvovo.Properties.Resources.SetBack;
             if (alvovoMySet == null || alvovoMySet.IsDisposed)
             {
@@ -1773,7 +1773,7 @@ namespace Alvovo
             {
                 alvovoMySet.Activate();
             }
-            mainMemu = 2;
+            mainMenu = 2;
         }
 
         /// <summary>
@@ -1787,7 +1787,7 @@ namespace Alvovo
         {
             if (isHaveDevice)
             {
-                GetMemuNow();
+                GetMenuNow();
                 btnHelp.NormalImage = Alvovo.Properties.Resources.HelpBack;
             }
             if (alvovoHelp == null || alvovoHelp.IsDisposed)
@@ -1803,18 +1803,18 @@ namespace Alvovo
             }
             if (isHaveDevice)
             {
-                mainMemu = 3;
+                mainMenu = 3;
             }
         }
-        private void GetMemuNow()
+        private void GetMenuNow()
         {
-            if (mainMemu == 0)
+            if (mainMenu == 0)
                 btnHome.NormalImage = Alvovo.Properties.Resources.HomeHead;
-            if (mainMemu == 1)
+            if (mainMenu == 1)
                 btnTopSetCommand.NormalImage = Alvovo.Properties.Resources.DefineHead;
-            if (mainMemu == 2)
+            if (mainMenu == 2)
                 btnAlvovoMySet.NormalImage = Alvovo.Properties.Resources.SetHead;
-            if (mainMemu == 3)
+            if (mainMenu == 3)
                 btnHelp.NormalImage = Alvovo.Properties.Resources.HelpHead;
         }
         #endregion
@@ -1984,7 +1984,7 @@ namespace Alvovo
         /// nowImage. The new profile takes the first empty slot. If all seven slots are full, it
         /// still joins the app list but gets no slot.
         /// </summary>
-        private void btnCreatConfig_Click(object sender, EventArgs e)
+        private void btnCreateConfig_Click(object sender, EventArgs e)
         {
             AlvovoConfig addConfig = new AlvovoConfig();
             addConfig.lannerioStart = this;
@@ -2003,7 +2003,7 @@ namespace Alvovo
                         break;
                     }
                 }
-                liCongfigApp.Add(temp);
+                liConfigApp.Add(temp);
                 if (ConfigTwo.NormalImage == null)
                 {
                     ConfigTwo.NormalImage = nowImage;
@@ -2076,7 +2076,7 @@ namespace Alvovo
         /// </summary>
         private void DoAfterClearAction()
         {
-            // isConfigChange stays true for the whole resend so hid_HaveReceiveByteDateEvent does
+            // isConfigChange stays true for the whole resend so hid_HaveReceiveByteDataEvent does
             // not start a link request in the middle of it. It is reset only after the last entity
             // has been handled.
             isConfigChange = true;//配置文件有修改
@@ -2088,7 +2088,7 @@ namespace Alvovo
             }
             ));
             // Stop-and-wait handshake. CanSendData is cleared before each send and set back to
-            // true only by a mode-0, G1 packet in hid_HaveReceiveDateEvent; a mode-0, G0 packet
+            // true only by a mode-0, G1 packet in hid_HaveReceiveDataEvent; a mode-0, G0 packet
             // sets it false. If CanSendData is already false when an entity comes up, that entity
             // is not sent but is still counted in the progress.
             foreach (var entity in hid.liGCmdWholeEntity)
@@ -2210,7 +2210,7 @@ namespace Alvovo
                 if (temp.NormalImage == null) return;
                 if (temp != this.ConfigOne)
                 {
-                    ConfigMeun.Show((PictureBoxEx)sender, e.Location);
+                    ConfigMenu.Show((PictureBoxEx)sender, e.Location);
                 }
             }
             else
@@ -2387,7 +2387,7 @@ namespace Alvovo
                     ms.Close();
                     #region 处理端口
                     //需要关闭的程序
-                    ConfigAppEntity temp = liCongfigApp.Find(var => var.ConfigFileName == fileString);
+                    ConfigAppEntity temp = liConfigApp.Find(var => var.ConfigFileName == fileString);
                     if (temp == null)
                     {
                         AddConfigApp(root.Attributes["RelatedApp"].Value.ToString(), root.Attributes["IsLockApp"].Value.ToString(), fileString);
@@ -2531,21 +2531,21 @@ namespace Alvovo
                 }
                 else
                 {
-                    string tempCongigPath = string.Empty;
+                    string tempConfigPath = string.Empty;
                     if (!IsHighSystemVersion)
                     {
-                        tempCongigPath = AppDomain.CurrentDomain.BaseDirectory + @"dataBase\dataBase.xml";
+                        tempConfigPath = AppDomain.CurrentDomain.BaseDirectory + @"dataBase\dataBase.xml";
                     }
                     else
                     {
                         string directoryPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                        tempCongigPath = directoryPath + "\\dataBase.xml";
+                        tempConfigPath = directoryPath + "\\dataBase.xml";
                     }
                     //重新命名，这样下次开机的时候不会出现此问题
-                    if (File.Exists(tempCongigPath))
+                    if (File.Exists(tempConfigPath))
                     {
-                        File.Delete(tempCongigPath);
-                        File.Move(destFile, tempCongigPath);
+                        File.Delete(tempConfigPath);
+                        File.Move(destFile, tempConfigPath);
                     }
                     if (sendConfig == "dataBase")
                         Config_ClickCommon();
@@ -2656,7 +2656,7 @@ namespace Alvovo
                 liColumn.Add(liLanArr[0][33] + mode.ToString());
             }
             string temporaryPath = CommonClass.WriteFile(liColumn, liLanArr[0]);
-            commonClass.OPenIE(temporaryPath);
+            commonClass.OpenIE(temporaryPath);
         }
 
 
@@ -2668,9 +2668,9 @@ namespace Alvovo
         /// When checked, the active profile also becomes the default. When unchecked, the default
         /// goes back to "dataBase". Both cases are persisted as "default|active".
         /// </summary>
-        private void toolDefualt_Click(object sender, EventArgs e)
+        private void toolDefault_Click(object sender, EventArgs e)
         {
-            if (toolDefualt.Checked)
+            if (toolDefault.Checked)
             {
                 defaultConfig = picEx.Tag.ToString();
                 sendConfig = picEx.Tag.ToString();
@@ -2692,13 +2692,13 @@ namespace Alvovo
         private void toolDelete_Click(object sender, EventArgs e)
         {
 
-            string tempealPath = string.Empty;//配置文件的位置
+            string profileFilePath = string.Empty;//配置文件的位置
             if (!IsHighSystemVersion)
-                tempealPath = commonClass.GetConfFileName(temp.Tag.ToString() + ".xml");
+                profileFilePath = commonClass.GetConfFileName(temp.Tag.ToString() + ".xml");
             else
             {
                 string directoryPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                tempealPath = directoryPath + "\\" + temp.Tag.ToString() + ".xml";
+                profileFilePath = directoryPath + "\\" + temp.Tag.ToString() + ".xml";
             }
             string sureBtnInfo, tipInfo;
             if (liLanArr != null)
@@ -2713,10 +2713,10 @@ namespace Alvovo
             }
             if (QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
             {
-                if (File.Exists(tempealPath))
+                if (File.Exists(profileFilePath))
                 {
-                    liCongfigApp.RemoveAll(var => var.ConfigFileName == temp.Tag.ToString());
-                    File.Delete(tempealPath);
+                    liConfigApp.RemoveAll(var => var.ConfigFileName == temp.Tag.ToString());
+                    File.Delete(profileFilePath);
                     temp.NormalImage = null;
                     temp.HoverImage = null;
                     temp.ToolTipText = null;
@@ -2743,7 +2743,7 @@ namespace Alvovo
 
             if (addConfig.ShowDialog() == DialogResult.OK)
             {
-                foreach (ConfigAppEntity entity in liCongfigApp)
+                foreach (ConfigAppEntity entity in liConfigApp)
                 {
                     if (entity.AppName == temp.ToolTipText)
                     {
@@ -2925,7 +2925,7 @@ namespace Alvovo
         /// <summary>
         /// 初始化语言,仅供程序界面用
         /// </summary>
-        private void LoadLauguage()
+        private void LoadLanguage()
         {
             // Chinese fallback captions are set first and replaced only when language row 0 is
             // non-empty.
@@ -2954,7 +2954,7 @@ namespace Alvovo
                 btnImport.ToolTipText = lan[21];
                 btnOut.ToolTipText = lan[22];
                 btnPrint.ToolTipText = lan[23];
-                btnCreatConfig.ToolTipText = lan[24];
+                btnCreateConfig.ToolTipText = lan[24];
                 ConfigOne.ToolTipText = lan[25];
                 QQMessageBox.SureName = lan[26];
                 QQMessageBox.CanelName = lan[27];
@@ -3060,10 +3060,10 @@ namespace Alvovo
             this.MenuOperate = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripEdit = new System.Windows.Forms.ToolStripMenuItem();
-            this.ConfigMeun = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
+            this.ConfigMenu = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
             this.toolEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.toolDelete = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolDefualt = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolDefault = new System.Windows.Forms.ToolStripMenuItem();
             this.label4 = new System.Windows.Forms.Label();
             this.btnTwo = new System.Windows.Forms.PictureBox();
             this.btnOne = new System.Windows.Forms.PictureBox();
@@ -3085,7 +3085,7 @@ namespace Alvovo
             this.btnCommandDelete = new ControlExs.ImageButton();
             this.btnHome = new ControlExs.PictureBoxEx();
             this.picBack = new ControlExs.PanelEx();
-            this.btnCreatConfig = new ControlExs.ImageButton();
+            this.btnCreateConfig = new ControlExs.ImageButton();
             this.ConfigOne = new ControlExs.PictureBoxEx();
             this.ConfigTwo = new ControlExs.PictureBoxEx();
             this.ConfigThree = new ControlExs.PictureBoxEx();
@@ -3103,7 +3103,7 @@ namespace Alvovo
             this.contextMenuMain.SuspendLayout();
             this.contextMenu.SuspendLayout();
             this.MenuOperate.SuspendLayout();
-            this.ConfigMeun.SuspendLayout();
+            this.ConfigMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.btnTwo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnOne)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnThree)).BeginInit();
@@ -3123,7 +3123,7 @@ namespace Alvovo
             ((System.ComponentModel.ISupportInitialize)(this.btnCommandDelete)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnHome)).BeginInit();
             this.picBack.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.btnCreatConfig)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCreateConfig)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigOne)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigTwo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigThree)).BeginInit();
@@ -3319,18 +3319,18 @@ namespace Alvovo
             this.toolStripEdit.Text = "修改";
             this.toolStripEdit.Click += new System.EventHandler(this.toolStripEdit_Click);
             // 
-            // ConfigMeun
+            // ConfigMenu
             // 
-            this.ConfigMeun.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.ConfigMeun.IsMarginColor = true;
-            this.ConfigMeun.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ConfigMenu.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.ConfigMenu.IsMarginColor = true;
+            this.ConfigMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolEdit,
             this.toolDelete,
-            this.toolDefualt});
-            this.ConfigMeun.Name = "contextMenu";
-            this.ConfigMeun.ShowCheckMargin = true;
-            this.ConfigMeun.ShowImageMargin = false;
-            this.ConfigMeun.Size = new System.Drawing.Size(95, 70);
+            this.toolDefault});
+            this.ConfigMenu.Name = "contextMenu";
+            this.ConfigMenu.ShowCheckMargin = true;
+            this.ConfigMenu.ShowImageMargin = false;
+            this.ConfigMenu.Size = new System.Drawing.Size(95, 70);
             // 
             // toolEdit
             // 
@@ -3348,15 +3348,15 @@ namespace Alvovo
             this.toolDelete.Text = "删除";
             this.toolDelete.Click += new System.EventHandler(this.toolDelete_Click);
             // 
-            // toolDefualt
+            // toolDefault
             // 
-            this.toolDefualt.CheckOnClick = true;
-            this.toolDefualt.ForeColor = System.Drawing.Color.White;
-            this.toolDefualt.Name = "toolDefualt";
-            this.toolDefualt.Size = new System.Drawing.Size(94, 22);
-            this.toolDefualt.Text = "默认";
-            this.toolDefualt.Visible = false;
-            this.toolDefualt.Click += new System.EventHandler(this.toolDefualt_Click);
+            this.toolDefault.CheckOnClick = true;
+            this.toolDefault.ForeColor = System.Drawing.Color.White;
+            this.toolDefault.Name = "toolDefault";
+            this.toolDefault.Size = new System.Drawing.Size(94, 22);
+            this.toolDefault.Text = "默认";
+            this.toolDefault.Visible = false;
+            this.toolDefault.Click += new System.EventHandler(this.toolDefault_Click);
             // 
             // label4
             // 
@@ -3694,7 +3694,7 @@ namespace Alvovo
             // picBack
             // 
             this.picBack.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(79)))), ((int)(((byte)(79)))), ((int)(((byte)(81)))));
-            this.picBack.Controls.Add(this.btnCreatConfig);
+            this.picBack.Controls.Add(this.btnCreateConfig);
             this.picBack.Controls.Add(this.ConfigOne);
             this.picBack.Controls.Add(this.ConfigTwo);
             this.picBack.Controls.Add(this.ConfigThree);
@@ -3708,25 +3708,25 @@ namespace Alvovo
             this.picBack.Size = new System.Drawing.Size(238, 92);
             this.picBack.TabIndex = 63;
             // 
-            // btnCreatConfig
+            // btnCreateConfig
             // 
-            this.btnCreatConfig.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(79)))), ((int)(((byte)(79)))), ((int)(((byte)(81)))));
-            this.btnCreatConfig.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnCreatConfig.DownImage = null;
-            this.btnCreatConfig.HoverImage = Alvovo.Properties.Resources.addTwo;
-            this.btnCreatConfig.IsSmall = false;
-            this.btnCreatConfig.Location = new System.Drawing.Point(10, 28);
-            this.btnCreatConfig.Name = "btnCreatConfig";
-            this.btnCreatConfig.NormalImage = Alvovo.Properties.Resources.addOne;
-            this.btnCreatConfig.RightToLeftText = false;
-            this.btnCreatConfig.Size = new System.Drawing.Size(36, 35);
-            this.btnCreatConfig.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            this.btnCreatConfig.TabIndex = 49;
-            this.btnCreatConfig.TabStop = false;
-            this.btnCreatConfig.ToolTipText = "新建配置文件";
-            this.btnCreatConfig.Click += new System.EventHandler(this.btnCreatConfig_Click);
-            this.btnCreatConfig.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnCreatConfig.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnCreateConfig.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(79)))), ((int)(((byte)(79)))), ((int)(((byte)(81)))));
+            this.btnCreateConfig.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnCreateConfig.DownImage = null;
+            this.btnCreateConfig.HoverImage = Alvovo.Properties.Resources.addTwo;
+            this.btnCreateConfig.IsSmall = false;
+            this.btnCreateConfig.Location = new System.Drawing.Point(10, 28);
+            this.btnCreateConfig.Name = "btnCreateConfig";
+            this.btnCreateConfig.NormalImage = Alvovo.Properties.Resources.addOne;
+            this.btnCreateConfig.RightToLeftText = false;
+            this.btnCreateConfig.Size = new System.Drawing.Size(36, 35);
+            this.btnCreateConfig.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.btnCreateConfig.TabIndex = 49;
+            this.btnCreateConfig.TabStop = false;
+            this.btnCreateConfig.ToolTipText = "新建配置文件";
+            this.btnCreateConfig.Click += new System.EventHandler(this.btnCreateConfig_Click);
+            this.btnCreateConfig.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
+            this.btnCreateConfig.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
             // 
             // ConfigOne
             // 
@@ -3971,7 +3971,7 @@ namespace Alvovo
             this.contextMenuMain.ResumeLayout(false);
             this.contextMenu.ResumeLayout(false);
             this.MenuOperate.ResumeLayout(false);
-            this.ConfigMeun.ResumeLayout(false);
+            this.ConfigMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btnTwo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnOne)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnThree)).EndInit();
@@ -3991,7 +3991,7 @@ namespace Alvovo
             ((System.ComponentModel.ISupportInitialize)(this.btnCommandDelete)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnHome)).EndInit();
             this.picBack.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.btnCreatConfig)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCreateConfig)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigOne)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigTwo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigThree)).EndInit();
@@ -4017,7 +4017,7 @@ namespace Alvovo
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.NotifyIcon notifyIcon;
-        private ControlExs.ImageButton btnCreatConfig;
+        private ControlExs.ImageButton btnCreateConfig;
         private ControlExs.PanelEx panelBack;
         private System.Windows.Forms.Label lbtext;
         private ControlExs.ImageButton btnDrop;
@@ -4044,9 +4044,9 @@ namespace Alvovo
         private ControlExs.PictureBoxEx btn_mini;
         private ControlExs.PictureBoxEx btn_close;
         private System.Windows.Forms.PictureBox picBackImage;
-        private CRD.WinUI.Misc.ContextMenuStrip ConfigMeun;
+        private CRD.WinUI.Misc.ContextMenuStrip ConfigMenu;
         private System.Windows.Forms.ToolStripMenuItem toolEdit;
-        private System.Windows.Forms.ToolStripMenuItem toolDefualt;
+        private System.Windows.Forms.ToolStripMenuItem toolDefault;
         private System.Windows.Forms.ToolStripMenuItem toolDelete;
         private ControlExs.PanelEx picBack;
         private ControlExs.PictureBoxEx ConfigEight;

@@ -22,13 +22,13 @@ namespace GenericHid
         private const ushort ProductId = 0x3200;
 
         public delegate int HookProc(int nCode, int wParam, IntPtr lParam);
-        public delegate void HaveReceiveDateHandler(CmdContentEntity entity);
+        public delegate void HaveReceiveDataHandler(CmdContentEntity entity);
         public delegate void HaveReceiveByteDataHandler(byte[] data);
 
         /// <summary>Every parsed report except the stored commands of a sync (read thread).</summary>
-        public event HaveReceiveDateHandler HaveReceiveDateEvent;
+        public event HaveReceiveDataHandler HaveReceiveDataEvent;
         /// <summary>The raw report that completes a stored command; the receiver asks for the next one.</summary>
-        public event HaveReceiveByteDataHandler HaveReceiveDateEventByte;
+        public event HaveReceiveByteDataHandler HaveReceiveDataEventByte;
 
         /// <summary>The G-key commands held by the device; one instance for the program's life.</summary>
         public List<CmdWholeEntity> liGCmdWholeEntity = new List<CmdWholeEntity>();
@@ -53,7 +53,7 @@ namespace GenericHid
         /// Searches for the keyboard. When it has just appeared it is opened, the read thread starts
         /// and the sync begins; when it has gone its handles are closed.
         /// </summary>
-        public void ExitfindMyDevice()
+        public void FindMyDevice()
         {
             lock (this)
             {
@@ -98,7 +98,7 @@ namespace GenericHid
         /// </summary>
         public void OnDeviceChange(Message m)
         {
-            ExitfindMyDevice();
+            FindMyDevice();
         }
 
         /// <summary>
@@ -179,8 +179,8 @@ namespace GenericHid
         //   06 01 t K ...: the keyboard acted: G key pressed (t 2/5), mode switched (t 7, Gnumber 0),
         //                  macro recorded (t 1) or a key's command deleted (KeyValue 0xFF)
         //   06 04 t K ...: a link answer, all packets of the next stored command (Mode 1..3); they go
-        //                  into liGCmdWholeEntity, not to HaveReceiveDateEvent, and the last one is
-        //                  raised by HaveReceiveDateEventByte so that the next link request follows
+        //                  into liGCmdWholeEntity, not to HaveReceiveDataEvent, and the last one is
+        //                  raised by HaveReceiveDataEventByte so that the next link request follows
         //   06 04 07 00 m: a link answer when no stored command is left: the sync end, m = mode
         private void Parse(byte[] r)
         {
@@ -209,7 +209,7 @@ namespace GenericHid
                 _liGCmdWholeEntity.Add(whole);
                 liGCmdWholeEntity.RemoveAll(var => var.mode == whole.mode && var.gNumber == whole.gNumber);
                 liGCmdWholeEntity.Add(whole);
-                if (HaveReceiveDateEventByte != null) HaveReceiveDateEventByte(r);
+                if (HaveReceiveDataEventByte != null) HaveReceiveDataEventByte(r);
                 return;
             }
             if (e.CmdID == 4)
@@ -217,7 +217,7 @@ namespace GenericHid
                 mode = e.KeyValue;
                 _isSyncEnd = true;
             }
-            if (HaveReceiveDateEvent != null) HaveReceiveDateEvent(e);
+            if (HaveReceiveDataEvent != null) HaveReceiveDataEvent(e);
         }
 
         public void SetDataOut(byte[] data)

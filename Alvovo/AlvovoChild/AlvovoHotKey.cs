@@ -40,7 +40,7 @@ namespace Alvovo.AlvovoChild
             }
         }
         AlvovoCommandEdit obj = null;
-        LannerioStart tempSart = null;
+        LannerioStart tempStart = null;
         CommonClass commonClass = new CommonClass();
         XmlDocument xmldoc = new XmlDocument();
         CmdWholeEntity oldEntity = null;
@@ -53,9 +53,9 @@ namespace Alvovo.AlvovoChild
             // Mode 0 opens the editor straight from LannerioStart; other modes open it three owners
             // deep.
             if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;
+                tempStart = (LannerioStart)obj.Owner;
             else
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;
+                tempStart = (LannerioStart)obj.Owner.Owner.Owner;
             LoadLanguage();//加载语言包
 
             if (obj.opEntity.OperateType == 1)
@@ -69,10 +69,10 @@ namespace Alvovo.AlvovoChild
 
         private void LoadLanguage()
         {
-            if (tempSart.liLanArr == null) return;
+            if (tempStart.liLanArr == null) return;
 
             // Language row 9 supplies entries 9 to 28 of this panel; a shorter row throws here.
-            List<string> liSingle = tempSart.liLanArr[9];
+            List<string> liSingle = tempStart.liLanArr[9];
             if (liSingle != null)
             {
                 this.label1.Text = liSingle[9];
@@ -103,7 +103,7 @@ namespace Alvovo.AlvovoChild
 
         private void LoadContent()
         {
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
+            oldEntity = tempStart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
             foreach (Control tmp in this.Controls)
             {
                 // Stored names are the label text before '(', so a match holds only while the
@@ -125,8 +125,8 @@ namespace Alvovo.AlvovoChild
             {
                 if (selectControl != null)
                 {
-                    tempSart.cmdType.cmdType = 6;
-                    tempSart.cmdType.cmdName = GetCmdName(selectControl);
+                    tempStart.cmdType.cmdType = 6;
+                    tempStart.cmdType.cmdName = GetCmdName(selectControl);
                 }
             }
             else
@@ -158,12 +158,12 @@ namespace Alvovo.AlvovoChild
             string url = string.Empty;
             if (!CommonClass.IsHighSystemVersion())
             {
-                url = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
+                url = commonClass.GetConfFileName(tempStart.picEx.Tag.ToString() + ".xml");
             }
             else
             {
                 string tempPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                url = tempPath + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+                url = tempPath + "\\" + tempStart.picEx.Tag.ToString() + ".xml";
             }
             //将配置信息存储在xml文件中
             CmdWholeEntity entity = new CmdWholeEntity();
@@ -177,7 +177,7 @@ namespace Alvovo.AlvovoChild
             // Button number 0 is only stored, never sent to the device.
             if (entity.gNumber != 0)
             {
-                HIDCommonClass hid = tempSart.hid;
+                HIDCommonClass hid = tempStart.hid;
                 byte[] data = new byte[8];
                 data[0] = 6;
                 data[1] = 0xD;
@@ -197,10 +197,10 @@ namespace Alvovo.AlvovoChild
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    commonClass.InsertCmdData(entity, tempSart.picEx.Tag.ToString() + ".xml");
-                    tempSart.liCmdWholeEntity.Add(entity);
+                    commonClass.InsertCmdData(entity, tempStart.picEx.Tag.ToString() + ".xml");
+                    tempStart.liCmdWholeEntity.Add(entity);
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(entity);
+                        tempStart.hid.liGCmdWholeEntity.Add(entity);
                 }
                 else
                 {
@@ -208,21 +208,21 @@ namespace Alvovo.AlvovoChild
                     // hotkey. Switching from another type needs this lookup here.
                     if (oldEntity == null && obj.cmdEntity.cmdType != 6)
                     {
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber); //新增直接修改的判断
+                        oldEntity = tempStart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber); //新增直接修改的判断
                     }
-                    commonClass.UpdateCmdData(oldEntity, entity, tempSart.picEx.Tag.ToString());//更新数据
+                    commonClass.UpdateCmdData(oldEntity, entity, tempStart.picEx.Tag.ToString());//更新数据
                     // Inserting at the old index before removing keeps the entry's position in the
                     // list. oldEntity must be present, or an index of -1 makes Insert throw.
-                    int tempIndex = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
-                    tempSart.liCmdWholeEntity.Insert(tempIndex, entity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
+                    int tempIndex = tempStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                    tempStart.liCmdWholeEntity.Insert(tempIndex, entity);
+                    tempStart.liCmdWholeEntity.Remove(oldEntity);
                     if (obj.opEntity.OperateMode != 0)
                     {//添加全局
                         // The global list is matched by mode and button number only. The new entry
                         // goes in front, and the old one, now one place later, is removed.
-                        tempIndex = tempSart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
-                        tempSart.hid.liGCmdWholeEntity.Insert(tempIndex, entity);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(tempIndex + 1);
+                        tempIndex = tempStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
+                        tempStart.hid.liGCmdWholeEntity.Insert(tempIndex, entity);
+                        tempStart.hid.liGCmdWholeEntity.RemoveAt(tempIndex + 1);
                     }
                 }
             }
@@ -234,9 +234,9 @@ namespace Alvovo.AlvovoChild
                     string xml = commonClass.GetXmlString(entity);
                     xmldoc.LoadXml(xml);
                     xmldoc.Save(url);
-                    tempSart.liCmdWholeEntity.Add(entity);
+                    tempStart.liCmdWholeEntity.Add(entity);
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(entity);
+                        tempStart.hid.liGCmdWholeEntity.Add(entity);
                 }
             }
         }

@@ -36,7 +36,7 @@ namespace Alvovo.AlvovoChild
             }
         }
         AlvovoCommandEdit obj = null;//主窗体传值对象  
-        LannerioStart tempSart = null;//主窗体1对象
+        LannerioStart tempStart = null;//主窗体1对象
         CommonClass commonClass = new CommonClass();
         XmlDocument xmldoc = new XmlDocument();
         CmdWholeEntity oldEntity = null;   
@@ -53,9 +53,9 @@ namespace Alvovo.AlvovoChild
             // In mode 0 the dialog is owned directly by the start window. In other modes the start
             // window is three owners up.
             if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;
+                tempStart = (LannerioStart)obj.Owner;
             else
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;
+                tempStart = (LannerioStart)obj.Owner.Owner.Owner;
             // This must run before LoadContent, because LoadContent compares against the localized
             // texts.
             LoadLanguage();
@@ -72,10 +72,10 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void LoadLanguage()
         {
-            if (tempSart.liLanArr == null) return;
+            if (tempStart.liLanArr == null) return;
             // Entries 13 to 28 of language group 8 map to this panel's labels and buttons in the
             // order below. Reordering the pack shifts every text.
-            List<String> li = tempSart.liLanArr[8];
+            List<String> li = tempStart.liLanArr[8];
             if (li != null)
             {
                 this.label2.Text = li[13];
@@ -101,7 +101,7 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void LoadContent()
         {
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName
+            oldEntity = tempStart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName
   && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
             // Only children of panel are searched, so the radio buttons must stay inside it. The
             // same applies to GetSelectControl.
@@ -149,8 +149,8 @@ namespace Alvovo.AlvovoChild
                 // unchanged.
                 if (a != null)
                 {
-                    tempSart.cmdType.cmdType = 4;
-                    tempSart.cmdType.cmdName = a.Text.Trim();
+                    tempStart.cmdType.cmdType = 4;
+                    tempStart.cmdType.cmdName = a.Text.Trim();
                 }
             }
             else
@@ -189,11 +189,11 @@ namespace Alvovo.AlvovoChild
             if (CommonClass.IsHighSystemVersion())
             {
                 string tmpPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\PX3200Driver\DataBase";
-                conFile = tmpPath + "\\" + tempSart.picEx.Tag.ToString()+".xml";
+                conFile = tmpPath + "\\" + tempStart.picEx.Tag.ToString()+".xml";
             }
             else
             {
-                conFile = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString()+".xml");
+                conFile = commonClass.GetConfFileName(tempStart.picEx.Tag.ToString()+".xml");
             }
             CmdWholeEntity cmdEntity = new CmdWholeEntity();
             List<CmdContentEntity> cmdSubEntity = new List<CmdContentEntity>();
@@ -207,7 +207,7 @@ namespace Alvovo.AlvovoChild
             // still updated for slot 0.
             if (cmdEntity.gNumber != 0)
             {
-                GenericHid.HIDCommonClass hid = tempSart.hid;
+                GenericHid.HIDCommonClass hid = tempStart.hid;
                 byte[] dataToMouse = new byte[8];
                 dataToMouse[0] = 6;
                 dataToMouse[1] = 0x0d;//命令类型13
@@ -227,36 +227,36 @@ namespace Alvovo.AlvovoChild
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    commonClass.InsertCmdData(cmdEntity, tempSart.picEx.Tag.ToString()+".xml");
-                    tempSart.liCmdWholeEntity.Add(cmdEntity);
+                    commonClass.InsertCmdData(cmdEntity, tempStart.picEx.Tag.ToString()+".xml");
+                    tempStart.liCmdWholeEntity.Add(cmdEntity);
                     // Mode 0 entries go only into liCmdWholeEntity. Other modes are also tracked
                     // in the HID list.
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(cmdEntity);
+                        tempStart.hid.liGCmdWholeEntity.Add(cmdEntity);
                 }
                 else
                 {
                     //由于存在原创建项没有切换模式执行此代码的情况，需要重新获取oldEntity
                     if (oldEntity == null && obj.cmdEntity.cmdType != 4)
                     {
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName
+                        oldEntity = tempStart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName
               && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
    
                     }
-                    commonClass.UpdateCmdData(oldEntity, cmdEntity, tempSart.picEx.Tag.ToString());
+                    commonClass.UpdateCmdData(oldEntity, cmdEntity, tempStart.picEx.Tag.ToString());
                     // Inserting before removing keeps the new entry at the old entry's position.
                     // The insert shifts oldEntity up by one, and Remove then finds it by
                     // reference.
-                    int index = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
-                    tempSart.liCmdWholeEntity.Insert(index, cmdEntity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
+                    int index = tempStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                    tempStart.liCmdWholeEntity.Insert(index, cmdEntity);
+                    tempStart.liCmdWholeEntity.Remove(oldEntity);
                     if (obj.opEntity.OperateMode != 0)
                     {
                         // This list is matched by mode and slot, not by reference. Insert followed
                         // by RemoveAt(index + 1) replaces the entry in place.
-                        index = tempSart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
-                        tempSart.hid.liGCmdWholeEntity.Insert(index, cmdEntity);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
+                        index = tempStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
+                        tempStart.hid.liGCmdWholeEntity.Insert(index, cmdEntity);
+                        tempStart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
                     }
                 }
             }
@@ -267,9 +267,9 @@ namespace Alvovo.AlvovoChild
                     string content = commonClass.GetXmlString(cmdEntity);
                     xmldoc.LoadXml(content);
                     xmldoc.Save(conFile);
-                    tempSart.liCmdWholeEntity.Add(cmdEntity);
+                    tempStart.liCmdWholeEntity.Add(cmdEntity);
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(cmdEntity);
+                        tempStart.hid.liGCmdWholeEntity.Add(cmdEntity);
                 }
             }
         }

@@ -41,7 +41,7 @@ namespace Alvovo.AlvovoChild
             }
         }
         AlvovoCommandEdit obj = null;//主窗体传值对象  
-        LannerioStart tempSart = null;//主窗体1对象
+        LannerioStart tempStart = null;//主窗体1对象
         CommonClass commonClass = new CommonClass();
         XmlDocument xmldoc = new XmlDocument();
         CmdWholeEntity oldEntity = null;
@@ -56,9 +56,9 @@ namespace Alvovo.AlvovoChild
             // Mode 0 (library): owned by the start window; G keys: editor -> side child -> side
             // panel -> start window.
             if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;
+                tempStart = (LannerioStart)obj.Owner;
             else
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;
+                tempStart = (LannerioStart)obj.Owner.Owner.Owner;
             // Before LoadContent, which compares against the localized texts.
             LoadLanguage();
             if (obj.opEntity.OperateType == 1)
@@ -74,9 +74,9 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void LoadLanguage()
         {
-            if (tempSart.liLanArr == null) return;
+            if (tempStart.liLanArr == null) return;
             // Row 8, 1 to 12: title, group label, the eight functions in Tag order, OK, Cancel.
-            List<String> li = tempSart.liLanArr[8];
+            List<String> li = tempStart.liLanArr[8];
             if (li != null)
             {
                 this.label2.Text = li[1];
@@ -98,7 +98,7 @@ namespace Alvovo.AlvovoChild
         /// </summary>
         private void LoadContent()
         {
-            oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName
+            oldEntity = tempStart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName
   && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
             // Matched by the displayed text, as on the media page.
             foreach (Control ctrl in this.panel.Controls)
@@ -136,8 +136,8 @@ namespace Alvovo.AlvovoChild
             {
                 if (a != null)
                 {
-                    tempSart.cmdType.cmdType = 3;
-                    tempSart.cmdType.cmdName = a.Text.Trim();
+                    tempStart.cmdType.cmdType = 3;
+                    tempStart.cmdType.cmdName = a.Text.Trim();
                 }
             }
             else
@@ -170,11 +170,11 @@ namespace Alvovo.AlvovoChild
             if (CommonClass.IsHighSystemVersion())
             {
                 string tmpPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\PX3200Driver\DataBase";
-                conFile = tmpPath + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+                conFile = tmpPath + "\\" + tempStart.picEx.Tag.ToString() + ".xml";
             }
             else
             {
-                conFile = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
+                conFile = commonClass.GetConfFileName(tempStart.picEx.Tag.ToString() + ".xml");
             }
             CmdWholeEntity cmdEntity = new CmdWholeEntity();
             List<CmdContentEntity> cmdSubEntity = new List<CmdContentEntity>();
@@ -187,7 +187,7 @@ namespace Alvovo.AlvovoChild
             // Only G keys (gNumber != 0) are sent to the device.
             if (cmdEntity.gNumber != 0)
             {
-                GenericHid.HIDCommonClass hid = tempSart.hid;
+                GenericHid.HIDCommonClass hid = tempStart.hid;
                 byte[] dataToMouse = new byte[8];
                 dataToMouse[0] = 6;
                 dataToMouse[1] = 0x0d;//命令类型13
@@ -200,28 +200,28 @@ namespace Alvovo.AlvovoChild
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    commonClass.InsertCmdData(cmdEntity, tempSart.picEx.Tag.ToString() + ".xml");
-                    tempSart.liCmdWholeEntity.Add(cmdEntity);
+                    commonClass.InsertCmdData(cmdEntity, tempStart.picEx.Tag.ToString() + ".xml");
+                    tempStart.liCmdWholeEntity.Add(cmdEntity);
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(cmdEntity);
+                        tempStart.hid.liGCmdWholeEntity.Add(cmdEntity);
                 }
                 else
                 {
                     //由于存在原创建项没有切换模式执行此代码的情况，需要重新获取oldEntity
                     if (oldEntity == null && obj.cmdEntity.cmdType != 3)
                     {
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName
+                        oldEntity = tempStart.liCmdWholeEntity.Find(var => var.cmdName == obj.cmdEntity.cmdName
               && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber);
                     }
-                    commonClass.UpdateCmdData(oldEntity, cmdEntity, tempSart.picEx.Tag.ToString());
-                    int index = tempSart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
-                    tempSart.liCmdWholeEntity.Insert(index, cmdEntity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
+                    commonClass.UpdateCmdData(oldEntity, cmdEntity, tempStart.picEx.Tag.ToString());
+                    int index = tempStart.liCmdWholeEntity.FindIndex(var => var == oldEntity);
+                    tempStart.liCmdWholeEntity.Insert(index, cmdEntity);
+                    tempStart.liCmdWholeEntity.Remove(oldEntity);
                     if (obj.opEntity.OperateMode != 0)
                     {
-                        index = tempSart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
-                        tempSart.hid.liGCmdWholeEntity.Insert(index, cmdEntity);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
+                        index = tempStart.hid.liGCmdWholeEntity.FindIndex(var => var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber);
+                        tempStart.hid.liGCmdWholeEntity.Insert(index, cmdEntity);
+                        tempStart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
                     }
                 }
             }
@@ -232,9 +232,9 @@ namespace Alvovo.AlvovoChild
                     string content = commonClass.GetXmlString(cmdEntity);
                     xmldoc.LoadXml(content);
                     xmldoc.Save(conFile);
-                    tempSart.liCmdWholeEntity.Add(cmdEntity);
+                    tempStart.liCmdWholeEntity.Add(cmdEntity);
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(cmdEntity);
+                        tempStart.hid.liGCmdWholeEntity.Add(cmdEntity);
                 }
             }
         }

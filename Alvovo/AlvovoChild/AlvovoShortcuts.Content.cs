@@ -16,14 +16,14 @@ namespace Alvovo.AlvovoChild
     /// </summary>
     public partial class AlvovoShortcuts : UserControl
     {
-        private LannerioStart tempSart = null;//主窗体
+        private LannerioStart tempStart = null;//主窗体
 
         /// <summary>
         /// 加载命令内容
         /// </summary>
         private void LoadContent()
         {
-            oldEntity = tempSart.liCmdWholeEntity.Find(delegate(CmdWholeEntity var) { return var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber; });
+            oldEntity = tempStart.liCmdWholeEntity.Find(delegate(CmdWholeEntity var) { return var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber; });
             // The body reads only CmdContent[0], so every pass repeats the same assignments. An
             // empty CmdContent loads nothing into the fields.
             foreach (CmdContentEntity c in oldEntity.CmdContent)
@@ -51,12 +51,12 @@ namespace Alvovo.AlvovoChild
             // the roaming application data directory, named after the current profile's tag.
             if (!CommonClass.IsHighSystemVersion())
             {
-                fileName = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
+                fileName = commonClass.GetConfFileName(tempStart.picEx.Tag.ToString() + ".xml");
             }
             else
             {
                 string filePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                fileName = filePath + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+                fileName = filePath + "\\" + tempStart.picEx.Tag.ToString() + ".xml";
             }
             CmdWholeEntity cmdWhole = new CmdWholeEntity();// 主命令实体
             List<CmdContentEntity> liCmdEntity = new List<CmdContentEntity>();//子命令实体类列表
@@ -72,7 +72,7 @@ namespace Alvovo.AlvovoChild
                 // The fourth byte packs mode into the upper bits and gNumber into the lower six,
                 // e.g. mode 1, gNumber 3 gives 64 + 3 = 67. A gNumber of 64 or more would spill
                 // into the mode bits, and the byte cast drops anything above 255.
-                tempSart.hid.SetDataOut(new byte[] { 6, 13, 5, (byte)((cmdWhole.mode << 6) + cmdWhole.gNumber), 0, 0, 0, 0 });
+                tempStart.hid.SetDataOut(new byte[] { 6, 13, 5, (byte)((cmdWhole.mode << 6) + cmdWhole.gNumber), 0, 0, 0, 0 });
             }
             // With no profile file, only an add writes anything. An edit then changes neither the
             // file nor the in-memory lists.
@@ -80,33 +80,33 @@ namespace Alvovo.AlvovoChild
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    commonClass.InsertCmdData(cmdWhole, tempSart.picEx.Tag.ToString() + ".xml");//插入命令
-                    tempSart.liCmdWholeEntity.Add(cmdWhole);//主窗体data更新
+                    commonClass.InsertCmdData(cmdWhole, tempStart.picEx.Tag.ToString() + ".xml");//插入命令
+                    tempStart.liCmdWholeEntity.Add(cmdWhole);//主窗体data更新
                     // Commands in non-zero modes are also tracked in the hid list so they stay in
                     // step with the device.
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(cmdWhole);
+                        tempStart.hid.liGCmdWholeEntity.Add(cmdWhole);
                 }
                 else
                 {
                     // For a cmdType 5 edit, LoadContent has already set oldEntity. Other types are
                     // looked up here by the same name, mode, type and gNumber.
                     if (oldEntity == null && obj.cmdEntity.cmdType != 5)
-                        oldEntity = tempSart.liCmdWholeEntity.Find(delegate(CmdWholeEntity var) { return var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber; });//修改操作查找前命令项
-                    commonClass.UpdateCmdData(oldEntity, cmdWhole, tempSart.picEx.Tag.ToString());//修改命令
+                        oldEntity = tempStart.liCmdWholeEntity.Find(delegate(CmdWholeEntity var) { return var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber; });//修改操作查找前命令项
+                    commonClass.UpdateCmdData(oldEntity, cmdWhole, tempStart.picEx.Tag.ToString());//修改命令
                     // Inserting at the old entry's index pushes that entry to tempIndex + 1, so
                     // the new entry takes its place before the old one is removed. If oldEntity is
                     // not in the list, FindIndex gives -1 and Insert throws.
-                    int tempIndex = tempSart.liCmdWholeEntity.FindIndex(delegate(CmdWholeEntity var) { return var == oldEntity; });
-                    tempSart.liCmdWholeEntity.Insert(tempIndex, cmdWhole);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
+                    int tempIndex = tempStart.liCmdWholeEntity.FindIndex(delegate(CmdWholeEntity var) { return var == oldEntity; });
+                    tempStart.liCmdWholeEntity.Insert(tempIndex, cmdWhole);
+                    tempStart.liCmdWholeEntity.Remove(oldEntity);
                     if (obj.opEntity.OperateMode != 0)
                     {
                         // This matches on mode and gNumber only, not name. After Insert the
                         // matched entry sits at tempIndex + 1, which RemoveAt then drops.
-                        tempIndex = tempSart.hid.liGCmdWholeEntity.FindIndex(delegate(CmdWholeEntity var) { return var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber; });
-                        tempSart.hid.liGCmdWholeEntity.Insert(tempIndex, cmdWhole);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(tempIndex + 1);
+                        tempIndex = tempStart.hid.liGCmdWholeEntity.FindIndex(delegate(CmdWholeEntity var) { return var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber; });
+                        tempStart.hid.liGCmdWholeEntity.Insert(tempIndex, cmdWhole);
+                        tempStart.hid.liGCmdWholeEntity.RemoveAt(tempIndex + 1);
                     }
                 }
             }
@@ -120,9 +120,9 @@ namespace Alvovo.AlvovoChild
                     // holds only this command.
                     xmldoc.LoadXml(tempString);//添加XML格式内容
                     xmldoc.Save(fileName);
-                    tempSart.liCmdWholeEntity.Add(cmdWhole);//主窗体data更新
+                    tempStart.liCmdWholeEntity.Add(cmdWhole);//主窗体data更新
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(cmdWhole);
+                        tempStart.hid.liGCmdWholeEntity.Add(cmdWhole);
                 }
             }
         }

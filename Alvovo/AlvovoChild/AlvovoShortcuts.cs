@@ -65,9 +65,9 @@ namespace Alvovo.AlvovoChild
             // Mode 0 opens the editor straight from LannerioStart. Any other mode opens it three
             // owners deep, so the cast chain must match how the editor was opened.
             if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;
+                tempStart = (LannerioStart)obj.Owner;
             else
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;
+                tempStart = (LannerioStart)obj.Owner.Owner.Owner;
 
             LoadLanguage();
             if (obj.opEntity.OperateType == 1)
@@ -85,10 +85,10 @@ namespace Alvovo.AlvovoChild
         private void LoadLanguage()
         {
             //加载多语言
-            if (tempSart.liLanArr == null) return;
+            if (tempStart.liLanArr == null) return;
             // Table 9 holds this panel's strings, and table 5 holds the message texts shown by
             // btnSure_Click.
-            List<string> liShortcut = tempSart.liLanArr[9];
+            List<string> liShortcut = tempStart.liLanArr[9];
             if (liShortcut != null)
             {
                 label1.Text = liShortcut[1];
@@ -112,8 +112,8 @@ namespace Alvovo.AlvovoChild
             // differ only in outer spaces count as the same.
             if (txtCmdName.Text.Trim() == "")
             {
-                if (tempSart.liLanArr != null)
-                    QQMessageBox.Show(obj, tempSart.liLanArr[5][11], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                if (tempStart.liLanArr != null)
+                    QQMessageBox.Show(obj, tempStart.liLanArr[5][11], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                 else
                     QQMessageBox.Show(obj, "请输入命令名称！", "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                 return;
@@ -122,11 +122,11 @@ namespace Alvovo.AlvovoChild
             {
                 // Duplicate names are refused only in mode 0 and only when adding. Edits and other
                 // modes may reuse a name.
-                var wholeEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == txtCmdName.Text.Trim() && var.mode == 0 && var.cmdType == 5));
+                var wholeEntity = tempStart.liCmdWholeEntity.Find(var => (var.cmdName == txtCmdName.Text.Trim() && var.mode == 0 && var.cmdType == 5));
                 if (wholeEntity != null && obj.opEntity.OperateType == 0)
                 {
-                    if (tempSart.liLanArr != null)
-                        QQMessageBox.Show(obj, tempSart.liLanArr[5][12], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                    if (tempStart.liLanArr != null)
+                        QQMessageBox.Show(obj, tempStart.liLanArr[5][12], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                     else
                         QQMessageBox.Show(obj, "该命令名称在命令库已存在！", "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                     return;
@@ -136,8 +136,8 @@ namespace Alvovo.AlvovoChild
             {
                 if (String.IsNullOrEmpty(txtPath.Text))
                 {
-                    if (tempSart.liLanArr != null)
-                        QQMessageBox.Show(obj, tempSart.liLanArr[5][13], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                    if (tempStart.liLanArr != null)
+                        QQMessageBox.Show(obj, tempStart.liLanArr[5][13], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                     else
                         QQMessageBox.Show(obj, "选择的文件或文件夹不能为空！", "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                     return;
@@ -146,8 +146,8 @@ namespace Alvovo.AlvovoChild
                 {
                     if (!System.IO.Directory.Exists(txtPath.Text))
                     {
-                        if (tempSart.liLanArr != null)
-                            QQMessageBox.Show(obj, tempSart.liLanArr[5][14], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                        if (tempStart.liLanArr != null)
+                            QQMessageBox.Show(obj, tempStart.liLanArr[5][14], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                         else
                             QQMessageBox.Show(obj, "选择的文件夹不存在！", "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                         return;
@@ -160,8 +160,8 @@ namespace Alvovo.AlvovoChild
                     {
                         if (!System.IO.File.Exists(txtPath.Text))
                         {
-                            if (tempSart.liLanArr != null)
-                                QQMessageBox.Show(obj, tempSart.liLanArr[5][15], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                            if (tempStart.liLanArr != null)
+                                QQMessageBox.Show(obj, tempStart.liLanArr[5][15], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                             else
                                 QQMessageBox.Show(obj, "该文件或文件夹不存在！", "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                             return;
@@ -174,8 +174,8 @@ namespace Alvovo.AlvovoChild
                 string temp = txtAddress.Text;
                 if (String.IsNullOrEmpty(temp))
                 {
-                    if (tempSart.liLanArr != null)
-                        QQMessageBox.Show(obj, tempSart.liLanArr[5][16], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                    if (tempStart.liLanArr != null)
+                        QQMessageBox.Show(obj, tempStart.liLanArr[5][16], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                     else
                         QQMessageBox.Show(obj, "输入的网址不能为空！", "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                     return;
@@ -186,8 +186,8 @@ namespace Alvovo.AlvovoChild
                 }
                 if (!CommonClass.IsUrl(temp))
                 {
-                    if (tempSart.liLanArr != null)
-                        QQMessageBox.Show(obj, tempSart.liLanArr[5][17], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                    if (tempStart.liLanArr != null)
+                        QQMessageBox.Show(obj, tempStart.liLanArr[5][17], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                     else
                         QQMessageBox.Show(obj, "非合法的URL地址请重新输入！", "提示", QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                     return;
@@ -197,8 +197,8 @@ namespace Alvovo.AlvovoChild
             {
                 // In mode 0, the chosen type and name go to LannerioStart; in other modes they go
                 // to the side editor that owns this form.
-                tempSart.cmdType.cmdType = 5;
-                tempSart.cmdType.cmdName = txtCmdName.Text.Trim();
+                tempStart.cmdType.cmdType = 5;
+                tempStart.cmdType.cmdName = txtCmdName.Text.Trim();
             }
             else
             {
@@ -267,15 +267,15 @@ namespace Alvovo.AlvovoChild
             if (!isFolder.Checked)
             {
                 OpenFileDialog file = new OpenFileDialog();
-                if (tempSart.liLanArr == null)
+                if (tempStart.liLanArr == null)
                 {
                     file.Filter = "可执行文件 (*.exe)|*.lnk;*.exe|所有文件|*.*";
                     file.Title = "打开";
                 }
                 else
                 {
-                    file.Filter = tempSart.liLanArr[4][10] + " (*.exe)|*.lnk;*.exe|" + tempSart.liLanArr[4][3] + "|*.*";
-                    file.Title = tempSart.liLanArr[4][9];
+                    file.Filter = tempStart.liLanArr[4][10] + " (*.exe)|*.lnk;*.exe|" + tempStart.liLanArr[4][3] + "|*.*";
+                    file.Title = tempStart.liLanArr[4][9];
                 }
                 file.RestoreDirectory = true;
                 // This stays false so that a chosen .lnk comes back as the shortcut file itself
@@ -286,15 +286,15 @@ namespace Alvovo.AlvovoChild
                     string filePath = file.FileName;
                     if (filePath.Equals(""))
                     {
-                        if (tempSart.liLanArr != null)
-                            QQMessageBox.Show(obj, tempSart.liLanArr[5][18], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                        if (tempStart.liLanArr != null)
+                            QQMessageBox.Show(obj, tempStart.liLanArr[5][18], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                         else
                             QQMessageBox.Show(obj, "路径不能为空！", "操作提示", QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
                     }
                     else if (!File.Exists(filePath))
                     {
-                        if (tempSart.liLanArr != null)
-                            QQMessageBox.Show(obj, tempSart.liLanArr[5][19], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                        if (tempStart.liLanArr != null)
+                            QQMessageBox.Show(obj, tempStart.liLanArr[5][19], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                         else
                             QQMessageBox.Show(obj, "指定文件不存在！", "操作提示", QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
                     }
@@ -319,8 +319,8 @@ namespace Alvovo.AlvovoChild
                                 txtPath.Text =shortcut.TargetPath;
                                 if (String.IsNullOrEmpty(shortcut.TargetPath))
                                 {
-                                    if (tempSart.liLanArr != null)
-                                        QQMessageBox.Show(obj, tempSart.liLanArr[5][20], tempSart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
+                                    if (tempStart.liLanArr != null)
+                                        QQMessageBox.Show(obj, tempStart.liLanArr[5][20], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
                                     else
                                         QQMessageBox.Show(obj, "不是合法的快捷方式！", "操作提示", QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
                                 }
@@ -339,13 +339,13 @@ namespace Alvovo.AlvovoChild
                 fbDialog.RootFolder = System.Environment.SpecialFolder.Desktop; //设置根目录
                 fbDialog.SelectedPath = @"C:\";         //设置默认选中目录
                 fbDialog.ShowNewFolderButton = true;    //设置可以创建新目录
-                if (tempSart.liLanArr == null)
+                if (tempStart.liLanArr == null)
                 {
                     fbDialog.Description = "请选择打开的文件夹";//设置对话框标题
                 }
                 else
                 {
-                    fbDialog.Description = tempSart.liLanArr[9][29];
+                    fbDialog.Description = tempStart.liLanArr[9][29];
                 }
                 if (fbDialog.ShowDialog() == DialogResult.OK)
                 {

@@ -21,8 +21,8 @@ namespace Alvovo.AlvovoChild
             // without a sound.
             if (!AllowCount())
             {
-                if (tempSart.liLanArr != null)
-                    QQMessageBox.Show(obj, tempSart.liLanArr[5][21], tempSart.liLanArr[5][1], QQMessageBoxIcon.Hand,
+                if (tempStart.liLanArr != null)
+                    QQMessageBox.Show(obj, tempStart.liLanArr[5][21], tempStart.liLanArr[5][1], QQMessageBoxIcon.Hand,
                         QQMessageBoxButtons.OK);
                 else
                     QQMessageBox.Show(obj, "最多输入500个字符！", "提示", QQMessageBoxIcon.Hand, QQMessageBoxButtons.OK);
@@ -33,8 +33,8 @@ namespace Alvovo.AlvovoChild
                 commonClass.PlaySound(1);
             if (txtCmdName.Text.Trim() == "")
             {
-                if (tempSart.liLanArr != null)
-                    QQMessageBox.Show(obj, tempSart.liLanArr[5][11], tempSart.liLanArr[5][1], QQMessageBoxIcon.Hand,
+                if (tempStart.liLanArr != null)
+                    QQMessageBox.Show(obj, tempStart.liLanArr[5][11], tempStart.liLanArr[5][1], QQMessageBoxIcon.Hand,
                         QQMessageBoxButtons.OK);
                 else
                     QQMessageBox.Show(obj, "请输入命令名称！", "提示", QQMessageBoxIcon.Hand, QQMessageBoxButtons.OK);
@@ -42,8 +42,8 @@ namespace Alvovo.AlvovoChild
             }
             else if (string.IsNullOrEmpty(txtContent.Text))
             {
-                if (tempSart.liLanArr != null)
-                    QQMessageBox.Show(obj, tempSart.liLanArr[5][22], tempSart.liLanArr[5][1], QQMessageBoxIcon.Hand,
+                if (tempStart.liLanArr != null)
+                    QQMessageBox.Show(obj, tempStart.liLanArr[5][22], tempStart.liLanArr[5][1], QQMessageBoxIcon.Hand,
                         QQMessageBoxButtons.OK);
                 else
                     QQMessageBox.Show(obj, "请输入要复制的内容！", "提示", QQMessageBoxIcon.Hand, QQMessageBoxButtons.OK);
@@ -53,7 +53,7 @@ namespace Alvovo.AlvovoChild
             // after trimming.
             if (obj.opEntity.OperateMode == 0)
             {
-                CmdWholeEntity tempEntity = tempSart.liCmdWholeEntity.Find(var =>
+                CmdWholeEntity tempEntity = tempStart.liCmdWholeEntity.Find(var =>
                     (var.cmdName == txtCmdName.Text.Trim() && var.mode == 0 && var.cmdType == 2));
                 if (tempEntity != null && obj.opEntity.OperateType == 0)
                 {
@@ -64,8 +64,8 @@ namespace Alvovo.AlvovoChild
             }
             if (obj.opEntity.OperateMode == 0)
             {
-                tempSart.cmdType.cmdType = 2;
-                tempSart.cmdType.cmdName = txtCmdName.Text.Trim();
+                tempStart.cmdType.cmdType = 2;
+                tempStart.cmdType.cmdName = txtCmdName.Text.Trim();
             }
             else
             {
@@ -97,13 +97,13 @@ namespace Alvovo.AlvovoChild
             // under the user's roaming application data folder.
             if (!CommonClass.IsHighSystemVersion())
             {
-                configPath = commonClass.GetConfFileName(tempSart.picEx.Tag.ToString() + ".xml");
+                configPath = commonClass.GetConfFileName(tempStart.picEx.Tag.ToString() + ".xml");
             }
             else
             {
                 string systemPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                 string configPathParent = systemPath + @"\PX3200Driver\DataBase";
-                configPath = configPathParent + "\\" + tempSart.picEx.Tag.ToString() + ".xml";
+                configPath = configPathParent + "\\" + tempStart.picEx.Tag.ToString() + ".xml";
             }
             CmdWholeEntity entity = new CmdWholeEntity();
             List<CmdContentEntity> cmdContent = new List<CmdContentEntity>();
@@ -118,7 +118,7 @@ namespace Alvovo.AlvovoChild
             // changes only the stored profile.
             if (entity.gNumber != 0)
             {
-                HIDCommonClass hidClass = tempSart.hid;
+                HIDCommonClass hidClass = tempStart.hid;
                 byte[] pOutData = new byte[8];
                 pOutData[0x00] = 0x06;
                 pOutData[0x01] = 0x0D;
@@ -137,10 +137,10 @@ namespace Alvovo.AlvovoChild
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    commonClass.InsertCmdData(entity, tempSart.picEx.Tag.ToString() + ".xml");
-                    tempSart.liCmdWholeEntity.Add(entity);
+                    commonClass.InsertCmdData(entity, tempStart.picEx.Tag.ToString() + ".xml");
+                    tempStart.liCmdWholeEntity.Add(entity);
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(entity);
+                        tempStart.hid.liGCmdWholeEntity.Add(entity);
                 }
                 else
                 {
@@ -149,22 +149,22 @@ namespace Alvovo.AlvovoChild
                     // instead.
                     if (oldEntity == null && obj.cmdEntity.cmdType != 2)
                     {
-                        oldEntity = tempSart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber));
+                        oldEntity = tempStart.liCmdWholeEntity.Find(var => (var.cmdName == obj.cmdEntity.cmdName && var.mode == obj.opEntity.OperateMode && var.cmdType == obj.cmdEntity.cmdType && var.gNumber == obj.opEntity.OperateGNumber));
                     }
-                    commonClass.UpdateCmdData(oldEntity, entity, tempSart.picEx.Tag.ToString());
+                    commonClass.UpdateCmdData(oldEntity, entity, tempStart.picEx.Tag.ToString());
                     // The new entity is inserted at the old entity's position before the old one
                     // is removed, so the command keeps its place in the list.
-                    int index = tempSart.liCmdWholeEntity.FindIndex(var => (var == oldEntity));
-                    tempSart.liCmdWholeEntity.Insert(index, entity);
-                    tempSart.liCmdWholeEntity.Remove(oldEntity);
+                    int index = tempStart.liCmdWholeEntity.FindIndex(var => (var == oldEntity));
+                    tempStart.liCmdWholeEntity.Insert(index, entity);
+                    tempStart.liCmdWholeEntity.Remove(oldEntity);
                     if (obj.opEntity.OperateMode != 0)
                     {
                         // Device entries are matched by mode and group number rather than by name.
                         // Inserting at the found index pushes the old entry to index + 1, which
                         // RemoveAt then drops, so the list keeps its order.
-                        index = tempSart.hid.liGCmdWholeEntity.FindIndex(var => (var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber));
-                        tempSart.hid.liGCmdWholeEntity.Insert(index, entity);
-                        tempSart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
+                        index = tempStart.hid.liGCmdWholeEntity.FindIndex(var => (var.mode == oldEntity.mode && var.gNumber == oldEntity.gNumber));
+                        tempStart.hid.liGCmdWholeEntity.Insert(index, entity);
+                        tempStart.hid.liGCmdWholeEntity.RemoveAt(index + 1);
                     }
                 }
             }
@@ -175,9 +175,9 @@ namespace Alvovo.AlvovoChild
                     string strXml = commonClass.GetXmlString(entity);
                     xmldoc.LoadXml(strXml);
                     xmldoc.Save(configPath);
-                    tempSart.liCmdWholeEntity.Add(entity);
+                    tempStart.liCmdWholeEntity.Add(entity);
                     if (obj.opEntity.OperateMode != 0)
-                        tempSart.hid.liGCmdWholeEntity.Add(entity);
+                        tempStart.hid.liGCmdWholeEntity.Add(entity);
                 }
             }
 

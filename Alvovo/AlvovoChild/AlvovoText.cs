@@ -19,7 +19,7 @@ namespace Alvovo.AlvovoChild
         //事件入口
         AlvovoCommandEdit obj = null;
         //用于获取对象实体
-        LannerioStart tempSart = null;
+        LannerioStart tempStart = null;
         //公用类
         CommonClass commonClass = new CommonClass();
         //XML
@@ -75,13 +75,13 @@ namespace Alvovo.AlvovoChild
             txtContent.ForeColor = Color.FromArgb(118, 120, 123);
             this.ForeColor = Color.FromArgb(118, 120, 123);
             // The owner chain depends on the mode. In mode 0 the dialog's owner is LannerioStart
-            // itself; in other modes LannerioStart sits three owners up. tempSart must be set
+            // itself; in other modes LannerioStart sits three owners up. tempStart must be set
             // before LoadLanguage and LoadContent, which both read it.
             obj = (AlvovoCommandEdit)this.ParentForm;
             if (obj.opEntity.OperateMode == 0)
-                tempSart = (LannerioStart)obj.Owner;
+                tempStart = (LannerioStart)obj.Owner;
             else
-                tempSart = (LannerioStart)obj.Owner.Owner.Owner;
+                tempStart = (LannerioStart)obj.Owner.Owner.Owner;
             //语言包
             LoadLanguage();
             //数据加载
@@ -112,8 +112,8 @@ namespace Alvovo.AlvovoChild
         {
             // Without a language table the designer's Chinese texts stay. Row 7 must hold at least
             // 13 entries, since index 12 is read.
-            if (tempSart.liLanArr == null) return;
-            List<string> tempList4 = tempSart.liLanArr[7];
+            if (tempStart.liLanArr == null) return;
+            List<string> tempList4 = tempStart.liLanArr[7];
             if (tempList4 != null)
             {
                 label1.Text = tempList4[8];
@@ -129,7 +129,7 @@ namespace Alvovo.AlvovoChild
         private void LoadContent()
         {
             //查找旧实体
-            oldEntity = tempSart.liCmdWholeEntity.Find(
+            oldEntity = tempStart.liCmdWholeEntity.Find(
             delegate(HIDClass.Entity.CmdWholeEntity var)
             {
                 // A command is identified by name, mode, type and key number together, so the same
@@ -165,7 +165,7 @@ namespace Alvovo.AlvovoChild
         private HIDClass.Entity.CmdContentEntity GetCmdEntity()
         {
             // Content is stored trimmed, while the length check counted the untrimmed text.
-            HIDClass.Entity.CmdContentEntity contensEntity = new HIDClass.Entity.CmdContentEntity()
+            HIDClass.Entity.CmdContentEntity contentsEntity = new HIDClass.Entity.CmdContentEntity()
             {
                 ID = 6,
                 CmdID = (4),
@@ -181,7 +181,7 @@ namespace Alvovo.AlvovoChild
                 EventNumber = 0,
                 EventTime = 0
             };
-            return contensEntity;
+            return contentsEntity;
         }
         /// <summary>
         /// 取消
@@ -228,7 +228,7 @@ namespace Alvovo.AlvovoChild
                 // Remaining count: 480 characters leave 20. At 500 or more the limit message is
                 // shown instead, and an empty box hides the label.
                 int leftLen = 500 - this.txtContent.Text.Length;
-                if (tempSart.liLanArr == null)
+                if (tempStart.liLanArr == null)
                 {
                     if (leftLen > 0)
                         lbLast.Text = "(还可输入" + leftLen + "个字符)";
@@ -242,10 +242,10 @@ namespace Alvovo.AlvovoChild
                     // The translated text goes around the number: row 7 entries 14 and 15 are
                     // placed before and after it, and entry 13 is the limit message.
                     if (leftLen > 0)
-                        lbLast.Text = "(" + tempSart.liLanArr[7][14] + " " + leftLen + " " + tempSart.liLanArr[7][15] + ")";
+                        lbLast.Text = "(" + tempStart.liLanArr[7][14] + " " + leftLen + " " + tempStart.liLanArr[7][15] + ")";
                     else
                     {
-                        lbLast.Text = "(" + tempSart.liLanArr[7][13] + ")";
+                        lbLast.Text = "(" + tempStart.liLanArr[7][13] + ")";
                     }
 
                 }

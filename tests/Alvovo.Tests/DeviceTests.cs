@@ -28,15 +28,15 @@ namespace Alvovo.Tests
 
             public Host()
             {
-                hid.HaveReceiveDateEvent += e => received.Add(e);
-                hid.HaveReceiveDateEventByte += data =>
+                hid.HaveReceiveDataEvent += e => received.Add(e);
+                hid.HaveReceiveDataEventByte += data =>
                 {
                     hid.licmdContent.Clear();
                     hid._liGCmdWholeEntity.Clear();
                     hid._isSyncEnd = false;
                     hid.SetDataOutLink(new byte[8] { 6, 4, 1, 0, 0, 0, 0, 0 });
                 };
-                hid.ExitfindMyDevice();
+                hid.FindMyDevice();
                 Assert.True(hid.isDeviceDetected);
                 Assert.Equal(4, Next().CmdID); // sync end
             }
@@ -158,7 +158,7 @@ namespace Alvovo.Tests
             try
             {
                 HIDCommonClass hid = new HIDCommonClass();
-                hid.ExitfindMyDevice();
+                hid.FindMyDevice();
                 Assert.False(hid.isDeviceDetected);
             }
             finally

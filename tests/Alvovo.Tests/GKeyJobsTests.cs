@@ -186,7 +186,7 @@ namespace Alvovo.Tests
             File.WriteAllText(game, File.ReadAllText(game).Replace("<Root>", "<Root RelatedPic=\"" + Convert.ToBase64String(icon.ToArray())
                 + "\" RelatedApp=\"" + Process.GetCurrentProcess().ProcessName + "\" RelatedAppPath=\"\" IsLockApp=\"1\">"));
             CommonClass.WriteDefaultConfig("dataBase|Game");
-            main.liCongfigApp.Clear();
+            main.liConfigApp.Clear();
             TestApp.Call(main, "LoadConfig");
             Open();
             List<string> texts = TestApp.Answer(DialogResult.OK, DialogResult.OK);

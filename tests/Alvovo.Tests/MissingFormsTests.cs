@@ -53,15 +53,15 @@ namespace Alvovo.Tests
         static HIDCommonClass Connect(BlockingCollection<CmdContentEntity> got)
         {
             HIDCommonClass hid = new HIDCommonClass();
-            hid.HaveReceiveDateEvent += e => got.Add(e);
-            hid.HaveReceiveDateEventByte += d =>
+            hid.HaveReceiveDataEvent += e => got.Add(e);
+            hid.HaveReceiveDataEventByte += d =>
             {
                 hid.licmdContent.Clear();
                 hid._liGCmdWholeEntity.Clear();
                 hid._isSyncEnd = false;
                 hid.SetDataOutLink(new byte[8] { 6, 4, 1, 0, 0, 0, 0, 0 });
             };
-            hid.ExitfindMyDevice();
+            hid.FindMyDevice();
             Assert.True(got.TryTake(out CmdContentEntity end, 5000) && end.CmdID == 4);
             return hid;
         }

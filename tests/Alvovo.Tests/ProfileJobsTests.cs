@@ -86,7 +86,7 @@ namespace Alvovo.Tests
         void SlotMenu(string slot, string handler)
         {
             Mouse(slot, MouseButtons.Right);
-            F<ContextMenuStrip>(main, "ConfigMeun").Close();
+            F<ContextMenuStrip>(main, "ConfigMenu").Close();
             Run(handler);
         }
 
@@ -104,7 +104,7 @@ namespace Alvovo.Tests
                 Press(f, "btnOpen");
                 Press(f, "btnSure");
             });
-            Run("btnCreatConfig_Click");
+            Run("btnCreateConfig_Click");
             OnForm("AlvovoConfig", f =>
             {
                 F<TextBox>(f, "txtCmdName").Text = "Game2";
@@ -113,7 +113,7 @@ namespace Alvovo.Tests
                 Press(f, "chkCopy"); // from 默认配置文件, dataBase.xml
                 Press(f, "btnSure");
             });
-            Run("btnCreatConfig_Click");
+            Run("btnCreateConfig_Click");
             List<string> gone = null;
             OnForm("AlvovoConfig", f =>
             {
@@ -126,14 +126,14 @@ namespace Alvovo.Tests
                 Press(f, "btnSure");
                 Press(f, "btnCancel");
             });
-            Run("btnCreatConfig_Click");
+            Run("btnCreateConfig_Click");
 
             Assert.Equal(new[] { "请输入配置文件名称！" }, said);
             Assert.Equal(new[] { "指定文件不存在！" }, gone);
             Assert.Equal(new[] { "Game1", "Game2", null }, new[] { Slot("ConfigTwo").Tag, Slot("ConfigThree").Tag, Slot("ConfigFour").Tag });
             Assert.Equal(new[] { "问候语", "打开网页" }, new CommonClass().GetCommandFromXml("Game2", true).Select(c => c.cmdName));
             Assert.Contains("IsLockApp=\"1\"", File.ReadAllText(Data("Game2.xml")));
-            Assert.Equal(new[] { "pjsleeper", "pjsleeper" }, main.liCongfigApp.Select(a => a.AppName));
+            Assert.Equal(new[] { "pjsleeper", "pjsleeper" }, main.liConfigApp.Select(a => a.AppName));
         }
 
         [Fact] // J29, J41
@@ -174,7 +174,7 @@ namespace Alvovo.Tests
             Assert.False(File.Exists(Data("Racer.xml")));
             Assert.Contains("IsLockApp=\"1\" RelatedAppPath=\"" + other + "\" RelatedApp=\"pjsleeper\"", File.ReadAllText(Data("Rally.xml")));
             Assert.Equal(new object[] { "Rally", "pjsleeper" }, new object[] { Slot("ConfigTwo").Tag, Slot("ConfigTwo").ToolTipText });
-            Assert.True(main.liCongfigApp.Single().IsLock);
+            Assert.True(main.liConfigApp.Single().IsLock);
             // the renamed profile stays the active one
             Assert.Equal(new[] { "dataBase", "Rally" }, CommonClass.ReadDefaultConfig());
             Assert.Equal("Rally", main.sendConfig);
@@ -209,7 +209,7 @@ namespace Alvovo.Tests
             Assert.Equal(new[] { "是否删除该配置文件?" }, said);
             Assert.False(File.Exists(Data("Racer.xml")));
             Assert.Same(Slot("ConfigOne"), main.picEx);
-            Assert.Empty(main.liCongfigApp);
+            Assert.Empty(main.liConfigApp);
             Assert.Equal(new[] { "dataBase", "dataBase" }, CommonClass.ReadDefaultConfig());
             Assert.Equal(Clear, TestApp.Reports().Last());
         }
@@ -225,7 +225,7 @@ namespace Alvovo.Tests
                 TestApp.WaitFor(() => CommonClass.ReadDefaultConfig()[1] == "Racer");
                 app.Kill();
                 app.WaitForExit();
-                TestApp.WaitFor(() => !main.liCongfigApp.Single().IsStart);
+                TestApp.WaitFor(() => !main.liConfigApp.Single().IsStart);
             }
             Assert.Same(Slot("ConfigTwo"), main.picEx);
             Assert.Contains(Clear, TestApp.Reports());
@@ -243,7 +243,7 @@ namespace Alvovo.Tests
             Assert.Equal(new[] { "只能导入xml格式的文件！" }, said);
             Assert.Equal(File.ReadAllText(RacerFile()), File.ReadAllText(Data("Racer.xml")));
             Assert.Equal(new object[] { "Racer", "pjracer" }, new object[] { Slot("ConfigTwo").Tag, Slot("ConfigTwo").ToolTipText });
-            Assert.Equal("Racer", main.liCongfigApp.Single().ConfigFileName);
+            Assert.Equal("Racer", main.liConfigApp.Single().ConfigFileName);
         }
 
         [Fact] // J36
@@ -301,13 +301,13 @@ namespace Alvovo.Tests
         {
             AlvovoMySet set = OpenSettings();
             int before = TestApp.Reports().Count;
-            Press(set, "rbColse");
+            Press(set, "rbClose");
             Press(set, "btnSure");
 
             Assert.False(CommonClass.IsVoiceOpen);
             Assert.Contains("<VoiceStatus>0</VoiceStatus>", File.ReadAllText(Data("globalConfig.xml")));
             Assert.Equal(before, TestApp.Reports().Count); // the backlight did not change
-            Assert.True(F<RadioButton>(OpenSettings(), "rbColse").Checked);
+            Assert.True(F<RadioButton>(OpenSettings(), "rbClose").Checked);
         }
 
         [Fact] // J39

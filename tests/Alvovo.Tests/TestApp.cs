@@ -68,7 +68,7 @@ namespace Alvovo.Tests
         static void ClearDevice()
         {
             HIDCommonClass hid = new HIDCommonClass();
-            hid.ExitfindMyDevice();
+            hid.FindMyDevice();
             if (!hid.isDeviceDetected) return;
             hid.SetDataOut(new byte[8] { 6, 0x0D, 9, 1, 2, 3, 0, 0 });
             hid.SetDataOut(new byte[8] { 6, 0x0D, 7, 1, 0, 0, 0, 0 });
