@@ -122,12 +122,12 @@ namespace GenericHid
                         if (hkKeyRecordList.Count > 0) { strNext = "+"; } else { strNext = ""; }
                         hkKeyNow.vKName = strNext + ((Keys)wParam).ToString();
                         keyNow = DateTime.Now;
-                        long ret = keyNow.Ticks - keyPre.Ticks;
+                        long elapsedTicks = keyNow.Ticks - keyPre.Ticks;
                         keyPre = keyNow;
                         hkKeyNow.downUp = true;
-                        hkKeyNow.sleeptime = Convert.ToInt32(ret / 10000);
+                        hkKeyNow.sleeptime = Convert.ToInt32(elapsedTicks / 10000);
                         hkKeyRecordList.Add(hkKeyNow);
-                        if (((int)keyData != wParam) || (ret > 5000000))
+                        if (((int)keyData != wParam) || (elapsedTicks > 5000000))
                         {
                             keyData = (Keys)wParam;
                         }
