@@ -16,9 +16,9 @@ namespace GenericHid
         /// </summary>
         public static byte[] ObjectToBytes(object data)
         {
-            BinaryFormatter formatter = new BinaryFormatter();
+            BinaryFormatter binaryFormatter = new BinaryFormatter();
             MemoryStream memory = new MemoryStream();
-            formatter.Serialize(memory, data);
+            binaryFormatter.Serialize(memory, data);
             return memory.ToArray();
         }
 
@@ -27,9 +27,9 @@ namespace GenericHid
         /// </summary>
         public static object BytesToObject(byte[] data)
         {
-            BinaryFormatter formatter = new BinaryFormatter();
+            BinaryFormatter binaryFormatter = new BinaryFormatter();
             MemoryStream memory = new MemoryStream(data);
-            return formatter.Deserialize(memory);
+            return binaryFormatter.Deserialize(memory);
         }
 
         #region 文件保存和文件保存取出参数
@@ -43,31 +43,31 @@ namespace GenericHid
         {
             string File2name = Filename;
             Filename = Application.StartupPath + "\\" + Filename;
-            FileStream formatter = null;
+            FileStream fileStream = null;
             try
             {
-                formatter = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                fileStream = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
             }
             catch (Exception ex)
             {
                 Filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + File2name;
-                formatter = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                fileStream = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
             }
             try
             {
                 byte[] memory = ObjectToBytes(data);
-                formatter.Write(memory, 0, memory.Length);
-                formatter.Close();
+                fileStream.Write(memory, 0, memory.Length);
+                fileStream.Close();
             }
-            catch(Exception ex) { formatter.Close(); throw; };
+            catch(Exception ex) { fileStream.Close(); throw; };
         }
         public static object LoadFileVP(string Filename)
         {
             Filename = Application.StartupPath + "\\" + Filename;
-            FileStream formatter = null;
+            FileStream fileStream = null;
             try
             {
-                formatter = new FileStream(Filename, FileMode.Open, FileAccess.Read);
+                fileStream = new FileStream(Filename, FileMode.Open, FileAccess.Read);
             }
             catch (Exception ex)
             {
@@ -76,15 +76,15 @@ namespace GenericHid
             byte[] memory = null;
             try
             {
-                memory = new byte[formatter.Length];
-                formatter.Read(memory, 0, memory.Length);
+                memory = new byte[fileStream.Length];
+                fileStream.Read(memory, 0, memory.Length);
             }
             catch
             {
-                formatter.Close();
+                fileStream.Close();
                 return null;
             }
-            formatter.Close();
+            fileStream.Close();
             return BytesToObject(memory);
         }
         /// <summary>
@@ -95,17 +95,17 @@ namespace GenericHid
         {
             string File2name = Filename;
             Filename = Application.StartupPath + "\\" + Filename;
-            FileStream formatter = null;
+            FileStream fileStream = null;
             try
             {
-                formatter = new FileStream(Filename, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+                fileStream = new FileStream(Filename, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
             }
             catch (Exception ex)
             {
                 Filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + File2name;
                 try
                 {
-                    formatter = new FileStream(Filename, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+                    fileStream = new FileStream(Filename, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
                 }
                 catch
                 {
@@ -115,15 +115,15 @@ namespace GenericHid
             byte[] memory = null;
             try
             {
-                memory = new byte[formatter.Length];
-                formatter.Read(memory, 0, memory.Length);
+                memory = new byte[fileStream.Length];
+                fileStream.Read(memory, 0, memory.Length);
             }
             catch
             {
-                formatter.Close();
+                fileStream.Close();
                 return null;
             }
-            formatter.Close();
+            fileStream.Close();
             return BytesToObject(memory);
         }
         public static List<string> LoadTxtFile(string Filename)
@@ -152,24 +152,24 @@ namespace GenericHid
         {
             string File2name = Filename;
             Filename = Application.StartupPath + "\\" + Filename;
-            FileStream formatter;
+            FileStream fileStream;
             try
             {
-                formatter = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                fileStream = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
             }
             catch(Exception ex)
             {
                 Filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + File2name;
-                formatter = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                fileStream = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
             }
-            formatter.SetLength(0);
-            StreamWriter sw = new StreamWriter(formatter);
+            fileStream.SetLength(0);
+            StreamWriter sw = new StreamWriter(fileStream);
             for (int j = 0; j < Savedata.Count; j++)
             {
                 sw.WriteLine(Savedata[j].ToString());
             }
             sw.Close();
-            formatter.Close();
+            fileStream.Close();
     
         }
         #endregion 文件保存和文件保存取出参数
