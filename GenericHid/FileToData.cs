@@ -41,7 +41,7 @@ namespace GenericHid
         /// <param name="Filename">str文件名</param>
         public static void SaveFile(object data, string Filename)
         {
-            string File2name = Filename;
+            string originalFilename = Filename;
             Filename = Application.StartupPath + "\\" + Filename;
             FileStream fileStream = null;
             try
@@ -50,7 +50,7 @@ namespace GenericHid
             }
             catch (Exception ex)
             {
-                Filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + File2name;
+                Filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + originalFilename;
                 fileStream = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
             }
             try
@@ -93,7 +93,7 @@ namespace GenericHid
         /// <param name="Filename">str文件名</param>
         public static object LoadFile(string Filename)
         {
-            string File2name = Filename;
+            string originalFilename = Filename;
             Filename = Application.StartupPath + "\\" + Filename;
             FileStream fileStream = null;
             try
@@ -102,7 +102,7 @@ namespace GenericHid
             }
             catch (Exception ex)
             {
-                Filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + File2name;
+                Filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + originalFilename;
                 try
                 {
                     fileStream = new FileStream(Filename, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
@@ -150,7 +150,7 @@ namespace GenericHid
         }
         public static void SaveTxtFile(ArrayList Savedata, string Filename)
         {
-            string File2name = Filename;
+            string originalFilename = Filename;
             Filename = Application.StartupPath + "\\" + Filename;
             FileStream fileStream;
             try
@@ -159,7 +159,7 @@ namespace GenericHid
             }
             catch(Exception ex)
             {
-                Filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + File2name;
+                Filename = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + originalFilename;
                 fileStream = new FileStream(Filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
             }
             fileStream.SetLength(0);
