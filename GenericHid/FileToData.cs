@@ -61,7 +61,7 @@ namespace GenericHid
             }
             catch(Exception ex) { fileStream.Close(); throw; };
         }
-        public static object LoadFileVP(string Filename)
+        public static object LoadFileFromStartupPath(string Filename)
         {
             Filename = Application.StartupPath + "\\" + Filename;
             FileStream fileStream = null;
