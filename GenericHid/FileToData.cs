@@ -204,7 +204,7 @@ namespace GenericHid
             {
             }
         }
-        public static int ShowRadioButtonChecked(Control container)
+        public static int GetCheckedRadioButtonTag(Control container)
         {
             int t = 1;
             try
