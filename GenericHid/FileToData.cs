@@ -130,15 +130,13 @@ namespace GenericHid
         {
             StreamReader myReader;
             string line;
-            int num = 0;
             List<string> myArr = new List<string>();
             try
             {
                 myReader = new StreamReader(Filename, System.Text.Encoding.GetEncoding("GB2312"));
                 while ((line = myReader.ReadLine()) != null)
                 {
-                    myArr.Add(line.ToString());
-                    num++;
+                    myArr.Add(line);
                 }
             }
             catch
