@@ -55,8 +55,8 @@ namespace GenericHid
             }
             try
             {
-                byte[] memory = ObjectToBytes(data);
-                fileStream.Write(memory, 0, memory.Length);
+                byte[] bytes = ObjectToBytes(data);
+                fileStream.Write(bytes, 0, bytes.Length);
                 fileStream.Close();
             }
             catch(Exception ex) { fileStream.Close(); throw; };
@@ -73,11 +73,11 @@ namespace GenericHid
             {
                 return null;
             }
-            byte[] memory = null;
+            byte[] bytes = null;
             try
             {
-                memory = new byte[fileStream.Length];
-                fileStream.Read(memory, 0, memory.Length);
+                bytes = new byte[fileStream.Length];
+                fileStream.Read(bytes, 0, bytes.Length);
             }
             catch
             {
@@ -85,7 +85,7 @@ namespace GenericHid
                 return null;
             }
             fileStream.Close();
-            return BytesToObject(memory);
+            return BytesToObject(bytes);
         }
         /// <summary>
         /// 文件读取
@@ -112,11 +112,11 @@ namespace GenericHid
                     return null;
                 }
             }
-            byte[] memory = null;
+            byte[] bytes = null;
             try
             {
-                memory = new byte[fileStream.Length];
-                fileStream.Read(memory, 0, memory.Length);
+                bytes = new byte[fileStream.Length];
+                fileStream.Read(bytes, 0, bytes.Length);
             }
             catch
             {
@@ -124,7 +124,7 @@ namespace GenericHid
                 return null;
             }
             fileStream.Close();
-            return BytesToObject(memory);
+            return BytesToObject(bytes);
         }
         public static List<string> LoadTxtFile(string Filename)
         {
