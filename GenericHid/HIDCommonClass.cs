@@ -207,7 +207,7 @@ namespace GenericHid
                 whole.cmdName = "G" + e.Gnumber;
                 whole.CmdContent = new List<CmdContentEntity>(licmdContent);
                 _liGCmdWholeEntity.Add(whole);
-                liGCmdWholeEntity.RemoveAll(var => var.mode == whole.mode && var.gNumber == whole.gNumber);
+                liGCmdWholeEntity.RemoveAll(stored => stored.mode == whole.mode && stored.gNumber == whole.gNumber);
                 liGCmdWholeEntity.Add(whole);
                 if (HaveReceiveDataEventByte != null) HaveReceiveDataEventByte(r);
                 return;
