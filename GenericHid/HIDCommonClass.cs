@@ -16,8 +16,8 @@ namespace GenericHid
     /// </summary>
     public class HIDCommonClass
     {
-        // The keyboard's vendor and product id. The files never name them; the emulated device in
-        // stubs/win32/win32stub.c uses the same pair.
+        // The keyboard's vendor and product id; the emulated device in stubs/win32/win32stub.c
+        // uses the same pair.
         private const ushort VendorId = 0x1209;
         private const ushort ProductId = 0x3200;
 
