@@ -157,7 +157,7 @@ namespace GenericHid
                 }
                 catch (Exception ex)
                 {
-                    WriteInLog(ex.ToString(), 0);
+                    WriteInLog(ex.ToString(), (int)eumWriteType.Info);
                 }
             }
         }
