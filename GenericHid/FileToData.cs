@@ -16,9 +16,9 @@ namespace GenericHid
         /// </summary>
         public static byte[] ObjectToBytes(object data)
         {
-            BinaryFormatter binaryFormatter = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             MemoryStream memory = new MemoryStream();
-            binaryFormatter.Serialize(memory, data);
+            formatter.Serialize(memory, data);
             return memory.ToArray();
         }
 
@@ -27,9 +27,9 @@ namespace GenericHid
         /// </summary>
         public static object BytesToObject(byte[] data)
         {
-            BinaryFormatter binaryFormatter = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             MemoryStream memory = new MemoryStream(data);
-            return binaryFormatter.Deserialize(memory);
+            return formatter.Deserialize(memory);
         }
 
         #region 文件保存和文件保存取出参数
