@@ -50,26 +50,26 @@ namespace Alvovo
         /// <summary>
         /// 开机加载的窗体
         /// </summary>
-        private LannerioStart dj;
+        private LannerioStart _lannerioStart;
         /// <summary>
         /// 增加一个配置文件或修改配置文件
         /// </summary>
-        private bool dk;
+        private bool _addConfig;
         /// <summary>
         /// 开机加载的窗体
         /// </summary>
         public LannerioStart lannerioStart
         {
-            get { return dj; }
-            set { dj = value; }
+            get { return _lannerioStart; }
+            set { _lannerioStart = value; }
         }
         /// <summary>
         /// 增加一个配置文件或修改配置文件
         /// </summary>
         public bool addConfig
         {
-            get { return dk; }
-            set { dk = value; }
+            get { return _addConfig; }
+            set { _addConfig = value; }
         }
 
         public AlvovoConfig()

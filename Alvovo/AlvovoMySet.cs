@@ -20,14 +20,14 @@ namespace Alvovo
         static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
         private ColorPicker colorPicker = new ColorPicker();
         public bool openColor = false;
-        private LannerioStart cc;
+        private LannerioStart _lannerioStart;
         private List<ModeSetEntity> liEntity = new List<ModeSetEntity>();
         private ToolTip tp = new ToolTip();
         
         public LannerioStart lannerioStart
         {
-            get { return cc; }
-            set { cc = value; }
+            get { return _lannerioStart; }
+            set { _lannerioStart = value; }
         }
 
         public AlvovoMySet()
