@@ -113,16 +113,16 @@ namespace Alvovo.AlvovoChild
             // Without a language table the designer's Chinese texts stay. Row 7 must hold at least
             // 13 entries, since index 12 is read.
             if (tempStart.liLanArr == null) return;
-            List<string> tempList4 = tempStart.liLanArr[7];
-            if (tempList4 != null)
+            List<string> liText = tempStart.liLanArr[7];
+            if (liText != null)
             {
-                label1.Text = tempList4[8];
-                label2.Text = tempList4[6];
-                btnClear.Text = tempList4[4];
-                label3.Text = tempList4[9];
-                label5.Text = tempList4[10];
-                btnSure.Text = tempList4[11];
-                btnCancel.Text = tempList4[12];
+                label1.Text = liText[8];
+                label2.Text = liText[6];
+                btnClear.Text = liText[4];
+                label3.Text = liText[9];
+                label5.Text = liText[10];
+                btnSure.Text = liText[11];
+                btnCancel.Text = liText[12];
             }
         }
         //加载数据
