@@ -5,12 +5,12 @@ namespace Alvovo.Entity
     /// </summary>
     public class CmdEntity
     {
-        int byte_cmdType;
+        int int_cmdType;
 
         public int cmdType
         {
-            get { return byte_cmdType; }
-            set { byte_cmdType = value; }
+            get { return int_cmdType; }
+            set { int_cmdType = value; }
         }
 
         string string_cmdName;
