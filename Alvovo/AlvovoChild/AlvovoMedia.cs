@@ -208,18 +208,18 @@ namespace Alvovo.AlvovoChild
             if (cmdEntity.gNumber != 0)
             {
                 GenericHid.HIDCommonClass hid = tempStart.hid;
-                byte[] dataToMouse = new byte[8];
-                dataToMouse[0] = 6;
-                dataToMouse[1] = 0x0d;//命令类型13
-                dataToMouse[2] = 0x04;//命令类型
+                byte[] dataToDevice = new byte[8];
+                dataToDevice[0] = 6;
+                dataToDevice[1] = 0x0d;//命令类型13
+                dataToDevice[2] = 0x04;//命令类型
                 // Packs the mode into the top two bits and the slot number into the low six, so
                 // mode must stay below 4 and gNumber below 64. For example, mode 1 and gNumber 5
                 // give 64 + 5 = 69 (0x45).
-                dataToMouse[3] = (byte)((cmdEntity.mode << 6) + ((int)cmdEntity.gNumber));
+                dataToDevice[3] = (byte)((cmdEntity.mode << 6) + ((int)cmdEntity.gNumber));
                 // KeyValue comes from the selected radio button's Tag (0 to 11 here), so it fits
                 // in one byte. Bytes 5 to 7 stay zero.
-                dataToMouse[4] = (byte)cmdEntity.CmdContent[0].KeyValue;
-                hid.SetDataOut(dataToMouse);
+                dataToDevice[4] = (byte)cmdEntity.CmdContent[0].KeyValue;
+                hid.SetDataOut(dataToDevice);
             }
             // With no profile file, only add mode creates one. Edit mode then changes neither the
             // file nor the lists, although the device was already updated.

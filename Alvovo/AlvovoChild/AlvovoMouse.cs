@@ -188,13 +188,13 @@ namespace Alvovo.AlvovoChild
             if (cmdEntity.gNumber != 0)
             {
                 GenericHid.HIDCommonClass hid = tempStart.hid;
-                byte[] dataToMouse = new byte[8];
-                dataToMouse[0] = 6;
-                dataToMouse[1] = 0x0d;//命令类型13
-                dataToMouse[2] = 0x03;//命令类型
-                dataToMouse[3] = (byte)((cmdEntity.mode << 6) + ((int)cmdEntity.gNumber));
-                dataToMouse[4] = (byte)cmdEntity.CmdContent[0].KeyValue;//鼠标功能码 0-7
-                hid.SetDataOut(dataToMouse);
+                byte[] dataToDevice = new byte[8];
+                dataToDevice[0] = 6;
+                dataToDevice[1] = 0x0d;//命令类型13
+                dataToDevice[2] = 0x03;//命令类型
+                dataToDevice[3] = (byte)((cmdEntity.mode << 6) + ((int)cmdEntity.gNumber));
+                dataToDevice[4] = (byte)cmdEntity.CmdContent[0].KeyValue;//鼠标功能码 0-7
+                hid.SetDataOut(dataToDevice);
             }
             if (File.Exists(conFile))
             {
