@@ -129,8 +129,8 @@ namespace Alvovo.AlvovoChild
         {
             if (CommonClass.IsVoiceOpen)
                 commonClass.PlaySound(0);
-            AlvovoCommandEdit frmMessage = (AlvovoCommandEdit)this.TopLevelControl;
-            frmMessage.Close();
+            AlvovoCommandEdit editForm = (AlvovoCommandEdit)this.TopLevelControl;
+            editForm.Close();
         }
         /// <summary>
         /// 确定信息编辑成功
@@ -159,15 +159,15 @@ namespace Alvovo.AlvovoChild
                 // The owner must be of the matching type, or the cast throws.
                 if (obj.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild frmMessage = (AlvovoLeftChild)obj.Owner;
-                    frmMessage.cmdType.cmdType = 4;
-                    frmMessage.cmdType.cmdName = a.Text.Trim();
+                    AlvovoLeftChild leftChildForm = (AlvovoLeftChild)obj.Owner;
+                    leftChildForm.cmdType.cmdType = 4;
+                    leftChildForm.cmdType.cmdName = a.Text.Trim();
                 }
                 else
                 {
-                    AlvovoRightChild frmMessage = (AlvovoRightChild)obj.Owner;
-                    frmMessage.cmdType.cmdType = 4;
-                    frmMessage.cmdType.cmdName = a.Text.Trim();
+                    AlvovoRightChild rightChildForm = (AlvovoRightChild)obj.Owner;
+                    rightChildForm.cmdType.cmdType = 4;
+                    rightChildForm.cmdType.cmdName = a.Text.Trim();
                 }
             }
             

@@ -120,8 +120,8 @@ namespace Alvovo.AlvovoChild
         {
             if (CommonClass.IsVoiceOpen)
                 commonClass.PlaySound(0);
-            AlvovoCommandEdit frmMessage = (AlvovoCommandEdit)this.TopLevelControl;
-            frmMessage.Close();
+            AlvovoCommandEdit editForm = (AlvovoCommandEdit)this.TopLevelControl;
+            editForm.Close();
         }
         /// <summary>
         /// 确定信息编辑成功
@@ -145,15 +145,15 @@ namespace Alvovo.AlvovoChild
                 // G1-G6 belong to the left child window, higher keys to the right one.
                 if (obj.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild frmMessage = (AlvovoLeftChild)obj.Owner;
-                    frmMessage.cmdType.cmdType = 3;
-                    frmMessage.cmdType.cmdName = a.Text.Trim();
+                    AlvovoLeftChild leftChildForm = (AlvovoLeftChild)obj.Owner;
+                    leftChildForm.cmdType.cmdType = 3;
+                    leftChildForm.cmdType.cmdName = a.Text.Trim();
                 }
                 else
                 {
-                    AlvovoRightChild frmMessage = (AlvovoRightChild)obj.Owner;
-                    frmMessage.cmdType.cmdType = 3;
-                    frmMessage.cmdType.cmdName = a.Text.Trim();
+                    AlvovoRightChild rightChildForm = (AlvovoRightChild)obj.Owner;
+                    rightChildForm.cmdType.cmdType = 3;
+                    rightChildForm.cmdType.cmdName = a.Text.Trim();
                 }
             }
             SaveData();

@@ -206,15 +206,15 @@ namespace Alvovo.AlvovoChild
                 // right-side one. The owner cast must match that side.
                 if (obj.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild obj_L = (AlvovoLeftChild)obj.Owner;
-                    obj_L.cmdType.cmdType = 5;
-                    obj_L.cmdType.cmdName = txtCmdName.Text.Trim();                    
+                    AlvovoLeftChild leftChildForm = (AlvovoLeftChild)obj.Owner;
+                    leftChildForm.cmdType.cmdType = 5;
+                    leftChildForm.cmdType.cmdName = txtCmdName.Text.Trim();                    
                 }
                 else
                 {
-                    AlvovoRightChild obj_R = (AlvovoRightChild)obj.Owner;
-                    obj_R.cmdType.cmdType = 5;
-                    obj_R.cmdType.cmdName = txtCmdName.Text.Trim();                 
+                    AlvovoRightChild rightChildForm = (AlvovoRightChild)obj.Owner;
+                    rightChildForm.cmdType.cmdType = 5;
+                    rightChildForm.cmdType.cmdName = txtCmdName.Text.Trim();                 
                 }
             }
             SaveData();
