@@ -320,8 +320,8 @@ namespace Alvovo
         private void toolStripEdit_Click(object sender, EventArgs e)
         {
             int gNumber = GetGnumber(btnGCommon);
-            AlvovoCommandEdit frmOne = new AlvovoCommandEdit();
-            frmOne.Owner = this;
+            AlvovoCommandEdit editForm = new AlvovoCommandEdit();
+            editForm.Owner = this;
             OperateTypeEntity opEntity = new OperateTypeEntity();
             CmdEntity cmdEntity = new CmdEntity();
             opEntity.OperateMode = mode;
@@ -331,10 +331,10 @@ namespace Alvovo
             cmdEntity.cmdType = (int)btnGCommon.Tag;
             cmdEntity.cmdName = btnGCommon.Text.Trim();
 
-            frmOne.opEntity = opEntity;
-            frmOne.cmdEntity = cmdEntity;
+            editForm.opEntity = opEntity;
+            editForm.cmdEntity = cmdEntity;
 
-            if (frmOne.ShowDialog() == DialogResult.OK)
+            if (editForm.ShowDialog() == DialogResult.OK)
             {
                 btnGCommon.Text = cmdType.cmdName;
                 if (!string.IsNullOrEmpty(btnGCommon.Text)) btnGCommon.ToolTipText = btnGCommon.Text;
@@ -355,7 +355,7 @@ namespace Alvovo
                     btnGCommon.Tag = null;
 
             }
-            frmOne.Dispose();
+            editForm.Dispose();
         }
 
         /// <summary>
