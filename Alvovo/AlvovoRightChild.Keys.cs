@@ -202,14 +202,14 @@ namespace Alvovo
             ImageButton btnGCommon = (ImageButton)sender;
             this.Cursor = System.Windows.Forms.Cursors.Default;
 
-            ImageButton btnBrownCmd = ((LannerioStart)Owner.Owner).GetSelectBtn();
-            if (btnBrownCmd != null)
+            ImageButton btnDraggedCmd = ((LannerioStart)Owner.Owner).GetSelectBtn();
+            if (btnDraggedCmd != null)
             {
                 if (IsAppLock()) return;
 
                 //添加数据至数据库和集合中
-                CmdWholeEntity entiy = liCmdWholeEntity.Find(var => var.cmdName == btnBrownCmd.Text.Trim()
-                    && var.mode == 0 && var.cmdType == int.Parse(btnBrownCmd.Tag.ToString()));
+                CmdWholeEntity entiy = liCmdWholeEntity.Find(var => var.cmdName == btnDraggedCmd.Text.Trim()
+                    && var.mode == 0 && var.cmdType == int.Parse(btnDraggedCmd.Tag.ToString()));
 
                 int number = this.GetGnumber(btnGCommon);
                 CmdWholeEntity tempEntiy = new CmdWholeEntity();
@@ -273,9 +273,9 @@ namespace Alvovo
                     _liGCmdWholeEntity.RemoveAt(index + 1);
                 }
 
-                btnGCommon.Text = btnBrownCmd.Text;
+                btnGCommon.Text = btnDraggedCmd.Text;
                 btnGCommon.ToolTipText = btnGCommon.Text;
-                btnGCommon.Tag = btnBrownCmd.Tag;
+                btnGCommon.Tag = btnDraggedCmd.Tag;
 
                 // The device is only told after the profile file and both lists are updated.
                 tempStart.hid.SendDataToDevice(tempEntiy);
