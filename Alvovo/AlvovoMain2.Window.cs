@@ -323,14 +323,14 @@ namespace Alvovo
                         BringToFront();
                         Activate();
                         IntPtr foreWindow = FileIO.GetForegroundWindow();
-                        int mainThreadFore = FileIO.GetCurrentThreadId();
-                        int foreWindowThreadForeground = FileIO.GetWindowThreadProcessId(foreWindow, IntPtr.Zero);
+                        int thisThreadId = FileIO.GetCurrentThreadId();
+                        int foreWindowThreadId = FileIO.GetWindowThreadProcessId(foreWindow, IntPtr.Zero);
                         // Windows lets a thread bring a window to the top only while it shares
                         // input with the foreground thread, so input is attached to that thread
                         // for this one call and detached again at once.
-                        FileIO.AttachThreadInput(mainThreadFore, foreWindowThreadForeground, true);
+                        FileIO.AttachThreadInput(thisThreadId, foreWindowThreadId, true);
                         FileIO.BringWindowToTop(Handle);
-                        FileIO.AttachThreadInput(mainThreadFore, foreWindowThreadForeground, false);
+                        FileIO.AttachThreadInput(thisThreadId, foreWindowThreadId, false);
                     }
                     if (m.LParam.ToInt32() == 100) //右键
                     {
