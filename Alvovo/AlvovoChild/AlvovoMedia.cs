@@ -142,15 +142,15 @@ namespace Alvovo.AlvovoChild
             if (CommonClass.IsVoiceOpen)
                 commonClass.PlaySound(1);
             //此处数据写入文件
-            QQRadioButton a = this.GetSelectControl();
+            QQRadioButton selectedRadio = this.GetSelectControl();
             if (obj.opEntity.OperateMode == 0)
             {
                 // In mode 0, when nothing is selected, the start window's command is left
                 // unchanged.
-                if (a != null)
+                if (selectedRadio != null)
                 {
                     tempStart.cmdType.cmdType = 4;
-                    tempStart.cmdType.cmdName = a.Text.Trim();
+                    tempStart.cmdType.cmdName = selectedRadio.Text.Trim();
                 }
             }
             else
@@ -161,13 +161,13 @@ namespace Alvovo.AlvovoChild
                 {
                     AlvovoLeftChild leftChildForm = (AlvovoLeftChild)obj.Owner;
                     leftChildForm.cmdType.cmdType = 4;
-                    leftChildForm.cmdType.cmdName = a.Text.Trim();
+                    leftChildForm.cmdType.cmdName = selectedRadio.Text.Trim();
                 }
                 else
                 {
                     AlvovoRightChild rightChildForm = (AlvovoRightChild)obj.Owner;
                     rightChildForm.cmdType.cmdType = 4;
-                    rightChildForm.cmdType.cmdName = a.Text.Trim();
+                    rightChildForm.cmdType.cmdName = selectedRadio.Text.Trim();
                 }
             }
             
