@@ -94,7 +94,7 @@ namespace Alvovo
                         {
                             commonClass.UpdateCmdData(entiy, gEntiy, (tempStart.picEx).Tag.ToString());
 
-                            int index = liCmdWholeEntity.FindIndex(var => (object)var == entiy);
+                            int index = liCmdWholeEntity.FindIndex(var => var == entiy);
                             liCmdWholeEntity.Insert(index, gEntiy);
                             liCmdWholeEntity.Remove(entiy);
                         }
@@ -261,7 +261,7 @@ namespace Alvovo
 
                     // Same insert-then-remove pattern to keep the position; oldEntity must have
                     // been found above or Insert throws.
-                    int index = liCmdWholeEntity.FindIndex(var => (object)var == oldEntity);
+                    int index = liCmdWholeEntity.FindIndex(var => var == oldEntity);
                     liCmdWholeEntity.Insert(index, tempEntiy);
                     liCmdWholeEntity.Remove(oldEntity);
 

@@ -215,7 +215,7 @@ namespace Alvovo.AlvovoChild
                 // Packs the mode into the top two bits and the slot number into the low six, so
                 // mode must stay below 4 and gNumber below 64. For example, mode 1 and gNumber 5
                 // give 64 + 5 = 69 (0x45).
-                dataToDevice[3] = (byte)((cmdEntity.mode << 6) + ((int)cmdEntity.gNumber));
+                dataToDevice[3] = (byte)((cmdEntity.mode << 6) + cmdEntity.gNumber);
                 // KeyValue comes from the selected radio button's Tag (0 to 11 here), so it fits
                 // in one byte. Bytes 5 to 7 stay zero.
                 dataToDevice[4] = (byte)cmdEntity.CmdContent[0].KeyValue;

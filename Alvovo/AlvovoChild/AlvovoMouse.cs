@@ -192,7 +192,7 @@ namespace Alvovo.AlvovoChild
                 dataToDevice[0] = 6;
                 dataToDevice[1] = 0x0d;//命令类型13
                 dataToDevice[2] = 0x03;//命令类型
-                dataToDevice[3] = (byte)((cmdEntity.mode << 6) + ((int)cmdEntity.gNumber));
+                dataToDevice[3] = (byte)((cmdEntity.mode << 6) + cmdEntity.gNumber);
                 dataToDevice[4] = (byte)cmdEntity.CmdContent[0].KeyValue;//鼠标功能码 0-7
                 hid.SetDataOut(dataToDevice);
             }
