@@ -246,7 +246,6 @@ namespace Alvovo
                     MessageBox.Show("仅能打开exe格式的文件！");
                     return;
                 }
-                FileInfo info = new FileInfo(dialog.FileName);
                 txtPath.Text = dialog.FileName;
             }
         }

@@ -294,9 +294,7 @@ namespace Alvovo
                     // give 128 + 48 + 3 = 179 (0xB3). The highest valid value is mode 3 with G6,
                     // giving 246. A mode above 3 would wrap when cast to byte.
                     byte cmdType = byte.Parse(btnGCommon.Tag.ToString());
-                    int part1 = mode << 6;
-                    int part2 = 0x30;
-                    byte gCmd = (byte)(part1 + part2 + gNumber);
+                    byte gCmd = (byte)((mode << 6) + 0x30 + gNumber);
                     byte[] data = new byte[8] { 0x06, 0x0d, cmdType, gCmd, 0x00, 0x00, 0x00, 0x00 };
                     tempStart.hid.SetDataOut(data);
 

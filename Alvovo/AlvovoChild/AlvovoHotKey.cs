@@ -185,8 +185,7 @@ namespace Alvovo.AlvovoChild
                 // Mode fills bits 6 and 7 and the button number the low six bits, so the button
                 // number must stay below 64. For example, mode 1 and button 3 give 64 + 3 = 67
                 // (0x43).
-                int bit = entity.mode << 6, bit2 = entity.gNumber;
-                data[3] = (byte)(bit + bit2);
+                data[3] = (byte)((entity.mode << 6) + entity.gNumber);
                 // The key value is the selected radio's Tag, 0 to 13, which the device reads as
                 // the command index.
                 data[4] = (byte)entity.CmdContent[0].KeyValue;

@@ -155,8 +155,7 @@ namespace Alvovo.AlvovoChild
         {
             // Up to 500 characters pass and 501 fail. The designer sets no MaxLength on the box,
             // so typing past 500 is caught only here.
-            int len = txtContent.TextLength;
-            if (len > 500)
+            if (txtContent.TextLength > 500)
                 return false;
             else
                 return true;
