@@ -171,8 +171,8 @@ namespace Alvovo.AlvovoChild
             }
             else
             { 
-                string temp = txtAddress.Text;
-                if (String.IsNullOrEmpty(temp))
+                string webAddress = txtAddress.Text;
+                if (String.IsNullOrEmpty(webAddress))
                 {
                     if (tempStart.liLanArr != null)
                         QQMessageBox.Show(obj, tempStart.liLanArr[5][16], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
@@ -182,9 +182,9 @@ namespace Alvovo.AlvovoChild
                 }
                 if (!txtAddress.Text.StartsWith("http://"))
                 {
-                    temp = "http://" + txtAddress.Text;
+                    webAddress = "http://" + txtAddress.Text;
                 }
-                if (!CommonClass.IsUrl(temp))
+                if (!CommonClass.IsUrl(webAddress))
                 {
                     if (tempStart.liLanArr != null)
                         QQMessageBox.Show(obj, tempStart.liLanArr[5][17], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
