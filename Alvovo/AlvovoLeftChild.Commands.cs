@@ -294,9 +294,7 @@ namespace Alvovo
                     // give 128 + 48 + 3 = 179 (0xB3). The highest valid value is mode 3 with G6,
                     // giving 246. A mode above 3 would wrap when cast to byte.
                     byte cmdType = byte.Parse(btnGCommon.Tag.ToString());
-                    int part1 = mode << 6;
-                    int part2 = 0x30;
-                    byte gCmd = (byte)(part1 + part2 + gNumber);
+                    byte gCmd = (byte)((mode << 6) + 0x30 + gNumber);
                     byte[] data = new byte[8] { 0x06, 0x0d, cmdType, gCmd, 0x00, 0x00, 0x00, 0x00 };
                     tempStart.hid.SetDataOut(data);
 
@@ -320,8 +318,8 @@ namespace Alvovo
         private void toolStripEdit_Click(object sender, EventArgs e)
         {
             int gNumber = GetGnumber(btnGCommon);
-            AlvovoCommandEdit frmOne = new AlvovoCommandEdit();
-            frmOne.Owner = this;
+            AlvovoCommandEdit editForm = new AlvovoCommandEdit();
+            editForm.Owner = this;
             OperateTypeEntity opEntity = new OperateTypeEntity();
             CmdEntity cmdEntity = new CmdEntity();
             opEntity.OperateMode = mode;
@@ -331,10 +329,10 @@ namespace Alvovo
             cmdEntity.cmdType = (int)btnGCommon.Tag;
             cmdEntity.cmdName = btnGCommon.Text.Trim();
 
-            frmOne.opEntity = opEntity;
-            frmOne.cmdEntity = cmdEntity;
+            editForm.opEntity = opEntity;
+            editForm.cmdEntity = cmdEntity;
 
-            if (frmOne.ShowDialog() == DialogResult.OK)
+            if (editForm.ShowDialog() == DialogResult.OK)
             {
                 btnGCommon.Text = cmdType.cmdName;
                 if (!string.IsNullOrEmpty(btnGCommon.Text)) btnGCommon.ToolTipText = btnGCommon.Text;
@@ -355,7 +353,7 @@ namespace Alvovo
                     btnGCommon.Tag = null;
 
             }
-            frmOne.Dispose();
+            editForm.Dispose();
         }
 
         /// <summary>

@@ -120,8 +120,8 @@ namespace Alvovo.AlvovoChild
         {
             if (CommonClass.IsVoiceOpen)
                 commonClass.PlaySound(0);
-            AlvovoCommandEdit frmMessage = (AlvovoCommandEdit)this.TopLevelControl;
-            frmMessage.Close();
+            AlvovoCommandEdit editForm = (AlvovoCommandEdit)this.TopLevelControl;
+            editForm.Close();
         }
         /// <summary>
         /// 确定信息编辑成功
@@ -131,13 +131,13 @@ namespace Alvovo.AlvovoChild
             if (CommonClass.IsVoiceOpen)
                 commonClass.PlaySound(1);
             //此处数据写入文件
-            QQRadioButton a = this.GetSelectControl();
+            QQRadioButton selectedRadio = this.GetSelectControl();
             if (obj.opEntity.OperateMode == 0)
             {
-                if (a != null)
+                if (selectedRadio != null)
                 {
                     tempStart.cmdType.cmdType = 3;
-                    tempStart.cmdType.cmdName = a.Text.Trim();
+                    tempStart.cmdType.cmdName = selectedRadio.Text.Trim();
                 }
             }
             else
@@ -145,15 +145,15 @@ namespace Alvovo.AlvovoChild
                 // G1-G6 belong to the left child window, higher keys to the right one.
                 if (obj.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild frmMessage = (AlvovoLeftChild)obj.Owner;
-                    frmMessage.cmdType.cmdType = 3;
-                    frmMessage.cmdType.cmdName = a.Text.Trim();
+                    AlvovoLeftChild leftChildForm = (AlvovoLeftChild)obj.Owner;
+                    leftChildForm.cmdType.cmdType = 3;
+                    leftChildForm.cmdType.cmdName = selectedRadio.Text.Trim();
                 }
                 else
                 {
-                    AlvovoRightChild frmMessage = (AlvovoRightChild)obj.Owner;
-                    frmMessage.cmdType.cmdType = 3;
-                    frmMessage.cmdType.cmdName = a.Text.Trim();
+                    AlvovoRightChild rightChildForm = (AlvovoRightChild)obj.Owner;
+                    rightChildForm.cmdType.cmdType = 3;
+                    rightChildForm.cmdType.cmdName = selectedRadio.Text.Trim();
                 }
             }
             SaveData();
@@ -188,13 +188,13 @@ namespace Alvovo.AlvovoChild
             if (cmdEntity.gNumber != 0)
             {
                 GenericHid.HIDCommonClass hid = tempStart.hid;
-                byte[] dataToMouse = new byte[8];
-                dataToMouse[0] = 6;
-                dataToMouse[1] = 0x0d;//命令类型13
-                dataToMouse[2] = 0x03;//命令类型
-                dataToMouse[3] = (byte)((cmdEntity.mode << 6) + ((int)cmdEntity.gNumber));
-                dataToMouse[4] = (byte)cmdEntity.CmdContent[0].KeyValue;//鼠标功能码 0-7
-                hid.SetDataOut(dataToMouse);
+                byte[] dataToDevice = new byte[8];
+                dataToDevice[0] = 6;
+                dataToDevice[1] = 0x0d;//命令类型13
+                dataToDevice[2] = 0x03;//命令类型
+                dataToDevice[3] = (byte)((cmdEntity.mode << 6) + cmdEntity.gNumber);
+                dataToDevice[4] = (byte)cmdEntity.CmdContent[0].KeyValue;//鼠标功能码 0-7
+                hid.SetDataOut(dataToDevice);
             }
             if (File.Exists(conFile))
             {

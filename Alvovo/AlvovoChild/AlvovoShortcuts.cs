@@ -171,8 +171,8 @@ namespace Alvovo.AlvovoChild
             }
             else
             { 
-                string temp = txtAddress.Text;
-                if (String.IsNullOrEmpty(temp))
+                string webAddress = txtAddress.Text;
+                if (String.IsNullOrEmpty(webAddress))
                 {
                     if (tempStart.liLanArr != null)
                         QQMessageBox.Show(obj, tempStart.liLanArr[5][16], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
@@ -182,9 +182,9 @@ namespace Alvovo.AlvovoChild
                 }
                 if (!txtAddress.Text.StartsWith("http://"))
                 {
-                    temp = "http://" + txtAddress.Text;
+                    webAddress = "http://" + txtAddress.Text;
                 }
-                if (!CommonClass.IsUrl(temp))
+                if (!CommonClass.IsUrl(webAddress))
                 {
                     if (tempStart.liLanArr != null)
                         QQMessageBox.Show(obj, tempStart.liLanArr[5][17], tempStart.liLanArr[5][1], QQMessageBoxIcon.Warning, QQMessageBoxButtons.OK);
@@ -206,15 +206,15 @@ namespace Alvovo.AlvovoChild
                 // right-side one. The owner cast must match that side.
                 if (obj.opEntity.OperateGNumber <= 6)
                 {
-                    AlvovoLeftChild obj_L = (AlvovoLeftChild)obj.Owner;
-                    obj_L.cmdType.cmdType = 5;
-                    obj_L.cmdType.cmdName = txtCmdName.Text.Trim();                    
+                    AlvovoLeftChild leftChildForm = (AlvovoLeftChild)obj.Owner;
+                    leftChildForm.cmdType.cmdType = 5;
+                    leftChildForm.cmdType.cmdName = txtCmdName.Text.Trim();                    
                 }
                 else
                 {
-                    AlvovoRightChild obj_R = (AlvovoRightChild)obj.Owner;
-                    obj_R.cmdType.cmdType = 5;
-                    obj_R.cmdType.cmdName = txtCmdName.Text.Trim();                 
+                    AlvovoRightChild rightChildForm = (AlvovoRightChild)obj.Owner;
+                    rightChildForm.cmdType.cmdType = 5;
+                    rightChildForm.cmdType.cmdName = txtCmdName.Text.Trim();                 
                 }
             }
             SaveData();
