@@ -49,10 +49,10 @@ namespace Alvovo
                     string loadPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
                     configFilePath = loadPath + "\\" + txtCmdName.Text + ".xml";
                 }
-                XmlDocument doc1 = new XmlDocument();
-                doc1.Load(configFilePath);
-                XmlNode an = doc1.SelectSingleNode("//Root");
-                string relateAppPath = an.Attributes["RelatedAppPath"].Value.ToString();
+                XmlDocument profileDoc = new XmlDocument();
+                profileDoc.Load(configFilePath);
+                XmlNode rootNode = profileDoc.SelectSingleNode("//Root");
+                string relateAppPath = rootNode.Attributes["RelatedAppPath"].Value;
                 txtPath.Text = relateAppPath;
                 // Copying is not offered when editing, so the save handler's edit branch only ever
                 // runs with chkCopy unchecked.
@@ -61,7 +61,7 @@ namespace Alvovo
                 // checkbox.
                 chkLockConfig.Location = new Point(chkLockConfig.Location.X, chkLockConfig.Location.Y + 30);
                 plContain.Visible = false;
-                string isLockState = an.Attributes["IsLockApp"].Value.ToString();
+                string isLockState = rootNode.Attributes["IsLockApp"].Value;
                 // Any stored value other than "1" counts as unlocked.
                 if(isLockState=="1")chkLockConfig.Checked = true;
                 else chkLockConfig.Checked = false;
@@ -170,27 +170,27 @@ namespace Alvovo
             Icon icon = CommonClass.GetFileIcon(txtPath.Text.Trim());
             // The executable's icon is saved as PNG, Base64-encoded into RelatedPic, and handed to
             // lannerioStart as nowImage.
-            Image ig = icon.ToBitmap();
+            Image iconImage = icon.ToBitmap();
             MemoryStream ms = new MemoryStream();
             byte[] buf = null;
-            ig.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            iconImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
             buf = ms.ToArray();
             string processPic = Convert.ToBase64String(buf);
             string configFileName = txtCmdName.Text.Trim() + ".xml";
-            string filepaths;
+            string newConfigPath;
             if (!lannerioStart.IsHighSystemVersion)
             {
-                filepaths = commonClass.GetConfFileName(configFileName);
+                newConfigPath = commonClass.GetConfFileName(configFileName);
             }
             else
             {
                 string configPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                filepaths = configPath + "\\" + configFileName;
+                newConfigPath = configPath + "\\" + configFileName;
             }
             // an edit that changes the name meets the same check as a new profile
             if (addConfig || txtCmdName.Text.Trim() != lannerioStart.temp.Tag.ToString())
             {
-                if (File.Exists(filepaths))
+                if (File.Exists(newConfigPath))
                 {
                     if (lannerioStart.liLanArr != null)
                         QQMessageBox.Show(this, lannerioStart.liLanArr[5][26], lannerioStart.liLanArr[5][1], QQMessageBoxIcon.Information, QQMessageBoxButtons.OK);
@@ -207,26 +207,26 @@ namespace Alvovo
                     //新建一个配置文件
                     //表示锁定状态
                     string commandLock = chkLockConfig.Checked?"1":"0";
-                    XmlDocument docs = new XmlDocument();
-                    StringBuilder sl = new StringBuilder();
-                    sl.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
+                    XmlDocument newProfileDoc = new XmlDocument();
+                    StringBuilder profileXml = new StringBuilder();
+                    profileXml.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
                     // This XML is built as raw text, so the path and name are escaped here.
                     // Otherwise a quote or '&' in the path would make LoadXml fail. Setting
                     // attribute values through the DOM, as the edit branch does, needs no
                     // escaping.
-                    sl.Append("<Root IsLockApp=\"" + commandLock + "\" RelatedAppPath=\"" + SecurityElement.Escape(txtPath.Text.Trim()) + "\" RelatedApp=\"" + SecurityElement.Escape(Path.GetFileNameWithoutExtension(txtPath.Text.Trim())) + "\" RelatedPic=\"" + processPic + "\">");
-                    sl.Append("<CmdDatabase>");
-                    sl.Append("</CmdDatabase>");
+                    profileXml.Append("<Root IsLockApp=\"" + commandLock + "\" RelatedAppPath=\"" + SecurityElement.Escape(txtPath.Text.Trim()) + "\" RelatedApp=\"" + SecurityElement.Escape(Path.GetFileNameWithoutExtension(txtPath.Text.Trim())) + "\" RelatedPic=\"" + processPic + "\">");
+                    profileXml.Append("<CmdDatabase>");
+                    profileXml.Append("</CmdDatabase>");
                     // A new profile starts with empty command and mode sections.
-                    sl.Append("<MOneMode>");
-                    sl.Append("</MOneMode>");
-                    sl.Append("<MTwoMode>");
-                    sl.Append("</MTwoMode>");
-                    sl.Append("<MThreeMode>");
-                    sl.Append("</MThreeMode>");
-                    sl.Append("</Root>");
-                    docs.LoadXml(sl.ToString());
-                    docs.Save(filepaths);
+                    profileXml.Append("<MOneMode>");
+                    profileXml.Append("</MOneMode>");
+                    profileXml.Append("<MTwoMode>");
+                    profileXml.Append("</MTwoMode>");
+                    profileXml.Append("<MThreeMode>");
+                    profileXml.Append("</MThreeMode>");
+                    profileXml.Append("</Root>");
+                    newProfileDoc.LoadXml(profileXml.ToString());
+                    newProfileDoc.Save(newConfigPath);
                 }
                 else
                 {
@@ -271,11 +271,11 @@ namespace Alvovo
                     doc.Save(loadPath);
                     // Saving under the old name first, then moving, renames the profile to the new
                     // name. If the name is unchanged, source and target are the same path.
-                    File.Move(loadPath, filepaths);
+                    File.Move(loadPath, newConfigPath);
                 }
             }
             // These are set on every successful path before the dialog closes with OK.
-            lannerioStart.nowImage = ig;
+            lannerioStart.nowImage = iconImage;
             lannerioStart.nowConfigName = txtCmdName.Text.Trim();
             lannerioStart.relateApp = Path.GetFileNameWithoutExtension(txtPath.Text.Trim());
             lannerioStart.isLock = chkLockConfig.Checked;
