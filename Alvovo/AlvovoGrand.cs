@@ -320,8 +320,7 @@ namespace Alvovo
             // Slot 0 is only kept in the library. Any other slot is also sent to the device.
             if (entity.gNumber != 0) 
             {
-                GenericHid.HIDCommonClass tempHID = tempStart.hid;
-                tempHID.SendDataToDevice(entity);
+                tempStart.hid.SendDataToDevice(entity);
             }
             // When the file is missing, only an add writes a new file. An edit with no file
             // changes nothing on disk.
@@ -354,7 +353,7 @@ namespace Alvovo
                     // example, if the old entry is at 2, the new one goes to 2 and the old
                     // reference, now at 3, is removed. An index of -1 from FindIndex makes Insert
                     // throw.
-                    int index = 0; index = tempStart.liCmdWholeEntity.FindIndex(@var => @var == oldEntity);
+                    int index = tempStart.liCmdWholeEntity.FindIndex(@var => @var == oldEntity);
                     tempStart.liCmdWholeEntity.Insert(index, entity);
                     tempStart.liCmdWholeEntity.Remove(oldEntity);
                     if (obj.opEntity.OperateMode != 0)
@@ -386,8 +385,7 @@ namespace Alvovo
         {
             #region
             if (CommonClass.IsVoiceOpen) commonClass.PlaySound(0);
-            AlvovoCommandEdit obj = (AlvovoCommandEdit)base.TopLevelControl; 
-            obj.Close();
+            ((AlvovoCommandEdit)base.TopLevelControl).Close();
             #endregion
         }
         #endregion
