@@ -470,7 +470,7 @@ namespace Alvovo
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lbtitle;
 
-        CommonClass.KeyMSG m;
+        CommonClass.KeyMSG keyMsg;
         System.DateTime startTime;
         System.TimeSpan span;
         System.TimeSpan pauseSpan;

@@ -152,9 +152,9 @@ namespace Alvovo
                         // mode 1 and slot 3 give 64 + 48 + 3 = 115. The parts stay apart only
                         // while mode is 0..3 and the slot is 0..15. The cast keeps just the low 8
                         // bits.
-                        int mode = obj.opEntity.OperateMode << 6, A = 48;
-                        byte gNumber = (byte)(mode + A + obj.opEntity.OperateGNumber);
-                        byte[] data = new byte[8] { 0x06, 0x0d, cmdType, gNumber, 00, 00, 00, 00 };
+                        int modeBits = obj.opEntity.OperateMode << 6, deleteBits = 48;
+                        byte keyByte = (byte)(modeBits + deleteBits + obj.opEntity.OperateGNumber);
+                        byte[] data = new byte[8] { 0x06, 0x0d, cmdType, keyByte, 00, 00, 00, 00 };
                         // The device is told only after the library file and both in-memory lists
                         // have dropped the entry.
                         tempStart.hid.SetDataOut(data);
@@ -271,25 +271,25 @@ namespace Alvovo
         /// <summary>
         /// Copies the delay rows back into listCmd by position, so values edited in the list are
         /// saved. The i-th row with Description "ed" must belong to the i-th entry. There must be
-        /// at least listCmd.Count such rows, or tempInt[i] is out of range.
+        /// at least listCmd.Count such rows, or delayTimes[i] is out of range.
         /// </summary>
         private void CompareSendData()
         {
-            List<int> tempInt = new List<int>();
+            List<int> delayTimes = new List<int>();
             foreach (ListBoxItem item in this.listBoxEx.Items)
             {
-                // "ed" marks delay rows. Only AddListBox sets it, for flag 3.
+                // "ed" marks delay rows. Only AddListBox sets it, for rowKind 3.
                 if (item.Description == "ed")
                 {
                     // The title has the form "<number>ms", so "250ms" parses to 250.
-                    tempInt.Add(int.Parse(item.Title.Substring(0, item.Title.IndexOf("ms"))));
+                    delayTimes.Add(int.Parse(item.Title.Substring(0, item.Title.IndexOf("ms"))));
                 }
             }
             int i = 0;
             foreach (HIDClass.Entity.CmdContentEntity item1 in listCmd)
             {
-                if (item1.EventTime != tempInt[i])
-                    item1.EventTime = tempInt[i];
+                if (item1.EventTime != delayTimes[i])
+                    item1.EventTime = delayTimes[i];
                 i++;
             }
         }
@@ -441,13 +441,13 @@ namespace Alvovo
             // Each press or release first closes the previous event with its delay, then shows a
             // row for the new event. listCmd keeps at most 10 entries and the list box at most 20
             // rows. The hook always returns 0.
-            m = (CommonClass.KeyMSG)Marshal.PtrToStructure(lParam, typeof(CommonClass.KeyMSG));
+            keyMsg = (CommonClass.KeyMSG)Marshal.PtrToStructure(lParam, typeof(CommonClass.KeyMSG));
             if (wParam == CommonClass.WM_KEYDOWN || wParam == CommonClass.WM_SYSKEYDOWN)
             {
                 // A held key repeats its down message. A down for the key that is already pressed
                 // adds nothing, so auto-repeat is not recorded. The keypad Enter is compared as the
                 // 108 it is stored as below.
-                if ((m.vkCode == 13 && m.flags == 1 ? 108 : m.vkCode) == keyCode && isKeyPress)
+                if ((keyMsg.vkCode == 13 && keyMsg.flags == 1 ? 108 : keyMsg.vkCode) == keyCode && isKeyPress)
                 {
                     return 0;
                 }
@@ -466,10 +466,10 @@ namespace Alvovo
                     if (listCmd.Count < 10) listCmd.Add(GetCmdEntity(0, span));
                     AddListBox(span, null, 3);
                 }
-                AddListBox(0, ((Keys)m.vkCode).ToString(), 1);
+                AddListBox(0, ((Keys)keyMsg.vkCode).ToString(), 1);
                 // An Enter down with flags 1 is stored as 108. LoadContent turns 108 back into
                 // "Return" for display.
-                if (m.vkCode == 13 && m.flags == 1) keyCode = 108; else keyCode = m.vkCode;
+                if (keyMsg.vkCode == 13 && keyMsg.flags == 1) keyCode = 108; else keyCode = keyMsg.vkCode;
                 eventNum++;
                 isKeyPress = true;
                 startTime = DateTime.Now;
@@ -481,9 +481,9 @@ namespace Alvovo
                 if (listCmd.Count == 0) statusAction = 2; else statusAction = 0;
                 if (listCmd.Count < 10)listCmd.Add(GetCmdEntity(0, span));
                 AddListBox(span, null, 3);
-                AddListBox(0, ((Keys)m.vkCode).ToString(), 2);
+                AddListBox(0, ((Keys)keyMsg.vkCode).ToString(), 2);
                 // The same mapping for the release, where the flags value is 129.
-                if (m.vkCode == 13 && m.flags == 129) keyCode = 108; else keyCode = m.vkCode; 
+                if (keyMsg.vkCode == 13 && keyMsg.flags == 129) keyCode = 108; else keyCode = keyMsg.vkCode; 
                 statusAction = 0;
                 eventNum++;
                 isKeyPress = false;
@@ -505,15 +505,15 @@ namespace Alvovo
             // Builds the entry for the event recorded before the current one. keyCode, isKeyPress
             // and eventNum still describe that earlier event, and spanTime is the time from it to
             // now. So each entry is one event plus the delay that follows it.
-            HIDClass.Entity.CmdContentEntity obj = new HIDClass.Entity.CmdContentEntity();
-            obj.ID = 6; obj.CmdID = 4; obj.CmdDetail = 1; 
-            obj.Mode = this.obj.opEntity.OperateMode; obj.CmdName = txtCmdName.Text.Trim();
-            obj.OperteType = this.obj.opEntity.OperateType; obj.StatusFlag = statusAction;
-            obj.Gnumber = this.obj.opEntity.OperateGNumber;  obj.KeyValue = keyCode;
+            HIDClass.Entity.CmdContentEntity cmdContent = new HIDClass.Entity.CmdContentEntity();
+            cmdContent.ID = 6; cmdContent.CmdID = 4; cmdContent.CmdDetail = 1; 
+            cmdContent.Mode = this.obj.opEntity.OperateMode; cmdContent.CmdName = txtCmdName.Text.Trim();
+            cmdContent.OperteType = this.obj.opEntity.OperateType; cmdContent.StatusFlag = statusAction;
+            cmdContent.Gnumber = this.obj.opEntity.OperateGNumber;  cmdContent.KeyValue = keyCode;
             label1.Text = statusAction.ToString();
-            obj.EventStatus = isKeyPress?1:0; obj.EventNumber = eventNum;
-            if (chRecordTime.Checked) obj.EventTime = spanTime; else obj.EventTime = 0; 
-            return obj;
+            cmdContent.EventStatus = isKeyPress?1:0; cmdContent.EventNumber = eventNum;
+            if (chRecordTime.Checked) cmdContent.EventTime = spanTime; else cmdContent.EventTime = 0; 
+            return cmdContent;
             #endregion
         }
         /// <summary>
@@ -521,8 +521,8 @@ namespace Alvovo
         /// </summary>
         /// <param name="time">the time</param>
         /// <param name="Key">the key</param>
-        /// <param name="flag">the flag</param>
-        private void AddListBox(long time, string Key, int flag)
+        /// <param name="rowKind">the row kind</param>
+        private void AddListBox(long time, string Key, int rowKind)
         {
             #region
             // There are 20 rows at most with delays, which is 10 entries times 2 rows. Without
@@ -530,15 +530,15 @@ namespace Alvovo
             if (listBoxEx.Items.Count > 19) return;
             if (listBoxEx.Items.Count > 9 && !chRecordTime.Checked) return;
             ListBoxItem listItem1 = new ListBoxItem();
-            if (flag == 1)
+            if (rowKind == 1)
             {
                 listItem1.Title = Key; listItem1.ItemImage = Properties.Resources.HongDown;
             }
-            if (flag == 2)
+            if (rowKind == 2)
             {
                 listItem1.Title = Key; listItem1.ItemImage = Properties.Resources.HongUp;
             }
-            if (flag == 3)
+            if (rowKind == 3)
             {
                 // A delay row is dropped entirely when time recording is off.
                 if (chRecordTime.Checked)
