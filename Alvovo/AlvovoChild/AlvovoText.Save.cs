@@ -126,9 +126,8 @@ namespace Alvovo.AlvovoChild
                 // The mode is shifted into the upper two bits of byte 3 and the group number fills
                 // the lower six. For example, mode 1 and group 7 give 64 + 7 = 71. The result fits
                 // one byte only while mode is at most 3 and the group number is below 64.
-                Int32 tempMode = (Int32)entity.mode << 6;
-                Int32 gValue = entity.gNumber;
-                pOutData[0x03] = (byte)(tempMode + gValue);
+                Int32 modeBits = entity.mode << 6;
+                pOutData[0x03] = (byte)(modeBits + entity.gNumber);
                 hidClass.SetDataOut(pOutData);
             }
             // With an existing file, an add inserts and an edit updates. Without a file, only an
@@ -189,7 +188,7 @@ namespace Alvovo.AlvovoChild
             tvScroll.nPos = e.NewValue;
             // SetScrollInfo only moves the scroll bar. The posted scroll message makes the text
             // box itself scroll to the new position.
-            CommonClass.SetScrollInfo((IntPtr)txtContent.Handle, (int)1, ref tvScroll, true);
+            CommonClass.SetScrollInfo(txtContent.Handle, 1, ref tvScroll, true);
             CommonClass.PostMessage(txtContent.Handle, 0x115, CommonClass.MakeLong(5, (short)tvScroll.nPos), 0);
         }
     }
