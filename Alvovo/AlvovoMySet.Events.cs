@@ -48,7 +48,7 @@ namespace Alvovo
         private void AlvovoSet_Load(object sender, EventArgs e)
         {
             this.Region = new Region(CommonClass.RegionPath(this.Width, this.Height, 10));
-            this.ForeColor = Color.FromArgb(118, 120, 123); ;
+            this.ForeColor = Color.FromArgb(118, 120, 123);
             // One path is shared by all three panels, which is valid only while they keep the same
             // 40x15 size.
             GraphicsPath gp = CommonClass.RegionPath(plM1.Width, plM1.Height, 8);
@@ -272,15 +272,15 @@ namespace Alvovo
             buffer[0] = 0x06;
             buffer[1] = 0x0D;
             buffer[2] = 0x08;
-            int temp = GetModeColor(1) << 4;
-            int tempTwo = tbModeOne.Value + 1;
-            buffer[3] = (byte)(temp + tempTwo);
-            temp = GetModeColor(2) << 4;
-            tempTwo = tbModeTwo.Value + 1;
-            buffer[4] = (byte)(temp + tempTwo);
-            temp = GetModeColor(3) << 4;
-            tempTwo = tbModeThree.Value + 1;
-            buffer[5] = (byte)(temp + tempTwo);
+            int colorBits = GetModeColor(1) << 4;
+            int lightLevel = tbModeOne.Value + 1;
+            buffer[3] = (byte)(colorBits + lightLevel);
+            colorBits = GetModeColor(2) << 4;
+            lightLevel = tbModeTwo.Value + 1;
+            buffer[4] = (byte)(colorBits + lightLevel);
+            colorBits = GetModeColor(3) << 4;
+            lightLevel = tbModeThree.Value + 1;
+            buffer[5] = (byte)(colorBits + lightLevel);
 
             hid.SetDataOut(buffer);
         }
@@ -303,9 +303,9 @@ namespace Alvovo
                     return (int)ModeColor.Any;
                 else
                 {
-                    string modeColor = plM1.BackColor.Name.ToString();
-                    ModeColor mo = (ModeColor)Enum.Parse(typeof(ModeColor), modeColor);
-                    return (int)mo;
+                    string modeColor = plM1.BackColor.Name;
+                    ModeColor parsedColor = (ModeColor)Enum.Parse(typeof(ModeColor), modeColor);
+                    return (int)parsedColor;
                 }
             }
             else if (mode == 2)
@@ -314,9 +314,9 @@ namespace Alvovo
                     return (int)ModeColor.Any;
                 else
                 {
-                    string modeColor = plM2.BackColor.Name.ToString();
-                    ModeColor mo = (ModeColor)Enum.Parse(typeof(ModeColor), modeColor);
-                    return (int)mo;
+                    string modeColor = plM2.BackColor.Name;
+                    ModeColor parsedColor = (ModeColor)Enum.Parse(typeof(ModeColor), modeColor);
+                    return (int)parsedColor;
                 }
             }
             else if (mode == 3)
@@ -325,9 +325,9 @@ namespace Alvovo
                     return (int)ModeColor.Any;
                 else
                 {
-                    string modeColor = plM3.BackColor.Name.ToString();
-                    ModeColor mo = (ModeColor)Enum.Parse(typeof(ModeColor), modeColor);
-                    return (int)mo;
+                    string modeColor = plM3.BackColor.Name;
+                    ModeColor parsedColor = (ModeColor)Enum.Parse(typeof(ModeColor), modeColor);
+                    return (int)parsedColor;
                 }
             }
             else
