@@ -305,12 +305,12 @@ namespace Alvovo
                     // bits 6–7, 0x30 sets bits 4–5, and gNumber (7–12) fits the low nibble. For
                     // example, mode 2 and G9 give 128 + 48 + 9 = 185 (0xB9). A mode above 3
                     // overflows the byte and is cut off by the cast.
-                    int m = mode << 6;
-                    int n = 0x30;
-                    byte bState = (byte)(m + n + gNumber);
+                    int modeBits = mode << 6;
+                    int deleteBits = 0x30;
+                    byte keyByte = (byte)(modeBits + deleteBits + gNumber);
                     // Eight-byte report. The fourth byte is the packed slot state and the third
                     // byte is the command type taken from the slot's Tag.
-                    byte[] OutBuffer = new byte[8] { 6, 13, bType, bState, 0, 0, 0, 0 };
+                    byte[] OutBuffer = new byte[8] { 6, 13, bType, keyByte, 0, 0, 0, 0 };
                     tempStart.hid.SetDataOut(OutBuffer);
 
                     // The slot is cleared on screen only after the device has been told.
