@@ -154,15 +154,15 @@ namespace Alvovo
         }
         
         /// <summary>
-        /// flag 1 is red, 2 is blue and 3 is green. Any other value leaves liImg and liImg1 empty
+        /// colorMode 1 is red, 2 is blue and 3 is green. Any other value leaves liImg and liImg1 empty
         /// after the clears. The same list objects were handed to the animated controls in Load,
         /// and this method refills them in place rather than replacing them.
         /// </summary>
-        private void GetGif(int flag)
+        private void GetGif(int colorMode)
         {
             this.liImg.Clear();
             this.liImg1.Clear();
-            if (flag == 1)
+            if (colorMode == 1)
             {
                 this.liImg.Add(Properties.Resources.Red帧1);
                 this.liImg.Add(Properties.Resources.Red帧2);
@@ -182,7 +182,7 @@ namespace Alvovo
                 this.liImg1.Add(Properties.Resources.G发光红帧9);
                 this.liImg1.Add(Properties.Resources.G发光红帧10);
 
-                // liImg2 is filled only for flag 1; it is emptied first, so it holds these ten
+                // liImg2 is filled only for colorMode 1; it is emptied first, so it holds these ten
                 // frames once however often red is chosen.
                 this.liImg2.Clear();
                 this.liImg2.Add(Properties.Resources.G发光蓝帧1);
@@ -196,7 +196,7 @@ namespace Alvovo
                 this.liImg2.Add(Properties.Resources.G发光蓝帧9);
                 this.liImg2.Add(Properties.Resources.G发光蓝帧10);
             }
-            if (flag == 2)
+            if (colorMode == 2)
             {
                 this.liImg.Add(Properties.Resources.Blue帧1);
                 this.liImg.Add(Properties.Resources.Blue帧2);
@@ -217,7 +217,7 @@ namespace Alvovo
                 this.liImg1.Add(Properties.Resources.G发光蓝帧10);
             }
 
-            if (flag == 3)
+            if (colorMode == 3)
             {
                 this.liImg.Add(Properties.Resources.Green帧1);
                 this.liImg.Add(Properties.Resources.Green帧2);

@@ -33,17 +33,17 @@ namespace Alvovo
         /// 1 disables and 2 enables the child's top-level controls; any other value changes
         /// nothing. Does nothing before Load creates the child.
         /// </summary>
-        public void SetEnable(int flag)
+        public void SetEnable(int enableState)
         {
             if (childRightForm != null)
             {
                 foreach (Control item in childRightForm.Controls)
                 {
-                    if (flag == 1)  //无效
+                    if (enableState == 1)  //无效
                     {
                         item.Enabled = false;
                     }
-                    if (flag == 2)  //有效
+                    if (enableState == 2)  //有效
                     {
                         item.Enabled = true;
                     }
