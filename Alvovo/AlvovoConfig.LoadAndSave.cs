@@ -52,8 +52,7 @@ namespace Alvovo
                 XmlDocument profileDoc = new XmlDocument();
                 profileDoc.Load(configFilePath);
                 XmlNode rootNode = profileDoc.SelectSingleNode("//Root");
-                string relateAppPath = rootNode.Attributes["RelatedAppPath"].Value;
-                txtPath.Text = relateAppPath;
+                txtPath.Text = rootNode.Attributes["RelatedAppPath"].Value;
                 // Copying is not offered when editing, so the save handler's edit branch only ever
                 // runs with chkCopy unchecked.
                 chkCopy.Visible = false;

@@ -371,8 +371,7 @@ namespace Alvovo
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    string cmdToString = commonClass.GetXmlString(entity);
-                    xmldoc.LoadXml(cmdToString);
+                    xmldoc.LoadXml(commonClass.GetXmlString(entity));
                     xmldoc.Save(fileName); 
                     tempStart.liCmdWholeEntity.Add(entity);
                     if (obj.opEntity.OperateMode != 0) tempStart.hid.liGCmdWholeEntity.Add(entity);

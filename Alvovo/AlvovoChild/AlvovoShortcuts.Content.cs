@@ -114,11 +114,9 @@ namespace Alvovo.AlvovoChild
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    string tempString = commonClass.GetXmlString(cmdWhole);//获取XML格式内容
-
                     // LoadXml replaces the whole contents of the reused xmldoc, so the new file
                     // holds only this command.
-                    xmldoc.LoadXml(tempString);//添加XML格式内容
+                    xmldoc.LoadXml(commonClass.GetXmlString(cmdWhole));//添加XML格式内容
                     xmldoc.Save(fileName);
                     tempStart.liCmdWholeEntity.Add(cmdWhole);//主窗体data更新
                     if (obj.opEntity.OperateMode != 0)

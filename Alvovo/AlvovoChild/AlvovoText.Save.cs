@@ -171,8 +171,7 @@ namespace Alvovo.AlvovoChild
             {
                 if (obj.opEntity.OperateType == 0)
                 {
-                    string strXml = commonClass.GetXmlString(entity);
-                    xmldoc.LoadXml(strXml);
+                    xmldoc.LoadXml(commonClass.GetXmlString(entity));
                     xmldoc.Save(configPath);
                     tempStart.liCmdWholeEntity.Add(entity);
                     if (obj.opEntity.OperateMode != 0)
