@@ -1377,8 +1377,8 @@ namespace Alvovo
             imageButtonCommand.MouseDown += new MouseEventHandler(imageButton_MouseDown);
             imageButtonCommand.MouseUp += new MouseEventHandler(imageButton_MouseUp);
             imageButtonCommand.MouseMove += new MouseEventHandler(imageButton_MouseMove);
-            imageButtonCommand.GotFocus += new EventHandler(button2_GotFocus);
-            imageButtonCommand.LostFocus += new EventHandler(button3_LostFocus);
+            imageButtonCommand.GotFocus += new EventHandler(imageButton_GotFocus);
+            imageButtonCommand.LostFocus += new EventHandler(imageButton_LostFocus);
             plCommand.Controls.Add(imageButtonCommand);
             index++;
 
@@ -1391,7 +1391,7 @@ namespace Alvovo
         /// Giving a button focus can auto-scroll plCommand to bring it into view, so the custom bar
         /// is re-synced to the panel.
         /// </summary>
-        private void button2_GotFocus(object sender, EventArgs e)
+        private void imageButton_GotFocus(object sender, EventArgs e)
         {
             ImageButton btn = (ImageButton)sender;
             switch ((int)btn.Tag)
@@ -1417,7 +1417,7 @@ namespace Alvovo
             }
             vScrollBarEx.Value = plCommand.VerticalScroll.Value;
         }
-        private void button3_LostFocus(object sender, EventArgs e)
+        private void imageButton_LostFocus(object sender, EventArgs e)
         {
             ImageButton btn = (ImageButton)sender;
 
