@@ -1563,20 +1563,20 @@ namespace Alvovo
         #region 删除命令
         private void btnCommandDelete_Click(object sender, EventArgs e)
         {
-            string sureBtnInfo, tipInfo;
+            string tipCaption, tipInfo;
             if (imageButtonCommand != null)
             {
                 if (liLanArr != null)
                 {
-                    sureBtnInfo = liLanArr[5][1];
+                    tipCaption = liLanArr[5][1];
                     tipInfo = liLanArr[5][2];
                 }
                 else
                 {
-                    sureBtnInfo = "提示";
+                    tipCaption = "提示";
                     tipInfo = "是否删除该命令?";
                 }
-                if (QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     // The command is matched by name, mode 0 and type. If two library commands
                     // share the same name and type, the first one found is removed from the data.
@@ -1595,15 +1595,15 @@ namespace Alvovo
             {
                 if (liLanArr != null)
                 {
-                    sureBtnInfo = liLanArr[5][1];
+                    tipCaption = liLanArr[5][1];
                     tipInfo = liLanArr[5][3];
                 }
                 else
                 {
-                    sureBtnInfo = "提示";
+                    tipCaption = "提示";
                     tipInfo = "请选择要删除的命令！";
                 }
-                QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Error);
+                QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Error);
             }
             ScrollBar();
         }
@@ -2326,18 +2326,18 @@ namespace Alvovo
                 // dataBase.xml is refused in this branch.
                 if (File.Exists(destFile))
                 {
-                    string sureBtnInfo, tipInfo;
+                    string tipCaption, tipInfo;
                     if (liLanArr != null)
                     {
-                        sureBtnInfo = liLanArr[5][1];
+                        tipCaption = liLanArr[5][1];
                         tipInfo = liLanArr[5][6];
                     }
                     else
                     {
-                        sureBtnInfo = "提示";
+                        tipCaption = "提示";
                         tipInfo = "该配置文件已存在，是否覆盖原配置文件?";
                     }
-                    if (QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
+                    if (QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
                         if (newFileName == "dataBase.xml")
                         {
@@ -2700,18 +2700,18 @@ namespace Alvovo
                 string directoryPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
                 profileFilePath = directoryPath + "\\" + temp.Tag.ToString() + ".xml";
             }
-            string sureBtnInfo, tipInfo;
+            string tipCaption, tipInfo;
             if (liLanArr != null)
             {
-                sureBtnInfo = liLanArr[5][1];
+                tipCaption = liLanArr[5][1];
                 tipInfo = liLanArr[5][9];
             }
             else
             {
-                sureBtnInfo = "提示";
+                tipCaption = "提示";
                 tipInfo = "是否删除该配置文件?";
             }
-            if (QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
+            if (QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 if (File.Exists(profileFilePath))
                 {
@@ -2991,18 +2991,18 @@ namespace Alvovo
             // After confirmation, every G-key command of the active profile is deleted from the
             // file and from memory, and the library list is reloaded. hid.liGCmdWholeEntity is
             // left empty. The device gets the same packet as on a profile switch.
-            string sureBtnInfo, tipInfo;
+            string tipCaption, tipInfo;
             if (liLanArr != null)
             {
-                sureBtnInfo = liLanArr[5][1];
+                tipCaption = liLanArr[5][1];
                 tipInfo = liLanArr[5][30];
             }
             else
             {
-                sureBtnInfo = "提示";
+                tipCaption = "提示";
                 tipInfo = "该操作将清空该配置文件下所有G键的命令,是否继续?";
             }
-            if (QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
+            if (QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 liCmdWholeEntity.Clear();
                 hid.liGCmdWholeEntity.Clear();
