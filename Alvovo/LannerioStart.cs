@@ -96,7 +96,7 @@ namespace Alvovo
         /// The watcher thread that runs FindStartAppAfter; endThread asks it to stop, and a watcher
         /// that is no longer this one stops by itself.
         /// </summary>
-        private Thread t = null;
+        private Thread watcherThread = null;
         private bool endThread = false;
         /// <summary>
         /// Lets DoAfterSyncEnd run only once per device connection.
@@ -287,7 +287,7 @@ namespace Alvovo
                 if (mode == 1)
                     btnOne_Click(null, null);
             }));
-            while (!endThread && t == Thread.CurrentThread)
+            while (!endThread && watcherThread == Thread.CurrentThread)
             {
                 try
                 {
@@ -618,7 +618,7 @@ namespace Alvovo
         private void DoAfterSyncEnd()
         {
             // This only asks the previous watcher loop to end; the thread is not joined.
-            if (t != null)
+            if (watcherThread != null)
                 endThread = true;
 
             //先处理主键盘中的数据
@@ -643,11 +643,11 @@ namespace Alvovo
             mode = hid.mode;
             //找对应进程
 
-            t = new Thread(new ThreadStart(delegate
+            watcherThread = new Thread(new ThreadStart(delegate
            {
                FindStartAppAfter();
            }));
-            t.Start();
+            watcherThread.Start();
             // The side forms keep a reference to the list. liCmdWholeEntity was just replaced by a
             // new list above, so they must be handed it again.
             alvovoLeft.liCmdWholeEntity = liCmdWholeEntity;

@@ -43,7 +43,7 @@ namespace Alvovo.Tests
         {
             LannerioStart main = TestApp.Start();
             PictureBox picture = TestApp.Field<PictureBox>(main, "picBackImage");
-            System.Threading.Thread watcher = TestApp.Field<System.Threading.Thread>(main, "t");
+            System.Threading.Thread watcher = TestApp.Field<System.Threading.Thread>(main, "watcherThread");
             List<int> threads = new List<int>();
             main.BackgroundImageChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
             TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btnTopSetCommand"));

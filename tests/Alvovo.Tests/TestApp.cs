@@ -55,8 +55,8 @@ namespace Alvovo.Tests
             current.Show();
             if (device)
             {
-                WaitFor(() => Field<bool>(current, "haveReceive") == false && Field<Thread>(current, "t") != null);
-                Thread watcher = Field<Thread>(current, "t");
+                WaitFor(() => Field<bool>(current, "haveReceive") == false && Field<Thread>(current, "watcherThread") != null);
+                Thread watcher = Field<Thread>(current, "watcherThread");
                 watcher.IsBackground = true; // the app watcher must not keep the test run alive
                 WaitFor(() => (watcher.ThreadState & ThreadState.WaitSleepJoin) != 0);
                 Application.DoEvents(); // it has shown the synced mode, or waits for the UI thread to show it
