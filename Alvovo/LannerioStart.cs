@@ -960,13 +960,13 @@ namespace Alvovo
                         }
                     // The value is OR-ed into ExStyle, where 0x02000000 is WS_EX_COMPOSITED: the
                     // form and its children are painted bottom-up with double buffering.
-                    cp.ExStyle |= WS_CLIPCHILDREN;
+                    cp.ExStyle |= WS_EX_COMPOSITED;
                 }
                 return cp;
             }
         }
 
-        private const int WS_CLIPCHILDREN = 0x02000000;
+        private const int WS_EX_COMPOSITED = 0x02000000;
         private const int WS_MINIMIZEBOX = 0x00020000;
         private const int WS_MAXIMIZEBOX = 0x00010000;
         private const int WS_SYSMENU = 0x00080000;
