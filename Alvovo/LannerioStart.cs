@@ -756,9 +756,9 @@ namespace Alvovo
                     // therefore still reaches the watcher, but has no slot for InvokeMethod to
                     // select.
                     AddConfigApp(root.Attributes["RelatedApp"].Value.ToString(), root.Attributes["IsLockApp"].Value.ToString(), Path.GetFileNameWithoutExtension(file.Name));
-                    Byte[] test = Convert.FromBase64String(relatedPic);
+                    Byte[] picBytes = Convert.FromBase64String(relatedPic);
                     //将字节数组转换成文件流。
-                    MemoryStream ms = new MemoryStream(test);
+                    MemoryStream ms = new MemoryStream(picBytes);
                     //将文件流转换成一个Image对象。
                     // A copy: GDI+ reads a bitmap made from a stream from that stream, closed below.
                     Bitmap bmp;
@@ -2377,9 +2377,9 @@ namespace Alvovo
                     string addApp = root.Attributes["RelatedApp"].Value.ToString();
                     string fileString = Path.GetFileNameWithoutExtension(destFile);
                     string relatedPic = root.Attributes["RelatedPic"].Value.ToString();
-                    Byte[] test = Convert.FromBase64String(relatedPic);
+                    Byte[] picBytes = Convert.FromBase64String(relatedPic);
                     //将字节数组转换成文件流。
-                    MemoryStream ms = new MemoryStream(test);
+                    MemoryStream ms = new MemoryStream(picBytes);
                     //将文件流转换成一个Image对象。
                     // A copy: GDI+ reads a bitmap made from a stream from that stream, closed below.
                     Bitmap bmp;
