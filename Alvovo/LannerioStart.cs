@@ -2588,8 +2588,8 @@ namespace Alvovo
             sfd.RestoreDirectory = true;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                string destFile = AppDomain.CurrentDomain.BaseDirectory + "dataBase" + Path.DirectorySeparatorChar;
-                if (sfd.FileName.Contains(destFile))
+                string appDataBase = AppDomain.CurrentDomain.BaseDirectory + "dataBase" + Path.DirectorySeparatorChar;
+                if (sfd.FileName.Contains(appDataBase))
                 {
                     if (liLanArr != null)
                         QQMessageBox.Show(this, liLanArr[5][8], liLanArr[5][1], QQMessageBoxIcon.Error);
@@ -2603,18 +2603,18 @@ namespace Alvovo
                 {
                     outFile += ".xml";
                 }
-                string tempString = string.Empty;
+                string profilePath = string.Empty;
                 if (!IsHighSystemVersion)
                 {
-                    tempString = commonClass.GetConfFileName(picEx.Tag.ToString() + ".xml");
+                    profilePath = commonClass.GetConfFileName(picEx.Tag.ToString() + ".xml");
                 }
                 else
                 {
                     string directoryPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                    tempString = directoryPath + "\\" + picEx.Tag.ToString() + ".xml";
+                    profilePath = directoryPath + "\\" + picEx.Tag.ToString() + ".xml";
                 }
 
-                File.Copy(tempString, outFile, true);
+                File.Copy(profilePath, outFile, true);
             }
 
         }
