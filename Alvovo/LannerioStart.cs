@@ -1630,8 +1630,7 @@ namespace Alvovo
                     pointX = (index % 4 - 1) * (111 + 4) + 9 * (index % 4);
                     pointY = index / 4 * (19 + 2) + (index / 4 + 1) * 10;
                 }
-                Control a = plCommand.Controls[i];
-                a.Location = new Point(pointX, pointY - vScrollBarEx.Value);
+                plCommand.Controls[i].Location = new Point(pointX, pointY - vScrollBarEx.Value);
             }
         }
 
