@@ -230,8 +230,8 @@ namespace Alvovo
             hid.HaveReceiveDataEventByte += new HIDCommonClass.HaveReceiveByteDataHandler(hid_HaveReceiveByteDataEvent);
             btnHome.NormalImage = Alvovo.Properties.Resources.HomeBack;
             cmdType = new CmdEntity();
-            QQMessageBox.MesgIcon = (Icon)Alvovo.Properties.Resources.Gicon;
-            QQMessageBox.BackgroundImg = (Image)Alvovo.Properties.Resources.backImg;
+            QQMessageBox.MesgIcon = Alvovo.Properties.Resources.Gicon;
+            QQMessageBox.BackgroundImg = Alvovo.Properties.Resources.backImg;
 
 
             // The side forms are created but not shown. Their window regions come from the left
