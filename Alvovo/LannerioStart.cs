@@ -320,7 +320,7 @@ namespace Alvovo
                 }
                 catch (Exception ex)
                 {
-                    HIDCommonClass.WriteInLog(ex.ToString(), 0);
+                    HIDCommonClass.WriteInLog(ex.ToString(), (int)eumWriteType.Info);
                 }
                 Thread.Sleep(1000);
             }
@@ -409,11 +409,11 @@ namespace Alvovo
                                 catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { commonClass.OpenIE(temp.CmdContent[0].Content); }
                             }
                             else
-                                HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
+                                HIDCommonClass.WriteInLog("打开文件或文件夹不存在", (int)eumWriteType.Info);
                         }
 
                     }));
-                    HIDCommonClass.WriteInLog("快捷键:" + entity.CmdDetail.ToString() + "," + entity.Mode.ToString() + "," + entity.Gnumber.ToString(), 0);
+                    HIDCommonClass.WriteInLog("快捷键:" + entity.CmdDetail.ToString() + "," + entity.Mode.ToString() + "," + entity.Gnumber.ToString(), (int)eumWriteType.Info);
 
                     return;
                 }
@@ -478,7 +478,7 @@ namespace Alvovo
             }
             catch (Exception ex)
             {
-                HIDCommonClass.WriteInLog(ex.ToString(), 0);
+                HIDCommonClass.WriteInLog(ex.ToString(), (int)eumWriteType.Info);
             }
         }
         /// <summary>
