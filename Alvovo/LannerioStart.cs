@@ -378,13 +378,13 @@ namespace Alvovo
                 if (entity.CmdID == 0) return;//忙错误
                 // G-key commands are keyed by the pair (mode, G number); library commands use mode
                 // 0.
-                var temp = liCmdWholeEntity.Find(var => var.mode == entity.Mode && var.gNumber == entity.Gnumber);
+                var keyCmd = liCmdWholeEntity.Find(var => var.mode == entity.Mode && var.gNumber == entity.Gnumber);
                 //G键命令复制到粘贴板
                 if (entity.CmdDetail == 2 && entity.Mode != 0)
                 {
                     // The clipboard needs an STA thread, so the paste runs on the UI thread
                     // through Invoke. Invoke also blocks the HID caller until the paste is done.
-                    this.Invoke(new MethodInvoker(delegate() { CopyContent(temp.CmdContent[0].Content); }));
+                    this.Invoke(new MethodInvoker(delegate() { CopyContent(keyCmd.CmdContent[0].Content); }));
                     return;
                 }
                 if (entity.CmdDetail == 5 && entity.Mode != 0)
@@ -396,17 +396,17 @@ namespace Alvovo
                         // only if it exists as a file or folder; otherwise the key press is just
                         // logged. Off Windows only an executable starts, so a document or a folder
                         // goes to OpenIE as well.
-                        if (CommonClass.IsUrl(temp.CmdContent[0].Content))
+                        if (CommonClass.IsUrl(keyCmd.CmdContent[0].Content))
                         {
                             //超链接
-                            commonClass.OpenIE(temp.CmdContent[0].Content);
+                            commonClass.OpenIE(keyCmd.CmdContent[0].Content);
                         }
                         else
                         {
-                            if (File.Exists(temp.CmdContent[0].Content) || Directory.Exists(temp.CmdContent[0].Content))
+                            if (File.Exists(keyCmd.CmdContent[0].Content) || Directory.Exists(keyCmd.CmdContent[0].Content))
                             {
-                                try { Process.Start(temp.CmdContent[0].Content); }
-                                catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { commonClass.OpenIE(temp.CmdContent[0].Content); }
+                                try { Process.Start(keyCmd.CmdContent[0].Content); }
+                                catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { commonClass.OpenIE(keyCmd.CmdContent[0].Content); }
                             }
                             else
                                 HIDCommonClass.WriteInLog("打开文件或文件夹不存在", (int)eumWriteType.Info);
@@ -2629,10 +2629,10 @@ namespace Alvovo
             List<string> liColumn = new List<string>();
             for (int index = 1; index < 13; index++)
             {
-                CmdWholeEntity temp = liCmdWholeEntity.Find(var => var.mode == mode && var.gNumber == index);
-                if (temp != null)
+                CmdWholeEntity keyCmd = liCmdWholeEntity.Find(var => var.mode == mode && var.gNumber == index);
+                if (keyCmd != null)
                 {
-                    liColumn.Add(temp.cmdName == null ? "" : temp.cmdName);
+                    liColumn.Add(keyCmd.cmdName == null ? "" : keyCmd.cmdName);
                 }
                 else
                 {
