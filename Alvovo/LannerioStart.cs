@@ -2557,12 +2557,12 @@ namespace Alvovo
         /// NormalImage and HoverImage share the same bitmap. Tag is the profile name, and
         /// ToolTipText is the app name the watcher matches.
         /// </summary>
-        private void SetPicValue(PictureBoxEx temp, Bitmap bmp, string fileString, string AppString)
+        private void SetPicValue(PictureBoxEx slot, Bitmap bmp, string fileString, string AppString)
         {
-            temp.NormalImage = bmp;
-            temp.HoverImage = bmp;
-            temp.Tag = fileString;
-            temp.ToolTipText = AppString;
+            slot.NormalImage = bmp;
+            slot.HoverImage = bmp;
+            slot.Tag = fileString;
+            slot.ToolTipText = AppString;
         }
         #endregion
         #region 导出命令
