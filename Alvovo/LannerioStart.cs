@@ -327,7 +327,7 @@ namespace Alvovo
         }
         /// <summary>
         /// Selects every profile slot whose ToolTipText (the slot's related app name) equals the
-        /// process name. Left-button args send ConfigTwo_MouseDown down its select path. If several
+        /// process name. Left-button args send Config_MouseDown down its select path. If several
         /// slots name the same app, each is selected in turn and the last one wins.
         /// </summary>
         private void InvokeMethod(Process pro)
@@ -335,31 +335,31 @@ namespace Alvovo
             MouseEventArgs me = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);
             if (pro.ProcessName == ConfigTwo.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigTwo, me);
+                Config_MouseDown(ConfigTwo, me);
             }
             if (pro.ProcessName == ConfigThree.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigThree, me);
+                Config_MouseDown(ConfigThree, me);
             }
             if (pro.ProcessName == ConfigFour.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigFour, me);
+                Config_MouseDown(ConfigFour, me);
             }
             if (pro.ProcessName == ConfigFive.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigFive, me);
+                Config_MouseDown(ConfigFive, me);
             }
             if (pro.ProcessName == ConfigSix.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigSix, me);
+                Config_MouseDown(ConfigSix, me);
             }
             if (pro.ProcessName == ConfigSeven.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigSeven, me);
+                Config_MouseDown(ConfigSeven, me);
             }
             if (pro.ProcessName == ConfigEight.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigEight, me);
+                Config_MouseDown(ConfigEight, me);
             }
 
         }
@@ -2201,7 +2201,7 @@ namespace Alvovo
         /// deleted. A left-click on another non-empty slot makes it current. ConfigOne always has a
         /// NormalImage, so it can always be selected.
         /// </summary>
-        private void ConfigTwo_MouseDown(object sender, MouseEventArgs e)
+        private void Config_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -2722,7 +2722,7 @@ namespace Alvovo
                     temp.Tag = null;
                     MouseEventArgs me = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);
                     if (temp == picEx)
-                        ConfigTwo_MouseDown(this.ConfigOne, me);
+                        Config_MouseDown(this.ConfigOne, me);
                 }
             }
 
@@ -3746,7 +3746,7 @@ namespace Alvovo
             this.ConfigOne.TabStop = false;
             this.ConfigOne.Tag = "dataBase";
             this.ConfigOne.ToolTipText = "默认配置文件";
-            this.ConfigOne.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigOne.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigTwo
             // 
@@ -3764,7 +3764,7 @@ namespace Alvovo
             this.ConfigTwo.TabIndex = 73;
             this.ConfigTwo.TabStop = false;
             this.ConfigTwo.ToolTipText = null;
-            this.ConfigTwo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigTwo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigThree
             // 
@@ -3782,7 +3782,7 @@ namespace Alvovo
             this.ConfigThree.TabIndex = 74;
             this.ConfigThree.TabStop = false;
             this.ConfigThree.ToolTipText = null;
-            this.ConfigThree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigThree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigFour
             // 
@@ -3800,7 +3800,7 @@ namespace Alvovo
             this.ConfigFour.TabIndex = 75;
             this.ConfigFour.TabStop = false;
             this.ConfigFour.ToolTipText = null;
-            this.ConfigFour.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigFour.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigSeven
             // 
@@ -3818,7 +3818,7 @@ namespace Alvovo
             this.ConfigSeven.TabIndex = 87;
             this.ConfigSeven.TabStop = false;
             this.ConfigSeven.ToolTipText = null;
-            this.ConfigSeven.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigSeven.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigSix
             // 
@@ -3837,7 +3837,7 @@ namespace Alvovo
             this.ConfigSix.TabStop = false;
             this.ConfigSix.Tag = "dataBase";
             this.ConfigSix.ToolTipText = "默认配置文件";
-            this.ConfigSix.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigSix.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigEight
             // 
@@ -3855,7 +3855,7 @@ namespace Alvovo
             this.ConfigEight.TabIndex = 88;
             this.ConfigEight.TabStop = false;
             this.ConfigEight.ToolTipText = null;
-            this.ConfigEight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigEight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigFive
             // 
@@ -3873,7 +3873,7 @@ namespace Alvovo
             this.ConfigFive.TabIndex = 76;
             this.ConfigFive.TabStop = false;
             this.ConfigFive.ToolTipText = null;
-            this.ConfigFive.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigFive.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // outerPanel
             // 

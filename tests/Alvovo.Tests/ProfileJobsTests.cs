@@ -70,7 +70,7 @@ namespace Alvovo.Tests
         static void Press(Form f, string control) => TestApp.Click(F<Control>(f, control));
         static string Data(string name) => new CommonClass().GetConfFileName(name);
         PictureBoxEx Slot(string name) => F<PictureBoxEx>(main, name);
-        void Mouse(string slot, MouseButtons button) => TestApp.Call(main, "ConfigTwo_MouseDown", Slot(slot), new MouseEventArgs(button, 1, 0, 0, 0));
+        void Mouse(string slot, MouseButtons button) => TestApp.Call(main, "Config_MouseDown", Slot(slot), new MouseEventArgs(button, 1, 0, 0, 0));
 
         void Import(string path) { AnswerFile(path); Run("btnImport_Click"); }
 
