@@ -41,13 +41,13 @@ namespace Alvovo
 
         private static void AppDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            Exception e1 = e.ExceptionObject as Exception;
-            if (e1 == null)
+            Exception unhandled = e.ExceptionObject as Exception;
+            if (unhandled == null)
             {
             }
             else
             {
-                GenericHid.HIDCommonClass.WriteInLog("程序发生了未知的错误:" + e1.ToString(), (int)GenericHid.eumWriteType.Error);
+                GenericHid.HIDCommonClass.WriteInLog("程序发生了未知的错误:" + unhandled.ToString(), (int)GenericHid.eumWriteType.Error);
                 string caption, text;
                 // The form may not exist yet, or its language table may not be loaded, so built-in
                 // text is the fallback.
@@ -72,13 +72,13 @@ namespace Alvovo
 
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            Exception e1 = e.Exception;
-            if (e1 == null)
+            Exception unhandled = e.Exception;
+            if (unhandled == null)
             {
             }
             else
             {
-                GenericHid.HIDCommonClass.WriteInLog("程序发生了未知的错误:" + e1.ToString(), (int)GenericHid.eumWriteType.Error);
+                GenericHid.HIDCommonClass.WriteInLog("程序发生了未知的错误:" + unhandled.ToString(), (int)GenericHid.eumWriteType.Error);
                 string caption, text;
                 if (lannerioStart != null && lannerioStart.liLanArr != null)
                 {
