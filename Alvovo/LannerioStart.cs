@@ -903,19 +903,19 @@ namespace Alvovo
             // to this profile for an instance that was open before it loaded. Process.ProcessName
             // carries no ".exe", so RelatedApp has to be stored without it to match. IsLock is
             // true only for the text "1".
-            ConfigAppEntity temp = new ConfigAppEntity();
-            temp.AppName = appName;
-            temp.ConfigFileName = fileName;
-            temp.IsLock = isLockApp == "1" ? true : false;
+            ConfigAppEntity configApp = new ConfigAppEntity();
+            configApp.AppName = appName;
+            configApp.ConfigFileName = fileName;
+            configApp.IsLock = isLockApp == "1" ? true : false;
             foreach (Process pro in CommonClass.GetProcesses())
             {
                 if (pro.ProcessName == appName)
                 {
-                    temp.IsStart = true;
+                    configApp.IsStart = true;
                     break;
                 }
             }
-            liConfigApp.Add(temp);
+            liConfigApp.Add(configApp);
         }
 
 
@@ -1990,19 +1990,19 @@ namespace Alvovo
             addConfig.addConfig = true;
             if (addConfig.ShowDialog() == DialogResult.OK)
             {
-                ConfigAppEntity temp = new ConfigAppEntity();
-                temp.AppName = relateApp;
-                temp.IsLock = isLock;
-                temp.ConfigFileName = nowConfigName;
+                ConfigAppEntity configApp = new ConfigAppEntity();
+                configApp.AppName = relateApp;
+                configApp.IsLock = isLock;
+                configApp.ConfigFileName = nowConfigName;
                 foreach (Process pro in CommonClass.GetProcesses())
                 {
                     if (pro.ProcessName == relateApp)
                     {
-                        temp.IsStart = true;
+                        configApp.IsStart = true;
                         break;
                     }
                 }
-                liConfigApp.Add(temp);
+                liConfigApp.Add(configApp);
                 if (ConfigTwo.NormalImage == null)
                 {
                     ConfigTwo.NormalImage = nowImage;
@@ -2386,21 +2386,21 @@ namespace Alvovo
                     ms.Close();
                     #region 处理端口
                     //需要关闭的程序
-                    ConfigAppEntity temp = liConfigApp.Find(var => var.ConfigFileName == fileString);
-                    if (temp == null)
+                    ConfigAppEntity configApp = liConfigApp.Find(var => var.ConfigFileName == fileString);
+                    if (configApp == null)
                     {
                         AddConfigApp(root.Attributes["RelatedApp"].Value.ToString(), root.Attributes["IsLockApp"].Value.ToString(), fileString);
                     }
                     else
                     {
-                        temp.AppName = root.Attributes["RelatedApp"].Value.ToString();
-                        temp.ConfigFileName = fileString;
-                        temp.IsLock = root.Attributes["IsLockApp"].Value == "1" ? true : false;
+                        configApp.AppName = root.Attributes["RelatedApp"].Value.ToString();
+                        configApp.ConfigFileName = fileString;
+                        configApp.IsLock = root.Attributes["IsLockApp"].Value == "1" ? true : false;
                         foreach (Process pro in CommonClass.GetProcesses())
                         {
                             if (pro.ProcessName == root.Attributes["RelatedApp"].Value.ToString())
                             {
-                                temp.IsStart = true;
+                                configApp.IsStart = true;
                                 break;
                             }
                         }
