@@ -2184,7 +2184,7 @@ namespace Alvovo
             {
                 // Progress is the sent fraction rounded to two places, times 100. For example, 1
                 // of 4 entities sent gives 0.25 and the label shows "25%".
-                double sub = Math.Round((double)cmdIndex / (double)(hid.liGCmdWholeEntity.Count), 2);
+                double sub = Math.Round((double)cmdIndex / hid.liGCmdWholeEntity.Count, 2);
                 lbPro.Text = (sub * 100).ToString() + "%";
             }
         }
