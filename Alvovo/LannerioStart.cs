@@ -1580,10 +1580,10 @@ namespace Alvovo
                 {
                     // The command is matched by name, mode 0 and type. If two library commands
                     // share the same name and type, the first one found is removed from the data.
-                    var temp = liCmdWholeEntity.Find(var => var.cmdName == imageButtonCommand.Text.Trim() && var.mode == 0 && var.cmdType == int.Parse(imageButtonCommand.Tag.ToString()));
+                    var libraryCmd = liCmdWholeEntity.Find(var => var.cmdName == imageButtonCommand.Text.Trim() && var.mode == 0 && var.cmdType == int.Parse(imageButtonCommand.Tag.ToString()));
                     //删除相应节点
-                    commonClass.DeleteCmdData(temp, sendConfig);
-                    liCmdWholeEntity.Remove(temp);
+                    commonClass.DeleteCmdData(libraryCmd, sendConfig);
+                    liCmdWholeEntity.Remove(libraryCmd);
                     //删除控件
                     plCommand.Controls.Remove(imageButtonCommand);
                     // The remaining buttons are re-laid so the grid closes the gap.
@@ -2239,10 +2239,10 @@ namespace Alvovo
         {
             //清空显示的
             plCommand.Controls.Clear();
-            var temp = commonClass.GetCommandFromXml(picEx.Tag.ToString(), true);//获取命令到界面并在界面显示
+            var profileCmds = commonClass.GetCommandFromXml(picEx.Tag.ToString(), true);//获取命令到界面并在界面显示
             liCmdWholeEntity.Clear();
             hid.liGCmdWholeEntity.Clear();
-            foreach (var entity in temp)
+            foreach (var entity in profileCmds)
             {
                 liCmdWholeEntity.Add(entity);
                 if (entity.gNumber > 0)
@@ -3007,9 +3007,9 @@ namespace Alvovo
                 hid.liGCmdWholeEntity.Clear();
                 commonClass.DeleteAllGKeyCmdData(sendConfig);
 
-                var temp = commonClass.GetCommandFromXml(picEx.Tag.ToString(), true);//获取命令到界面并在界面显示
+                var profileCmds = commonClass.GetCommandFromXml(picEx.Tag.ToString(), true);//获取命令到界面并在界面显示
 
-                foreach (var item in temp)
+                foreach (var item in profileCmds)
                 {
                     liCmdWholeEntity.Add(item);
                 }
