@@ -96,7 +96,7 @@ namespace Alvovo
         /// The watcher thread that runs FindStartAppAfter; endThread asks it to stop, and a watcher
         /// that is no longer this one stops by itself.
         /// </summary>
-        private Thread t = null;
+        private Thread watcherThread = null;
         private bool endThread = false;
         /// <summary>
         /// Lets DoAfterSyncEnd run only once per device connection.
@@ -230,8 +230,8 @@ namespace Alvovo
             hid.HaveReceiveDataEventByte += new HIDCommonClass.HaveReceiveByteDataHandler(hid_HaveReceiveByteDataEvent);
             btnHome.NormalImage = Alvovo.Properties.Resources.HomeBack;
             cmdType = new CmdEntity();
-            QQMessageBox.MesgIcon = (Icon)Alvovo.Properties.Resources.Gicon;
-            QQMessageBox.BackgroundImg = (Image)Alvovo.Properties.Resources.backImg;
+            QQMessageBox.MesgIcon = Alvovo.Properties.Resources.Gicon;
+            QQMessageBox.BackgroundImg = Alvovo.Properties.Resources.backImg;
 
 
             // The side forms are created but not shown. Their window regions come from the left
@@ -287,7 +287,7 @@ namespace Alvovo
                 if (mode == 1)
                     btnOne_Click(null, null);
             }));
-            while (!endThread && t == Thread.CurrentThread)
+            while (!endThread && watcherThread == Thread.CurrentThread)
             {
                 try
                 {
@@ -320,14 +320,14 @@ namespace Alvovo
                 }
                 catch (Exception ex)
                 {
-                    HIDCommonClass.WriteInLog(ex.ToString(), 0);
+                    HIDCommonClass.WriteInLog(ex.ToString(), (int)eumWriteType.Info);
                 }
                 Thread.Sleep(1000);
             }
         }
         /// <summary>
         /// Selects every profile slot whose ToolTipText (the slot's related app name) equals the
-        /// process name. Left-button args send ConfigTwo_MouseDown down its select path. If several
+        /// process name. Left-button args send Config_MouseDown down its select path. If several
         /// slots name the same app, each is selected in turn and the last one wins.
         /// </summary>
         private void InvokeMethod(Process pro)
@@ -335,31 +335,31 @@ namespace Alvovo
             MouseEventArgs me = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);
             if (pro.ProcessName == ConfigTwo.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigTwo, me);
+                Config_MouseDown(ConfigTwo, me);
             }
             if (pro.ProcessName == ConfigThree.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigThree, me);
+                Config_MouseDown(ConfigThree, me);
             }
             if (pro.ProcessName == ConfigFour.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigFour, me);
+                Config_MouseDown(ConfigFour, me);
             }
             if (pro.ProcessName == ConfigFive.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigFive, me);
+                Config_MouseDown(ConfigFive, me);
             }
             if (pro.ProcessName == ConfigSix.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigSix, me);
+                Config_MouseDown(ConfigSix, me);
             }
             if (pro.ProcessName == ConfigSeven.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigSeven, me);
+                Config_MouseDown(ConfigSeven, me);
             }
             if (pro.ProcessName == ConfigEight.ToolTipText)
             {
-                ConfigTwo_MouseDown(ConfigEight, me);
+                Config_MouseDown(ConfigEight, me);
             }
 
         }
@@ -378,13 +378,13 @@ namespace Alvovo
                 if (entity.CmdID == 0) return;//忙错误
                 // G-key commands are keyed by the pair (mode, G number); library commands use mode
                 // 0.
-                var temp = liCmdWholeEntity.Find(var => var.mode == entity.Mode && var.gNumber == entity.Gnumber);
+                var keyCmd = liCmdWholeEntity.Find(var => var.mode == entity.Mode && var.gNumber == entity.Gnumber);
                 //G键命令复制到粘贴板
                 if (entity.CmdDetail == 2 && entity.Mode != 0)
                 {
                     // The clipboard needs an STA thread, so the paste runs on the UI thread
                     // through Invoke. Invoke also blocks the HID caller until the paste is done.
-                    this.Invoke(new MethodInvoker(delegate() { CopyContent(temp.CmdContent[0].Content); }));
+                    this.Invoke(new MethodInvoker(delegate() { CopyContent(keyCmd.CmdContent[0].Content); }));
                     return;
                 }
                 if (entity.CmdDetail == 5 && entity.Mode != 0)
@@ -396,24 +396,24 @@ namespace Alvovo
                         // only if it exists as a file or folder; otherwise the key press is just
                         // logged. Off Windows only an executable starts, so a document or a folder
                         // goes to OpenIE as well.
-                        if (CommonClass.IsUrl(temp.CmdContent[0].Content))
+                        if (CommonClass.IsUrl(keyCmd.CmdContent[0].Content))
                         {
                             //超链接
-                            commonClass.OpenIE(temp.CmdContent[0].Content);
+                            commonClass.OpenIE(keyCmd.CmdContent[0].Content);
                         }
                         else
                         {
-                            if (File.Exists(temp.CmdContent[0].Content) || Directory.Exists(temp.CmdContent[0].Content))
+                            if (File.Exists(keyCmd.CmdContent[0].Content) || Directory.Exists(keyCmd.CmdContent[0].Content))
                             {
-                                try { Process.Start(temp.CmdContent[0].Content); }
-                                catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { commonClass.OpenIE(temp.CmdContent[0].Content); }
+                                try { Process.Start(keyCmd.CmdContent[0].Content); }
+                                catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix) { commonClass.OpenIE(keyCmd.CmdContent[0].Content); }
                             }
                             else
-                                HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
+                                HIDCommonClass.WriteInLog("打开文件或文件夹不存在", (int)eumWriteType.Info);
                         }
 
                     }));
-                    HIDCommonClass.WriteInLog("快捷键:" + entity.CmdDetail.ToString() + "," + entity.Mode.ToString() + "," + entity.Gnumber.ToString(), 0);
+                    HIDCommonClass.WriteInLog("快捷键:" + entity.CmdDetail.ToString() + "," + entity.Mode.ToString() + "," + entity.Gnumber.ToString(), (int)eumWriteType.Info);
 
                     return;
                 }
@@ -478,7 +478,7 @@ namespace Alvovo
             }
             catch (Exception ex)
             {
-                HIDCommonClass.WriteInLog(ex.ToString(), 0);
+                HIDCommonClass.WriteInLog(ex.ToString(), (int)eumWriteType.Info);
             }
         }
         /// <summary>
@@ -618,7 +618,7 @@ namespace Alvovo
         private void DoAfterSyncEnd()
         {
             // This only asks the previous watcher loop to end; the thread is not joined.
-            if (t != null)
+            if (watcherThread != null)
                 endThread = true;
 
             //先处理主键盘中的数据
@@ -643,11 +643,11 @@ namespace Alvovo
             mode = hid.mode;
             //找对应进程
 
-            t = new Thread(new ThreadStart(delegate
+            watcherThread = new Thread(new ThreadStart(delegate
            {
                FindStartAppAfter();
            }));
-            t.Start();
+            watcherThread.Start();
             // The side forms keep a reference to the list. liCmdWholeEntity was just replaced by a
             // new list above, so they must be handed it again.
             alvovoLeft.liCmdWholeEntity = liCmdWholeEntity;
@@ -756,9 +756,9 @@ namespace Alvovo
                     // therefore still reaches the watcher, but has no slot for InvokeMethod to
                     // select.
                     AddConfigApp(root.Attributes["RelatedApp"].Value.ToString(), root.Attributes["IsLockApp"].Value.ToString(), Path.GetFileNameWithoutExtension(file.Name));
-                    Byte[] test = Convert.FromBase64String(relatedPic);
+                    Byte[] picBytes = Convert.FromBase64String(relatedPic);
                     //将字节数组转换成文件流。
-                    MemoryStream ms = new MemoryStream(test);
+                    MemoryStream ms = new MemoryStream(picBytes);
                     //将文件流转换成一个Image对象。
                     // A copy: GDI+ reads a bitmap made from a stream from that stream, closed below.
                     Bitmap bmp;
@@ -903,19 +903,19 @@ namespace Alvovo
             // to this profile for an instance that was open before it loaded. Process.ProcessName
             // carries no ".exe", so RelatedApp has to be stored without it to match. IsLock is
             // true only for the text "1".
-            ConfigAppEntity temp = new ConfigAppEntity();
-            temp.AppName = appName;
-            temp.ConfigFileName = fileName;
-            temp.IsLock = isLockApp == "1" ? true : false;
+            ConfigAppEntity configApp = new ConfigAppEntity();
+            configApp.AppName = appName;
+            configApp.ConfigFileName = fileName;
+            configApp.IsLock = isLockApp == "1" ? true : false;
             foreach (Process pro in CommonClass.GetProcesses())
             {
                 if (pro.ProcessName == appName)
                 {
-                    temp.IsStart = true;
+                    configApp.IsStart = true;
                     break;
                 }
             }
-            liConfigApp.Add(temp);
+            liConfigApp.Add(configApp);
         }
 
 
@@ -960,13 +960,13 @@ namespace Alvovo
                         }
                     // The value is OR-ed into ExStyle, where 0x02000000 is WS_EX_COMPOSITED: the
                     // form and its children are painted bottom-up with double buffering.
-                    cp.ExStyle |= WS_CLIPCHILDREN;
+                    cp.ExStyle |= WS_EX_COMPOSITED;
                 }
                 return cp;
             }
         }
 
-        private const int WS_CLIPCHILDREN = 0x02000000;
+        private const int WS_EX_COMPOSITED = 0x02000000;
         private const int WS_MINIMIZEBOX = 0x00020000;
         private const int WS_MAXIMIZEBOX = 0x00010000;
         private const int WS_SYSMENU = 0x00080000;
@@ -1377,8 +1377,8 @@ namespace Alvovo
             imageButtonCommand.MouseDown += new MouseEventHandler(imageButton_MouseDown);
             imageButtonCommand.MouseUp += new MouseEventHandler(imageButton_MouseUp);
             imageButtonCommand.MouseMove += new MouseEventHandler(imageButton_MouseMove);
-            imageButtonCommand.GotFocus += new EventHandler(button2_GotFocus);
-            imageButtonCommand.LostFocus += new EventHandler(button3_LostFocus);
+            imageButtonCommand.GotFocus += new EventHandler(imageButton_GotFocus);
+            imageButtonCommand.LostFocus += new EventHandler(imageButton_LostFocus);
             plCommand.Controls.Add(imageButtonCommand);
             index++;
 
@@ -1391,7 +1391,7 @@ namespace Alvovo
         /// Giving a button focus can auto-scroll plCommand to bring it into view, so the custom bar
         /// is re-synced to the panel.
         /// </summary>
-        private void button2_GotFocus(object sender, EventArgs e)
+        private void imageButton_GotFocus(object sender, EventArgs e)
         {
             ImageButton btn = (ImageButton)sender;
             switch ((int)btn.Tag)
@@ -1417,7 +1417,7 @@ namespace Alvovo
             }
             vScrollBarEx.Value = plCommand.VerticalScroll.Value;
         }
-        private void button3_LostFocus(object sender, EventArgs e)
+        private void imageButton_LostFocus(object sender, EventArgs e)
         {
             ImageButton btn = (ImageButton)sender;
 
@@ -1563,27 +1563,27 @@ namespace Alvovo
         #region 删除命令
         private void btnCommandDelete_Click(object sender, EventArgs e)
         {
-            string sureBtnInfo, tipInfo;
+            string tipCaption, tipInfo;
             if (imageButtonCommand != null)
             {
                 if (liLanArr != null)
                 {
-                    sureBtnInfo = liLanArr[5][1];
+                    tipCaption = liLanArr[5][1];
                     tipInfo = liLanArr[5][2];
                 }
                 else
                 {
-                    sureBtnInfo = "提示";
+                    tipCaption = "提示";
                     tipInfo = "是否删除该命令?";
                 }
-                if (QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     // The command is matched by name, mode 0 and type. If two library commands
                     // share the same name and type, the first one found is removed from the data.
-                    var temp = liCmdWholeEntity.Find(var => var.cmdName == imageButtonCommand.Text.Trim() && var.mode == 0 && var.cmdType == int.Parse(imageButtonCommand.Tag.ToString()));
+                    var libraryCmd = liCmdWholeEntity.Find(var => var.cmdName == imageButtonCommand.Text.Trim() && var.mode == 0 && var.cmdType == int.Parse(imageButtonCommand.Tag.ToString()));
                     //删除相应节点
-                    commonClass.DeleteCmdData(temp, sendConfig);
-                    liCmdWholeEntity.Remove(temp);
+                    commonClass.DeleteCmdData(libraryCmd, sendConfig);
+                    liCmdWholeEntity.Remove(libraryCmd);
                     //删除控件
                     plCommand.Controls.Remove(imageButtonCommand);
                     // The remaining buttons are re-laid so the grid closes the gap.
@@ -1595,15 +1595,15 @@ namespace Alvovo
             {
                 if (liLanArr != null)
                 {
-                    sureBtnInfo = liLanArr[5][1];
+                    tipCaption = liLanArr[5][1];
                     tipInfo = liLanArr[5][3];
                 }
                 else
                 {
-                    sureBtnInfo = "提示";
+                    tipCaption = "提示";
                     tipInfo = "请选择要删除的命令！";
                 }
-                QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Error);
+                QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Error);
             }
             ScrollBar();
         }
@@ -1630,8 +1630,7 @@ namespace Alvovo
                     pointX = (index % 4 - 1) * (111 + 4) + 9 * (index % 4);
                     pointY = index / 4 * (19 + 2) + (index / 4 + 1) * 10;
                 }
-                Control a = plCommand.Controls[i];
-                a.Location = new Point(pointX, pointY - vScrollBarEx.Value);
+                plCommand.Controls[i].Location = new Point(pointX, pointY - vScrollBarEx.Value);
             }
         }
 
@@ -1991,19 +1990,19 @@ namespace Alvovo
             addConfig.addConfig = true;
             if (addConfig.ShowDialog() == DialogResult.OK)
             {
-                ConfigAppEntity temp = new ConfigAppEntity();
-                temp.AppName = relateApp;
-                temp.IsLock = isLock;
-                temp.ConfigFileName = nowConfigName;
+                ConfigAppEntity configApp = new ConfigAppEntity();
+                configApp.AppName = relateApp;
+                configApp.IsLock = isLock;
+                configApp.ConfigFileName = nowConfigName;
                 foreach (Process pro in CommonClass.GetProcesses())
                 {
                     if (pro.ProcessName == relateApp)
                     {
-                        temp.IsStart = true;
+                        configApp.IsStart = true;
                         break;
                     }
                 }
-                liConfigApp.Add(temp);
+                liConfigApp.Add(configApp);
                 if (ConfigTwo.NormalImage == null)
                 {
                     ConfigTwo.NormalImage = nowImage;
@@ -2185,7 +2184,7 @@ namespace Alvovo
             {
                 // Progress is the sent fraction rounded to two places, times 100. For example, 1
                 // of 4 entities sent gives 0.25 and the label shows "25%".
-                double sub = Math.Round((double)cmdIndex / (double)(hid.liGCmdWholeEntity.Count), 2);
+                double sub = Math.Round((double)cmdIndex / hid.liGCmdWholeEntity.Count, 2);
                 lbPro.Text = (sub * 100).ToString() + "%";
             }
         }
@@ -2202,7 +2201,7 @@ namespace Alvovo
         /// deleted. A left-click on another non-empty slot makes it current. ConfigOne always has a
         /// NormalImage, so it can always be selected.
         /// </summary>
-        private void ConfigTwo_MouseDown(object sender, MouseEventArgs e)
+        private void Config_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -2240,10 +2239,10 @@ namespace Alvovo
         {
             //清空显示的
             plCommand.Controls.Clear();
-            var temp = commonClass.GetCommandFromXml(picEx.Tag.ToString(), true);//获取命令到界面并在界面显示
+            var profileCmds = commonClass.GetCommandFromXml(picEx.Tag.ToString(), true);//获取命令到界面并在界面显示
             liCmdWholeEntity.Clear();
             hid.liGCmdWholeEntity.Clear();
-            foreach (var entity in temp)
+            foreach (var entity in profileCmds)
             {
                 liCmdWholeEntity.Add(entity);
                 if (entity.gNumber > 0)
@@ -2326,18 +2325,18 @@ namespace Alvovo
                 // dataBase.xml is refused in this branch.
                 if (File.Exists(destFile))
                 {
-                    string sureBtnInfo, tipInfo;
+                    string tipCaption, tipInfo;
                     if (liLanArr != null)
                     {
-                        sureBtnInfo = liLanArr[5][1];
+                        tipCaption = liLanArr[5][1];
                         tipInfo = liLanArr[5][6];
                     }
                     else
                     {
-                        sureBtnInfo = "提示";
+                        tipCaption = "提示";
                         tipInfo = "该配置文件已存在，是否覆盖原配置文件?";
                     }
-                    if (QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
+                    if (QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
                         if (newFileName == "dataBase.xml")
                         {
@@ -2377,9 +2376,9 @@ namespace Alvovo
                     string addApp = root.Attributes["RelatedApp"].Value.ToString();
                     string fileString = Path.GetFileNameWithoutExtension(destFile);
                     string relatedPic = root.Attributes["RelatedPic"].Value.ToString();
-                    Byte[] test = Convert.FromBase64String(relatedPic);
+                    Byte[] picBytes = Convert.FromBase64String(relatedPic);
                     //将字节数组转换成文件流。
-                    MemoryStream ms = new MemoryStream(test);
+                    MemoryStream ms = new MemoryStream(picBytes);
                     //将文件流转换成一个Image对象。
                     // A copy: GDI+ reads a bitmap made from a stream from that stream, closed below.
                     Bitmap bmp;
@@ -2387,21 +2386,21 @@ namespace Alvovo
                     ms.Close();
                     #region 处理端口
                     //需要关闭的程序
-                    ConfigAppEntity temp = liConfigApp.Find(var => var.ConfigFileName == fileString);
-                    if (temp == null)
+                    ConfigAppEntity configApp = liConfigApp.Find(var => var.ConfigFileName == fileString);
+                    if (configApp == null)
                     {
                         AddConfigApp(root.Attributes["RelatedApp"].Value.ToString(), root.Attributes["IsLockApp"].Value.ToString(), fileString);
                     }
                     else
                     {
-                        temp.AppName = root.Attributes["RelatedApp"].Value.ToString();
-                        temp.ConfigFileName = fileString;
-                        temp.IsLock = root.Attributes["IsLockApp"].Value == "1" ? true : false;
+                        configApp.AppName = root.Attributes["RelatedApp"].Value.ToString();
+                        configApp.ConfigFileName = fileString;
+                        configApp.IsLock = root.Attributes["IsLockApp"].Value == "1" ? true : false;
                         foreach (Process pro in CommonClass.GetProcesses())
                         {
                             if (pro.ProcessName == root.Attributes["RelatedApp"].Value.ToString())
                             {
-                                temp.IsStart = true;
+                                configApp.IsStart = true;
                                 break;
                             }
                         }
@@ -2558,12 +2557,12 @@ namespace Alvovo
         /// NormalImage and HoverImage share the same bitmap. Tag is the profile name, and
         /// ToolTipText is the app name the watcher matches.
         /// </summary>
-        private void SetPicValue(PictureBoxEx temp, Bitmap bmp, string fileString, string AppString)
+        private void SetPicValue(PictureBoxEx slot, Bitmap bmp, string fileString, string AppString)
         {
-            temp.NormalImage = bmp;
-            temp.HoverImage = bmp;
-            temp.Tag = fileString;
-            temp.ToolTipText = AppString;
+            slot.NormalImage = bmp;
+            slot.HoverImage = bmp;
+            slot.Tag = fileString;
+            slot.ToolTipText = AppString;
         }
         #endregion
         #region 导出命令
@@ -2588,8 +2587,8 @@ namespace Alvovo
             sfd.RestoreDirectory = true;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                string destFile = AppDomain.CurrentDomain.BaseDirectory + "dataBase" + Path.DirectorySeparatorChar;
-                if (sfd.FileName.Contains(destFile))
+                string appDataBase = AppDomain.CurrentDomain.BaseDirectory + "dataBase" + Path.DirectorySeparatorChar;
+                if (sfd.FileName.Contains(appDataBase))
                 {
                     if (liLanArr != null)
                         QQMessageBox.Show(this, liLanArr[5][8], liLanArr[5][1], QQMessageBoxIcon.Error);
@@ -2603,18 +2602,18 @@ namespace Alvovo
                 {
                     outFile += ".xml";
                 }
-                string tempString = string.Empty;
+                string profilePath = string.Empty;
                 if (!IsHighSystemVersion)
                 {
-                    tempString = commonClass.GetConfFileName(picEx.Tag.ToString() + ".xml");
+                    profilePath = commonClass.GetConfFileName(picEx.Tag.ToString() + ".xml");
                 }
                 else
                 {
                     string directoryPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                    tempString = directoryPath + "\\" + picEx.Tag.ToString() + ".xml";
+                    profilePath = directoryPath + "\\" + picEx.Tag.ToString() + ".xml";
                 }
 
-                File.Copy(tempString, outFile, true);
+                File.Copy(profilePath, outFile, true);
             }
 
         }
@@ -2630,10 +2629,10 @@ namespace Alvovo
             List<string> liColumn = new List<string>();
             for (int index = 1; index < 13; index++)
             {
-                CmdWholeEntity temp = liCmdWholeEntity.Find(var => var.mode == mode && var.gNumber == index);
-                if (temp != null)
+                CmdWholeEntity keyCmd = liCmdWholeEntity.Find(var => var.mode == mode && var.gNumber == index);
+                if (keyCmd != null)
                 {
-                    liColumn.Add(temp.cmdName == null ? "" : temp.cmdName);
+                    liColumn.Add(keyCmd.cmdName == null ? "" : keyCmd.cmdName);
                 }
                 else
                 {
@@ -2700,18 +2699,18 @@ namespace Alvovo
                 string directoryPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
                 profileFilePath = directoryPath + "\\" + temp.Tag.ToString() + ".xml";
             }
-            string sureBtnInfo, tipInfo;
+            string tipCaption, tipInfo;
             if (liLanArr != null)
             {
-                sureBtnInfo = liLanArr[5][1];
+                tipCaption = liLanArr[5][1];
                 tipInfo = liLanArr[5][9];
             }
             else
             {
-                sureBtnInfo = "提示";
+                tipCaption = "提示";
                 tipInfo = "是否删除该配置文件?";
             }
-            if (QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
+            if (QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 if (File.Exists(profileFilePath))
                 {
@@ -2723,7 +2722,7 @@ namespace Alvovo
                     temp.Tag = null;
                     MouseEventArgs me = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);
                     if (temp == picEx)
-                        ConfigTwo_MouseDown(this.ConfigOne, me);
+                        Config_MouseDown(this.ConfigOne, me);
                 }
             }
 
@@ -2991,26 +2990,26 @@ namespace Alvovo
             // After confirmation, every G-key command of the active profile is deleted from the
             // file and from memory, and the library list is reloaded. hid.liGCmdWholeEntity is
             // left empty. The device gets the same packet as on a profile switch.
-            string sureBtnInfo, tipInfo;
+            string tipCaption, tipInfo;
             if (liLanArr != null)
             {
-                sureBtnInfo = liLanArr[5][1];
+                tipCaption = liLanArr[5][1];
                 tipInfo = liLanArr[5][30];
             }
             else
             {
-                sureBtnInfo = "提示";
+                tipCaption = "提示";
                 tipInfo = "该操作将清空该配置文件下所有G键的命令,是否继续?";
             }
-            if (QQMessageBox.Show(this, tipInfo, sureBtnInfo, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
+            if (QQMessageBox.Show(this, tipInfo, tipCaption, QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 liCmdWholeEntity.Clear();
                 hid.liGCmdWholeEntity.Clear();
                 commonClass.DeleteAllGKeyCmdData(sendConfig);
 
-                var temp = commonClass.GetCommandFromXml(picEx.Tag.ToString(), true);//获取命令到界面并在界面显示
+                var profileCmds = commonClass.GetCommandFromXml(picEx.Tag.ToString(), true);//获取命令到界面并在界面显示
 
-                foreach (var item in temp)
+                foreach (var item in profileCmds)
                 {
                     liCmdWholeEntity.Add(item);
                 }
@@ -3747,7 +3746,7 @@ namespace Alvovo
             this.ConfigOne.TabStop = false;
             this.ConfigOne.Tag = "dataBase";
             this.ConfigOne.ToolTipText = "默认配置文件";
-            this.ConfigOne.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigOne.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigTwo
             // 
@@ -3765,7 +3764,7 @@ namespace Alvovo
             this.ConfigTwo.TabIndex = 73;
             this.ConfigTwo.TabStop = false;
             this.ConfigTwo.ToolTipText = null;
-            this.ConfigTwo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigTwo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigThree
             // 
@@ -3783,7 +3782,7 @@ namespace Alvovo
             this.ConfigThree.TabIndex = 74;
             this.ConfigThree.TabStop = false;
             this.ConfigThree.ToolTipText = null;
-            this.ConfigThree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigThree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigFour
             // 
@@ -3801,7 +3800,7 @@ namespace Alvovo
             this.ConfigFour.TabIndex = 75;
             this.ConfigFour.TabStop = false;
             this.ConfigFour.ToolTipText = null;
-            this.ConfigFour.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigFour.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigSeven
             // 
@@ -3819,7 +3818,7 @@ namespace Alvovo
             this.ConfigSeven.TabIndex = 87;
             this.ConfigSeven.TabStop = false;
             this.ConfigSeven.ToolTipText = null;
-            this.ConfigSeven.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigSeven.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigSix
             // 
@@ -3838,7 +3837,7 @@ namespace Alvovo
             this.ConfigSix.TabStop = false;
             this.ConfigSix.Tag = "dataBase";
             this.ConfigSix.ToolTipText = "默认配置文件";
-            this.ConfigSix.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigSix.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigEight
             // 
@@ -3856,7 +3855,7 @@ namespace Alvovo
             this.ConfigEight.TabIndex = 88;
             this.ConfigEight.TabStop = false;
             this.ConfigEight.ToolTipText = null;
-            this.ConfigEight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigEight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigFive
             // 
@@ -3874,7 +3873,7 @@ namespace Alvovo
             this.ConfigFive.TabIndex = 76;
             this.ConfigFive.TabStop = false;
             this.ConfigFive.ToolTipText = null;
-            this.ConfigFive.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigFive.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // outerPanel
             // 
