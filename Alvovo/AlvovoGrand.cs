@@ -42,7 +42,7 @@ namespace Alvovo
             Control.CheckForIllegalCrossThreadCalls = false; //跨线程调用控件。
             commonClass = new CommonClass();
             commonClass.controlHandle = this.listBoxEx.Handle;
-            commonClass.tvscroll = vScrollBarEx;
+            commonClass.customScrollBar = vScrollBarEx;
             InitTime();
             obj = (AlvovoCommandEdit)this.ParentForm;
             // In mode 0 the edit form's owner is the start form. Otherwise the start form is three
@@ -422,7 +422,7 @@ namespace Alvovo
             // The flag stops a second click from clearing an active recording.
             if (makeStatus) return;
             makeStatus = true;
-            listBoxEx.Items.Clear(); listCmd.Clear(); commonClass.SetImageListScrollVisible(); commonClass.SetImageListScroll();
+            listBoxEx.Items.Clear(); listCmd.Clear(); commonClass.SetCustomScrollVisible(); commonClass.SetCustomScroll();
             // The previous hook is removed first so only one KeyboardHookProc is installed.
             tempStart.hid.UnInsertHook();
             tempStart.hid.InsertHook(new GenericHid.HIDCommonClass.HookProc(KeyboardHookProc));
@@ -547,8 +547,8 @@ namespace Alvovo
                 else return;
             }
             listBoxEx.Items.Add(listItem1);
-            commonClass.SetImageListScrollVisible();
-            commonClass.SetImageListScroll();
+            commonClass.SetCustomScrollVisible();
+            commonClass.SetCustomScroll();
             #endregion
         }
         private void btnStop_Click(object sender, EventArgs e)
@@ -581,7 +581,7 @@ namespace Alvovo
             btnBegin.Focus();
             statusAction = 2; keyCode = -1; isKeyPress = true; eventNum = 0;
             listBoxEx.Items.Clear(); listCmd.Clear();
-            commonClass.SetImageListScrollVisible(); commonClass.SetImageListScroll();
+            commonClass.SetCustomScrollVisible(); commonClass.SetCustomScroll();
             #endregion
         }
         /// <summary>
@@ -590,7 +590,7 @@ namespace Alvovo
         private void vScrollBarEx_Scroll(object sender, ScrollEventArgs e)
         {
             #region
-            CommonClass.SCROLLINFO info = commonClass.tvImageListScrollInfo;
+            CommonClass.SCROLLINFO info = commonClass.customScrollInfo;
             info.nPos = e.NewValue;
             CommonClass.SetScrollInfo(listBoxEx.Handle, 1, ref info, true);   // SB_VERT
             // 0x0115 is WM_VSCROLL. Its low word carries the scroll request and its high word the

@@ -169,7 +169,7 @@ namespace Alvovo
                         {
                         }
                     }
-                    cp.ExStyle = cp.ExStyle | WS_CLIPCHILDREN;
+                    cp.ExStyle = cp.ExStyle | WS_EX_COMPOSITED;
                 }
                 return cp;
             }

@@ -41,7 +41,7 @@ namespace Alvovo
         private ToolStripMenuItem toolDefault;
         private ToolStripMenuItem toolDelete;
         private System.Windows.Forms.Timer timerClear;
-        private const int WS_CLIPCHILDREN = 0x2000000;
+        private const int WS_EX_COMPOSITED = 0x2000000;
         private const int WS_MINIMIZEBOX = 0x20000;
         private const int WS_MAXIMIZEBOX = 0x10000;
         private const int WS_SYSMENU = 0x80000;

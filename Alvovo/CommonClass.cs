@@ -37,8 +37,8 @@ namespace Alvovo
         public static bool IsVoiceOpen;
         /// <summary>The scrolled control (text box or macro list) and the custom bar that follows it</summary>
         public IntPtr controlHandle;
-        public CSharpWin.VScrollBarEx tvscroll;
-        public SCROLLINFO tvImageListScrollInfo;
+        public CSharpWin.VScrollBarEx customScrollBar;
+        public SCROLLINFO customScrollInfo;
 
         /// <summary>KBDLLHOOKSTRUCT, what lParam of a WH_KEYBOARD_LL hook points to</summary>
         [StructLayout(LayoutKind.Sequential)]
@@ -417,27 +417,27 @@ namespace Alvovo
 
         #region 自定义滚动条
         /// <summary>Shows the custom bar only when the control's content is taller than its page</summary>
-        public void SetImageListScrollVisible()
+        public void SetCustomScrollVisible()
         {
             ReadScrollInfo();
-            tvscroll.Visible = tvImageListScrollInfo.nPage > 0 && tvImageListScrollInfo.nMax - tvImageListScrollInfo.nMin >= tvImageListScrollInfo.nPage;
+            customScrollBar.Visible = customScrollInfo.nPage > 0 && customScrollInfo.nMax - customScrollInfo.nMin >= customScrollInfo.nPage;
         }
 
         /// <summary>Gives the custom bar the control's vertical range, page and position</summary>
-        public void SetImageListScroll()
+        public void SetCustomScroll()
         {
             ReadScrollInfo();
-            tvscroll.Minimum = tvImageListScrollInfo.nMin;
-            tvscroll.Maximum = tvImageListScrollInfo.nMax;
-            tvscroll.LargeChange = tvImageListScrollInfo.nPage;
-            tvscroll.Value = tvImageListScrollInfo.nPos;
+            customScrollBar.Minimum = customScrollInfo.nMin;
+            customScrollBar.Maximum = customScrollInfo.nMax;
+            customScrollBar.LargeChange = customScrollInfo.nPage;
+            customScrollBar.Value = customScrollInfo.nPos;
         }
 
         private void ReadScrollInfo()
         {
-            tvImageListScrollInfo.cbSize = Marshal.SizeOf(typeof(SCROLLINFO));
-            tvImageListScrollInfo.fMask = 0x17; // SIF_ALL
-            GetScrollInfo(controlHandle, 1, ref tvImageListScrollInfo); // SB_VERT
+            customScrollInfo.cbSize = Marshal.SizeOf(typeof(SCROLLINFO));
+            customScrollInfo.fMask = 0x17; // SIF_ALL
+            GetScrollInfo(controlHandle, 1, ref customScrollInfo); // SB_VERT
         }
         #endregion
     }

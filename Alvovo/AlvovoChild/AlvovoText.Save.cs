@@ -183,7 +183,7 @@ namespace Alvovo.AlvovoChild
 
         private void vScrollBarEx_Scroll(object sender, ScrollEventArgs e)
         {
-            CommonClass.SCROLLINFO tvScroll = commonClass.tvImageListScrollInfo;
+            CommonClass.SCROLLINFO tvScroll = commonClass.customScrollInfo;
             tvScroll.nPos = e.NewValue;
             // SetScrollInfo only moves the scroll bar. The posted scroll message makes the text
             // box itself scroll to the new position.

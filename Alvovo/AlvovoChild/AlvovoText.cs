@@ -67,7 +67,7 @@ namespace Alvovo.AlvovoChild
             // The scroll helper is pointed at the text box and the custom bar before LoadContent
             // runs, because filling the text box raises TextChanged, which calls this helper.
             commonClass.controlHandle = txtContent.Handle;
-            commonClass.tvscroll = vScrollBarEx;
+            commonClass.customScrollBar = vScrollBarEx;
             //设置控件样式
             txtCmdName.BackColor = Color.FromArgb(70, 67, 66);
             txtCmdName.ForeColor = Color.FromArgb(118, 120, 123);
@@ -218,8 +218,8 @@ namespace Alvovo.AlvovoChild
         {
             // The custom scroll bar is refreshed on every change, including when LoadContent sets
             // the text and when Clear empties it.
-            commonClass.SetImageListScrollVisible();
-            commonClass.SetImageListScroll();
+            commonClass.SetCustomScrollVisible();
+            commonClass.SetCustomScroll();
 
             if (this.txtContent.Text.Length > 0)
             {
