@@ -18,7 +18,7 @@ namespace Alvovo
 
         /// <summary>
         /// Runs in edit mode only when a profile is selected and addConfig is false. The profile
-        /// name comes from temp.Tag, and the file's RelatedAppPath and IsLockApp attributes fill
+        /// name comes from menuSlot.Tag, and the file's RelatedAppPath and IsLockApp attributes fill
         /// the fields. If either attribute is missing, reading its Value throws.
         /// </summary>
         private void AlvovoConfig_Load(object sender, EventArgs e)
@@ -31,10 +31,10 @@ namespace Alvovo
             txtCmdName.ForeColor= Color.FromArgb(118, 120, 123);
             txtPath.BackColor = Color.FromArgb(75, 73, 72);
             txtPath.ForeColor = Color.FromArgb(118, 120, 123);
-            if (lannerioStart.temp != null&&!addConfig)
+            if (lannerioStart.menuSlot != null&&!addConfig)
             {
                 //在修改时，赋值
-                txtCmdName.Text = lannerioStart.temp.Tag.ToString();
+                txtCmdName.Text = lannerioStart.menuSlot.Tag.ToString();
                 string configFilePath;
                 if (!lannerioStart.IsHighSystemVersion)
                 {
@@ -187,7 +187,7 @@ namespace Alvovo
                 newConfigPath = configPath + "\\" + configFileName;
             }
             // an edit that changes the name meets the same check as a new profile
-            if (addConfig || txtCmdName.Text.Trim() != lannerioStart.temp.Tag.ToString())
+            if (addConfig || txtCmdName.Text.Trim() != lannerioStart.menuSlot.Tag.ToString())
             {
                 if (File.Exists(newConfigPath))
                 {
@@ -251,14 +251,14 @@ namespace Alvovo
                     string loadPath= string.Empty;
                     if(!lannerioStart.IsHighSystemVersion)
                     {
-                        // The old file is found by the original name in temp.Tag, not the edited
+                        // The old file is found by the original name in menuSlot.Tag, not the edited
                         // text. That lets the profile be renamed.
-                        loadPath = lannerioStart.commonClass.GetConfFileName(lannerioStart.temp.Tag.ToString() + ".xml");
+                        loadPath = lannerioStart.commonClass.GetConfFileName(lannerioStart.menuSlot.Tag.ToString() + ".xml");
                     }
                     else
                     {
                         string configPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                        loadPath = configPath + "\\" + lannerioStart.temp.Tag.ToString() + ".xml";
+                        loadPath = configPath + "\\" + lannerioStart.menuSlot.Tag.ToString() + ".xml";
                     }
                     XmlDocument doc = new XmlDocument();
                     doc.Load(loadPath);

@@ -2194,9 +2194,9 @@ namespace Alvovo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public PictureBoxEx temp = null;
+        public PictureBoxEx menuSlot = null;
         /// <summary>
-        /// Shared by all eight slots. A right-click stores the slot in temp for the slot menu;
+        /// Shared by all eight slots. A right-click stores the slot in menuSlot for the slot menu;
         /// empty slots and ConfigOne get no menu, so the default profile cannot be edited or
         /// deleted. A left-click on another non-empty slot makes it current. ConfigOne always has a
         /// NormalImage, so it can always be selected.
@@ -2205,9 +2205,9 @@ namespace Alvovo
         {
             if (e.Button == MouseButtons.Right)
             {
-                temp = (PictureBoxEx)sender;
-                if (temp.NormalImage == null) return;
-                if (temp != this.ConfigOne)
+                menuSlot = (PictureBoxEx)sender;
+                if (menuSlot.NormalImage == null) return;
+                if (menuSlot != this.ConfigOne)
                 {
                     ConfigMenu.Show((PictureBoxEx)sender, e.Location);
                 }
@@ -2684,7 +2684,7 @@ namespace Alvovo
         }
 
         /// <summary>
-        /// Acts on temp, the slot last right-clicked. The file, its app entries and the slot are
+        /// Acts on menuSlot, the slot last right-clicked. The file, its app entries and the slot are
         /// cleared only if the file exists. If that slot was the active one, a simulated left click
         /// on ConfigOne falls back to the default profile.
         /// </summary>
@@ -2693,11 +2693,11 @@ namespace Alvovo
 
             string profileFilePath = string.Empty;//配置文件的位置
             if (!IsHighSystemVersion)
-                profileFilePath = commonClass.GetConfFileName(temp.Tag.ToString() + ".xml");
+                profileFilePath = commonClass.GetConfFileName(menuSlot.Tag.ToString() + ".xml");
             else
             {
                 string directoryPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PX3200Driver\\DataBase";
-                profileFilePath = directoryPath + "\\" + temp.Tag.ToString() + ".xml";
+                profileFilePath = directoryPath + "\\" + menuSlot.Tag.ToString() + ".xml";
             }
             string tipCaption, tipInfo;
             if (liLanArr != null)
@@ -2714,14 +2714,14 @@ namespace Alvovo
             {
                 if (File.Exists(profileFilePath))
                 {
-                    liConfigApp.RemoveAll(var => var.ConfigFileName == temp.Tag.ToString());
+                    liConfigApp.RemoveAll(var => var.ConfigFileName == menuSlot.Tag.ToString());
                     File.Delete(profileFilePath);
-                    temp.NormalImage = null;
-                    temp.HoverImage = null;
-                    temp.ToolTipText = null;
-                    temp.Tag = null;
+                    menuSlot.NormalImage = null;
+                    menuSlot.HoverImage = null;
+                    menuSlot.ToolTipText = null;
+                    menuSlot.Tag = null;
                     MouseEventArgs me = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);
-                    if (temp == picEx)
+                    if (menuSlot == picEx)
                         Config_MouseDown(this.ConfigOne, me);
                 }
             }
@@ -2744,7 +2744,7 @@ namespace Alvovo
             {
                 foreach (ConfigAppEntity entity in liConfigApp)
                 {
-                    if (entity.AppName == temp.ToolTipText)
+                    if (entity.AppName == menuSlot.ToolTipText)
                     {
                         entity.AppName = relateApp;
                         entity.ConfigFileName = nowConfigName;
@@ -2762,11 +2762,11 @@ namespace Alvovo
                         break;
                     }
                 }
-                temp.NormalImage = nowImage;
-                temp.HoverImage = nowImage;
-                temp.Tag = nowConfigName;
-                temp.ToolTipText = relateApp;
-                if (temp == picEx)
+                menuSlot.NormalImage = nowImage;
+                menuSlot.HoverImage = nowImage;
+                menuSlot.Tag = nowConfigName;
+                menuSlot.ToolTipText = relateApp;
+                if (menuSlot == picEx)
                     CommonClass.WriteDefaultConfig(defaultConfig + "|" + (sendConfig = nowConfigName));
             }
         }
