@@ -1269,7 +1269,7 @@ namespace Alvovo
         private void LoadCmd()
         {
             //加载配置文件
-            //1.打开dataKiss配置文件
+            //1.打开dataBase配置文件
             //2.读取命令类型，命令名字与数量
             //3.在界面上画出来
 
