@@ -120,7 +120,7 @@ namespace Alvovo
         /// <summary>
         /// 加载界面
         /// </summary>
-        private void LannerioStart_Load(object sender, EventArgs e)
+        private void AlvovoMain2_Load(object sender, EventArgs e)
         {
             // Must run before any image is chosen, because background resource names are read from
             // liLanArr.
@@ -180,7 +180,7 @@ namespace Alvovo
         /// <summary>
         /// 主界面拖动事件
         /// </summary>
-        private void LannerioStart_MouseDown(object sender, MouseEventArgs e)
+        private void AlvovoMain2_MouseDown(object sender, MouseEventArgs e)
         {
             // The mouse capture is released first so the system move loop can take the mouse;
             // without it the form keeps the capture and does not move.
@@ -193,7 +193,7 @@ namespace Alvovo
             SendMessage(this.Handle, 0x202, 0, 0);
         }
 
-        private void LannerioStart_MouseUp(object sender, MouseEventArgs e)
+        private void AlvovoMain2_MouseUp(object sender, MouseEventArgs e)
         {
         }
         #endregion

@@ -148,7 +148,7 @@ namespace Alvovo
         /// Kill ends the process at once, so any polling thread and the side forms stop with it,
         /// with no cleanup.
         /// </summary>
-        private void LannerioStart_FormClosed(object sender, FormClosedEventArgs e)
+        private void AlvovoMain2_FormClosed(object sender, FormClosedEventArgs e)
         {
             Process.GetCurrentProcess().Kill();
         }
@@ -652,7 +652,7 @@ namespace Alvovo
             this.picBackImage.Size = new System.Drawing.Size(838, 710);
             this.picBackImage.TabIndex = 102;
             this.picBackImage.TabStop = false;
-            this.picBackImage.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LannerioStart_MouseDown);
+            this.picBackImage.MouseDown += new System.Windows.Forms.MouseEventHandler(this.AlvovoMain2_MouseDown);
             // 
             // AlvovoMain2
             // 
@@ -673,10 +673,10 @@ namespace Alvovo
             this.Name = "AlvovoMain2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "G10驱动设置";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LannerioStart_FormClosed);
-            this.Load += new System.EventHandler(this.LannerioStart_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LannerioStart_MouseDown);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.LannerioStart_MouseUp);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AlvovoMain2_FormClosed);
+            this.Load += new System.EventHandler(this.AlvovoMain2_Load);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.AlvovoMain2_MouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.AlvovoMain2_MouseUp);
             this.contextMenuMain.ResumeLayout(false);
             this.contextMenu.ResumeLayout(false);
             this.MenuOperate.ResumeLayout(false);
