@@ -56,7 +56,7 @@ namespace Alvovo
 
         private void AlvovoLeft_LocationChanged(object sender, EventArgs e)
         {
-            if (childLeftForm != null)
+            if (childLeftForm != null && this.Location != Point.Empty)  // see AlvovoRight_LocationChanged
             {
                 childLeftForm.Location = this.Location;
             }

@@ -49,8 +49,9 @@ namespace Alvovo
         private void AlvovoRight_LocationChanged(object sender, EventArgs e)
         {
             // Load sets Location before the child exists, so this handler first runs with a null
-            // child.
-            if (childRightForm != null)
+            // child. Under mono the frame reads (0,0) for a moment while the window manager frames
+            // it; the child keeps its place then.
+            if (childRightForm != null && this.Location != Point.Empty)
             {
                 childRightForm.Location = this.Location;
             }

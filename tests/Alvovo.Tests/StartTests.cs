@@ -100,6 +100,13 @@ namespace Alvovo.Tests
             main.Location = new Point(150, 60);
             Assert.Equal(new Point(41, 203), left.Location);
             Assert.Equal(new Point(890, 203), right.Location);
+            Form leftChild = TestApp.Field<Form>(left, "childLeftForm"), rightChild = TestApp.Field<Form>(right, "childRightForm");
+            Assert.Equal(new Point(41, 203), leftChild.Location);
+            Assert.Equal(new Point(890, 203), rightChild.Location);
+            // Mono reads a frame at (0,0) while the window manager frames it: the G keys stay put.
+            left.Location = right.Location = Point.Empty;
+            Assert.Equal(new Point(41, 203), leftChild.Location);
+            Assert.Equal(new Point(890, 203), rightChild.Location);
             TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btnHome"));
             Assert.False(left.Visible || right.Visible);
             TestApp.Click(TestApp.Field<PictureBoxEx>(main, "btnAlvovoMySet"));
